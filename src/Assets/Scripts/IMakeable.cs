@@ -1,0 +1,7 @@
+public interface IMakeable
+{
+    void SetData();
+    void MakeThing();
+    void CreateNext();
+    void UpdateDescription();
+}

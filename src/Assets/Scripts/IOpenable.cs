@@ -1,0 +1,8 @@
+using System.Collections;
+
+public interface IOpenable
+{
+    void Activate();
+    IEnumerator RaisePillar();
+    IEnumerator MoveOrb();
+}
