@@ -71,6 +71,35 @@ public class HoldResearch : MonoBehaviour {
         }
     }
 
+    public void CheckAtmosphereData() {
+        if (atmosphereData >= 3) {
+            RevealIdea<ProbetatoFoil>("ProbetatoFoil");
+        }
+    }
+
+    public void CheckSunMass() {
+        if (PotatoProjectiles.massReached) {
+            RevealIdea<ApproachEventHorizon>("ApproachEventHorizon");
+        }
+    }
+
+    void RevealIdea<T>(string ideaName) where T : Component {
+        foreach (string s in researchComplete) {
+            if (s == ideaName) {
+                return;
+            }
+        }
+        foreach (Transform t in HoldResearch.ideaList) {
+            if (t.gameObject.name == ideaName) {
+                return;
+            }
+        }
+        GameObject newResearchRec = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+        newResearchRec.AddComponent<T>();
+        newResearchRec.name = ideaName;
+        researchRevealed.Add(newResearchRec.name);
+    }
+
     public void RevealRuins() {
         StartCoroutine("ReduceVolume");
         ruinsRevealed = true;
@@ -465,6 +494,7 @@ public class HoldResearch : MonoBehaviour {
             newResearchRec.AddComponent<Solar03>();
             newResearchRec.name = "Solar03";
         }
+        RevealIdea<KinetigenSolar01>("KinetigenSolar01");
         if (!GameController.gameLoading) {
             WordOutputter.QueueMessage(GameController.woScript.solar02, "text", 1.5f);
         }
@@ -778,6 +808,7 @@ public class HoldResearch : MonoBehaviour {
             newResearchRec.AddComponent<SuperSolar02>();
             newResearchRec.name = "SuperSolar02";
         }
+        RevealIdea<SolarAmbience>("SolarAmbience");
         if (!GameController.gameLoading) {
             WordOutputter.QueueMessage(GameController.woScript.superSolar01, "text", 1.5f);
         }
@@ -1115,6 +1146,7 @@ public class HoldResearch : MonoBehaviour {
             WordOutputter.QueueMessage(newMsg, "text", 1.5f);
         }
         systemPeekerResearched = true;
+        RevealIdea<PlanetBooster>("PlanetBooster");
     }
 
     public void ResearchPlanetBoosters() {

@@ -131,6 +131,7 @@ public class LoadSaveFile : MonoBehaviour
 
 
             LoadShipThings(data);
+            GameController.localise.ChangeLanguage(Localise.language);
 
             if(PhysicsController.reEarth == true)
             {
@@ -384,6 +385,7 @@ public class LoadSaveFile : MonoBehaviour
 
         GameController.kinetigen.kinetigenKey = "space";
         GameController.options.currentKey.text = "SPACEBAR";
+        GameController.localise.ChangeLanguage(Localise.language);
     }
 
 
@@ -2242,6 +2244,7 @@ public class LoadSaveFile : MonoBehaviour
 
                         sPO.gravSource = correctPlanetPv;
                         PhysicsController.physObjects.Add(sPO);
+                        GameController.holdResources.spudaliteLasers.Add(spudaliteGO.GetComponent<SpudaliteRotateFire>());
                     }
 
                     break;
@@ -3423,7 +3426,7 @@ public class LoadSaveFile : MonoBehaviour
         foreach (Transform child in HoldResources.thingMakerList)
         {
             ItemData itemData = child.GetComponent<ItemData>();
-            if (itemData.title != "Spud Gun" && itemData.title != "Potato Launcher")
+            if (itemData.name != "ItemSpudGun" && itemData.name != "ItemPotatoLauncher")
             {
                 individualItemCount += itemData.count;
             }

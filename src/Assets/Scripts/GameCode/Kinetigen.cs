@@ -512,6 +512,8 @@ public class Kinetigen : MonoBehaviour
             longSparks.Remove(rect);
           }
         }
+
+        i++;
       }
     }
 

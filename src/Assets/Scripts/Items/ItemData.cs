@@ -222,7 +222,7 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			foreach (Transform child in HoldResources.thingMakerList) {
 				ItemData itm = child.gameObject.GetComponent<ItemData> ();
 				if (itm != null) {
-					if (itm.title != "Spud Gun" && itm.title != "Potato Launcher") {
+					if (itm.name != "ItemSpudGun" && itm.name != "ItemPotatoLauncher") {
 						totalOfEverything += itm.count;
 					}
 				}

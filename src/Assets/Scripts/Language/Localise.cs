@@ -244,7 +244,7 @@ public partial class Localise : MonoBehaviour {
 				newerLanguage = "Русский язык";
 				break;
 			case "AR":
-				newerLanguage = ArabicFixer.Fix("عَرَبِيّ");
+				newerLanguage = "عَرَبِيّ";
 				break;
 			case "TK":
 				newerLanguage = "Türkçe";

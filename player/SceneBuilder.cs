@@ -1,0 +1,1138 @@
+// What the game's scene ("Main") and its prefabs would hold, as data: the objects the scripts find by name, the controllers
+// with their references and serialized values, and the prefabs Resources.Load asks for. No game logic lives here; anything
+// not built here is a blank placeholder of the engine stand-in.
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public class SceneBuilder
+{
+	public const string SceneName = "Main";
+
+	// SceneManager.sceneBuilder: builds the scene (again after every LoadScene).
+	public static void Build (string sceneName)
+	{
+		new SceneBuilder ().BuildScene ();
+	}
+
+	static readonly Color Yellow = new Color32 (255, 223, 90, 255), Green = new Color32 (0, 255, 194, 255);
+	static readonly string[] Languages = { "ENG", "FR", "GE", "SP", "BP", "RU", "AR", "TK", "TC", "SC", "KO", "JP" };
+
+	readonly List<GameObject> roots = new List<GameObject> ();
+	GameObject prefabHold;
+
+	// The controllers, each on an object of its own name (SoundController on "Sound Controller", as LoadGameElements asks).
+	LoadGameElements loadGameElements;
+	GameController gameController;
+	UIController ui;
+	SoundController sound;
+	PhysicsController physics;
+	HoldResources holdResources;
+	HoldResearch holdResearch;
+	SpaceTime spaceTime;
+	WordOutputter wordOutputter;
+	InformerControl informer;
+	TapController tap;
+	PotatoProjectiles potatoProjectiles;
+	LoadSaveFile loadSaveFile;
+	BootUpControl bootUp;
+	PlanetPuzzles planetPuzzles;
+	Localise localise;
+	WoScript woScript;
+	TimeTravel timeTravel;
+	Kinetigen kinetigen;
+	HoldPrefabs holdPrefabs;
+	JumpToReality jumpToReality;
+	Options options;
+	LocReference loc;
+
+	void BuildScene ()
+	{
+		prefabHold = new GameObject ("Prefabs");
+		prefabHold.SetActive (false);
+
+		// Created first so that its Start (which sets up the whole game) runs first; UIController's Awake works out the layout
+		// that the others' Awake read.
+		loadGameElements = Controller<LoadGameElements> ("LoadGameElements");
+		ui = Controller<UIController> ("UIController");
+		gameController = Controller<GameController> ("GameController");
+		sound = Controller<SoundController> ("Sound Controller");
+		physics = Controller<PhysicsController> ("PhysicsController");
+		holdResources = Controller<HoldResources> ("HoldResources");
+		holdResearch = Controller<HoldResearch> ("HoldResearch");
+		spaceTime = Controller<SpaceTime> ("SpaceTime");
+		wordOutputter = Controller<WordOutputter> ("WordOutputter");
+		informer = Controller<InformerControl> ("InformerControl");
+		tap = Controller<TapController> ("TapController");
+		potatoProjectiles = Controller<PotatoProjectiles> ("PotatoProjectiles");
+		loadSaveFile = Controller<LoadSaveFile> ("LoadSaveFile");
+		bootUp = Controller<BootUpControl> ("BootUpControl");
+		planetPuzzles = Controller<PlanetPuzzles> ("PlanetPuzzles");
+		localise = Controller<Localise> ("Localise");
+		woScript = Controller<WoScript> ("WoScript");
+		timeTravel = Controller<TimeTravel> ("TimeTravel");
+		kinetigen = Controller<Kinetigen> ("Kinetigen");
+		holdPrefabs = Controller<HoldPrefabs> ("HoldPrefabs");
+		jumpToReality = Controller<JumpToReality> ("JumpToReality");
+		options = Controller<Options> ("Options");
+		loc = Controller<LocReference> ("LocReference");
+
+		WireControllers ();
+		BuildUi ();
+		BuildPlanetView ();
+		BuildSystemView ();
+		BuildPrefabs ();
+
+		// As a scene load: every object is in place before the first Awake.
+		foreach (GameObject root in roots)
+			root.SetActive (true);
+		Object.Destroy (prefabHold);
+	}
+
+	// ---------------------------------------------------------------- helpers
+
+	T Controller<T> (string name) where T : Component
+	{
+		return Root (name).AddComponent<T> ();
+	}
+
+	GameObject Root (string name, bool active = true)
+	{
+		var g = new GameObject (name);
+		g.SetActive (false);
+		if (active)
+			roots.Add (g);
+		return g;
+	}
+
+	static GameObject Go (string name, Transform parent, bool active = true)
+	{
+		var g = new GameObject (name);
+		g.transform.SetParent (parent, false);
+		if (!active)
+			g.SetActive (false);
+		return g;
+	}
+
+	static GameObject Go (string name, GameObject parent, bool active = true)
+	{
+		return Go (name, parent.transform, active);
+	}
+
+	static GameObject Go (string name, GameObject parent, params System.Type[] components)
+	{
+		GameObject g = Go (name, parent.transform);
+		foreach (System.Type t in components)
+			g.AddComponent (t);
+		return g;
+	}
+
+	static Text Label (string name, GameObject parent, string text = "", bool active = true)
+	{
+		Text t = Go (name, parent, active).AddComponent<Text> ();
+		t.text = text;
+		return t;
+	}
+
+	static RectTransform Rect (GameObject g, float width, float height, float x = 0f, float y = 0f)
+	{
+		var r = (RectTransform)g.transform;
+		r.sizeDelta = new Vector2 (width, height);
+		r.anchoredPosition = new Vector2 (x, y);
+		return r;
+	}
+
+	static RectTransform Rect (Component c, float width, float height, float x = 0f, float y = 0f)
+	{
+		return Rect (c.gameObject, width, height, x, y);
+	}
+
+	static Button OnClick (GameObject g, params UnityAction[] calls)
+	{
+		Button b = g.GetComponent<Button> () ?? g.AddComponent<Button> ();
+		if (g.GetComponent<Image> () == null)
+			g.AddComponent<Image> ();
+		foreach (UnityAction call in calls)
+			b.onClick.AddListener (call);
+		return b;
+	}
+
+	// Sets serialized fields by name, for the long lists of same-typed references (LocReference's texts).
+	static void Set (object target, string field, object value)
+	{
+		FieldInfo f = target.GetType ().GetField (field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		if (f == null)
+			throw new System.MissingFieldException (target.GetType ().Name + "." + field);
+		f.SetValue (target, value);
+	}
+
+	// A prefab: built out of sight, then registered (the engine takes it out of the scene).
+	GameObject Prefab (string name)
+	{
+		return Go (name, prefabHold);
+	}
+
+	static GameObject Register (string path, GameObject prefab)
+	{
+		Resources.Register (path, prefab);
+		return prefab;
+	}
+
+	// ---------------------------------------------------------------- controllers
+
+	void WireControllers ()
+	{
+		loadGameElements.gameController = gameController;
+		loadGameElements.yellow = Yellow;
+		loadGameElements.green = Green;
+
+		gameController.gameControllerRef = gameController;
+		gameController.physicsControllerRef = physics;
+		gameController.holdResourcesRef = holdResources;
+		gameController.holdResearchRef = holdResearch;
+		gameController.spaceTimeRef = spaceTime;
+		gameController.wordOutputterRef = wordOutputter;
+		gameController.informerControlRef = informer;
+		gameController.tapControllerRef = tap;
+		gameController.soundControllerRef = sound;
+		gameController.potatoProjectilesRef = potatoProjectiles;
+		gameController.loadSaveFileRef = loadSaveFile;
+		gameController.bootUpControlRef = bootUp;
+		gameController.planetPuzzlesRef = planetPuzzles;
+		gameController.localiseRef = localise;
+		gameController.woScriptRef = woScript;
+		gameController.timeTravelRef = timeTravel;
+		gameController.uiControllerRef = ui;
+		gameController.loadGameElementsRef = loadGameElements;
+		gameController.kinetigenRef = kinetigen;
+		gameController.holdPrefabsRef = holdPrefabs;
+		gameController.jumpToRealityRef = jumpToReality;
+		gameController.optionsRef = options;
+		gameController.locReferenceRef = loc;
+
+		ui.sidePadding = 20f;
+		ui.kinetigenHeight = 120f;
+		ui.kinetigenButtonHeight = 60f;
+		ui.glareYAspect = 1f;
+		ui.typeTiny = 14;
+		ui.typeTitle = 28;
+
+		sound.masterVolume = 1f;
+		sound.ostVolume = 0.8f;
+		sound.uiVolume = 0.8f;
+		sound.sfxVolume = 0.8f;
+		Go ("Music", sound.gameObject);
+		Go ("UI", sound.gameObject);
+		Go ("SFX", sound.gameObject);
+
+		holdResources.kinetigen = kinetigen;
+		tap.itemFadeDuration = 0.3f;
+		informer.informerSpeed = 1f;
+
+		timeTravel.growHoleDuration = 3f;
+		timeTravel.glitchOutDuration = 2f;
+		timeTravel.timeDuration = 10f;
+		timeTravel.expansionDuration = 2f;
+	}
+
+	// ---------------------------------------------------------------- the interface
+
+	void BuildUi ()
+	{
+		GameObject canvas = Root ("Canvas");
+		canvas.AddComponent<Canvas> ();
+		float w = UnityEngine.Screen.width, h = UnityEngine.Screen.height, section = Mathf.Round (w / 4f);
+
+		BuildInfoView (canvas, w, h);
+		BuildPowerSpender (canvas, section, h);
+		BuildWordOutputter (canvas, section, h);
+		BuildKinetigen (canvas, section);
+		BuildInformer (canvas);
+		BuildBootUp (canvas, w, h);
+		BuildSettings (canvas);
+		BuildOtherPanels (canvas);
+	}
+
+	void BuildInfoView (GameObject canvas, float w, float h)
+	{
+		GameObject iv = Go ("Info View", canvas, typeof(Canvas), typeof(CanvasGroup));
+		tap.infoCanvas = iv.GetComponent<Canvas> ();
+		tap.infoMask = iv.transform;
+		bootUp.ivCanvas = iv.GetComponent<CanvasGroup> ();
+		bootUp.ivUI = Go ("IV UI", iv).transform;
+
+		bootUp.title = Label ("Title", iv, "SPACEPLAN");
+		bootUp.topLine = Go ("Top Line", iv, typeof(Image));
+		bootUp.titleLine = Go ("Title Line", iv, typeof(Image));
+		bootUp.shipStatus = Label ("Ship Status", iv);
+		bootUp.date = spaceTime.dateSpan = Label ("Date", iv);
+
+		// The ship's name: an input field showing its text in the name span
+		GameObject shipName = Go ("Ship Name", iv);
+		loc.shipName = shipName.AddComponent<InputField> ();
+		loc.shipName.text = "Hopper R-Type";
+		gameController.shipNameSpan = Label ("Ship Name Text", shipName, "Hopper R-Type");
+
+		GameObject data = Go ("Planet Data", iv);
+		holdResearch.orbitingDataText = Label ("Orbiting Data", data);
+		holdResearch.atmosphereDataText = Label ("Atmosphere Data", data);
+		holdResearch.atmosphereProgress = Go ("Atmosphere Progress", data, false).AddComponent<Slider> ();
+		holdResearch.inhabitantsDataText = Label ("Inhabitants Data", data);
+		holdResearch.inhabitantsProgress = Go ("Inhabitants Progress", data, false).AddComponent<Slider> ();
+		potatoProjectiles.sunMassDataText = Label ("Sun Mass Data", data);
+		potatoProjectiles.sunMassProgress = Go ("Sun Mass Progress", data, false).AddComponent<Slider> ();
+
+		// The planet looker / system peeker switch, hidden until the System Peeker idea
+		GameObject svToggle = Go ("SV Toggle", iv);
+		PlanetLookerToggle looker = svToggle.AddComponent<PlanetLookerToggle> ();
+		svToggle.AddComponent<HideOnStart> ();
+		timeTravel.planetLookerToggle = looker;
+		GameObject pl = Go ("Planet Looker", svToggle);
+		OnClick (pl, looker.SelectPl);
+		loc.planetLookerBtn = Label ("Text", pl);
+		GameObject sp = Go ("System Peeker", svToggle);
+		OnClick (sp, looker.SelectSp);
+		loc.systemPeekerBtn = Label ("Text", sp);
+		looker.pulse = Go ("Pulse", sp, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+		looker.pulse.alpha = 0f;
+
+		GameObject settingsButton = Go ("Settings Button", iv);
+		OnClick (settingsButton, options.ToggleSettings);
+		loc.settingsButton = Label ("Text", settingsButton);
+
+		GameObject upper = Go ("Static Upperline", iv, typeof(Image));
+		ui.staticUpperline = Rect (upper, w, 1f, 0f, -h / 5f);
+		ui.staticUnderline = Go ("Static Underline", iv, false);
+		ui.staticUnderlineWO = Go ("Static Underline WO", iv, false);
+		ui.staticUnderlinePS = Go ("Static Underline PS", iv, false);
+		ui.staticUnderlineIV = Go ("Static Underline IV", iv, false);
+
+		timeTravel.informerCanvas = Go ("Informer Canvas", iv);
+		timeTravel.altLayoutGaps1 = Go ("Alt Layout Gaps 1", iv, typeof(Canvas));
+		timeTravel.altLayoutGaps2 = ui.altLayoutGaps2 = Go ("Alt Layout Gaps 2", iv, typeof(Canvas));
+		timeTravel.uiTransform = iv.transform;
+	}
+
+	void BuildPowerSpender (GameObject canvas, float section, float h)
+	{
+		GameObject ps = Go ("Power Spender", canvas, typeof(Canvas), typeof(CanvasGroup));
+		tap.powerSpenderCanvas = ps.GetComponent<Canvas> ();
+		bootUp.psCanvas = ps.GetComponent<CanvasGroup> ();
+		timeTravel.powerSpenderCg = bootUp.psCanvas;
+
+		GameObject mask = Go ("PS Mask", ps);
+		tap.powerSpenderMask = mask.transform;
+		bootUp.psUI = Go ("PS UI", mask).transform;
+		loc.powerSpenderHead = Label ("Heading", mask);
+		bootUp.power = holdResources.powerSpan = Label ("Power", mask, "0");
+		Rect (holdResources.powerSpan, section / 2f, 40f);
+		bootUp.powerUnits = loc.powerUnit = Label ("Power Units", mask);
+		Text perSecond = bootUp.perSecond = holdResources.perSecondSpan = Label ("Per Second", mask);
+		Go ("Highlight", perSecond.gameObject, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ().alpha = 0f;
+		bootUp.psCanvas2 = Go ("PS Canvas 2", mask, typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+
+		// The Thing Maker and Idea Lister buttons with their badges
+		GameObject buttons = Go ("PS Buttons", mask, typeof(CanvasGroup));
+		bootUp.psButtons = buttons.GetComponent<CanvasGroup> ();
+		GameObject tmButton = Go ("TM Button", buttons, typeof(Image), typeof(Button));
+		bootUp.tmButton = ui.tmButton = Rect (tmButton, section / 2f, 40f);
+		ui.tmText = loc.thingMakerBtn = Label ("Text", tmButton);
+		informer.tmIndicator = Go ("TM Indicator", tmButton, typeof(Image));
+		Label ("Count", informer.tmIndicator);
+		informer.informerPulseTm = Pulse (informer.tmIndicator, "Pulse");
+		GameObject ilButton = Go ("IL Button", buttons, typeof(Image), typeof(Button));
+		bootUp.ilButton = ui.ilButton = Rect (ilButton, section / 2f, 40f, section / 2f);
+		ui.ilText = loc.ideaListerBtn = Label ("Text", ilButton);
+		informer.ilIndicator = Go ("IL Indicator", ilButton, typeof(Image));
+		Label ("Count", informer.ilIndicator);
+		informer.informerPulseIl = Pulse (informer.ilIndicator, "Pulse");
+		ui.tmUnderline = Go ("TM Underline", buttons, typeof(Image));
+		ui.ilUnderline = Go ("IL Underline", buttons, typeof(Image));
+
+		// The phone layout's Thing Maker / Idea Lister switch (held, not shown on a desktop)
+		GameObject psToggle = Go ("PS Toggle", mask, false);
+		bootUp.psToggle = psToggle.AddComponent<PowerSpenderToggle> ();
+		bootUp.psToggle.textTm = Label ("TM Text", psToggle);
+		bootUp.psToggle.textIl = Label ("IL Text", psToggle);
+		bootUp.psToggle.buttonTm = Go ("TM", psToggle, typeof(Image)).GetComponent<Image> ();
+		bootUp.psToggle.buttonIl = Go ("IL", psToggle, typeof(Image)).GetComponent<Image> ();
+		bootUp.psToggle.colorBg = new Color32 (22, 20, 25, 255);
+		bootUp.psToggle.colorWhite = Color.white;
+
+		// The lists: things and ideas are instantiated into them
+		GameObject listMask = Go ("PS List Mask", ps);
+		tap.powerSpenderListMask = listMask.transform;
+		tap.powerSpenderContent = Rect (listMask, section, h);
+
+		GameObject tm = Go ("Thing Maker", listMask, typeof(CanvasGroup));
+		bootUp.tmCanvas = tm.GetComponent<CanvasGroup> ();
+		bootUp.psTitleRect = Rect (Go ("TM Title", tm), section, 40f);
+		GameObject tmContent = Go ("Thing Maker Content", tm, typeof(CanvasGroup));
+		Rect (tmContent, 0f, 0f);
+		GameObject tmList = Go ("Thing Maker List", tmContent);
+		bootUp.psListRect = Rect (tmList, 0f, 0f);
+		holdResources.targetHitters = Rect (loc.targetHitters = Label ("Target Hitters", tmContent, "", false), section, 30f);
+		holdResources.powerGetters = Rect (loc.powerGetters = Label ("Power Getters", tmContent, "", false), section, 30f);
+		holdResources.noThings = (loc.noThings = Label ("No Things", tmContent)).gameObject;
+
+		GameObject il = Go ("Idea Lister", listMask, typeof(CanvasGroup));
+		bootUp.ilCanvas = il.GetComponent<CanvasGroup> ();
+		GameObject ilContent = Go ("Idea Lister Content", il, typeof(CanvasGroup));
+		Rect (ilContent, section, 0f);
+		bootUp.ilListRect = Rect (Go ("Idea Lister List", ilContent), section, 0f);
+		holdResources.noIdeas = (loc.noIdeas = Label ("No Ideas", ilContent)).gameObject;
+
+		GameObject tint = Go ("PS Tint", ps);
+		tap.powerSpenderTint = tint.transform;
+		GameObject psTint = Go ("Tint", tint, typeof(Image), typeof(CanvasGroup));
+		psTint.GetComponent<Image> ().color = new Color (0f, 0f, 0f, 0.36f);
+		bootUp.psTint = psTint.GetComponent<CanvasGroup> ();
+	}
+
+	void BuildWordOutputter (GameObject canvas, float section, float h)
+	{
+		GameObject wo = Go ("Word Outputter", canvas, typeof(Canvas), typeof(CanvasGroup));
+		tap.wordOutputterCanvas = wo.GetComponent<Canvas> ();
+		timeTravel.wordOutputterCg = wo.GetComponent<CanvasGroup> ();
+
+		GameObject mask = Go ("WO Mask", wo);
+		tap.wordOutputterMask = mask.transform;
+		loc.wordOutputterHead = Label ("Heading", mask);
+		GameObject content = Go ("WO Content", mask);
+		ui.woContent = tap.wordOutputterContent = wordOutputter.wordOutputterContent = Rect (content, section, h - h / 5f);
+
+		GameObject listMask = Go ("WO List Mask", wo);
+		tap.wordOutputterListMask = listMask.transform;
+		GameObject scroll = Go ("WO Scroll", listMask, typeof(ScrollRect));
+		wordOutputter.wordOutputterScrollRect = scroll.GetComponent<ScrollRect> ();
+		Rect (scroll, section, h - h / 5f);
+		GameObject scrollContent = Go ("WO Scroll Content", scroll);
+		Rect (scrollContent, section, 0f);
+		GameObject list = Go ("Word Outputter List", scrollContent);
+		wordOutputter.wordOutputterList = Rect (list, section, 0f);
+		wordOutputter.listBuffer = list.AddComponent<VerticalLayoutGroup> ();
+		wordOutputter.listBuffer.spacing = 10f;
+		GameObject marker = Go ("Marker", list, typeof(CanvasGroup));
+		Rect (marker, section, 20f);
+		wordOutputter.newMessageIndicator = marker;
+		loc.newMessagesBookmark = Label ("Text", marker);
+		wordOutputter.wordOutputterGhostList = Rect (Go ("Ghost List", scrollContent), section, 0f);
+		wordOutputter.emptyMessages = Go ("Empty Messages", listMask, false).transform;
+
+		wordOutputter.newMessageButton = Go ("New Message Button", listMask, false);
+		OnClick (wordOutputter.newMessageButton, wordOutputter.ScrollToBottom);
+		loc.viewNewMessages = Label ("Text", wordOutputter.newMessageButton);
+		wordOutputter.incomingMessageIndicator = Go ("Incoming Message", listMask, false);
+		wordOutputter.incomingMessageIndicatorSlider = wordOutputter.incomingMessageIndicator.AddComponent<Slider> ();
+		wordOutputter.woScroller = Go ("WO Scroller", listMask, false);
+		wordOutputter.woScroller.AddComponent<CanvasGroup> ();
+		Label ("Text", wordOutputter.woScroller);
+
+		GameObject tint = Go ("WO Tint", wo);
+		tap.wordOutputterTint = tint.transform;
+		bootUp.woTint = Go ("Tint", tint, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+
+		// An image message opened large
+		GameObject modal = wordOutputter.imageModal = Go ("Image Modal", canvas, false);
+		GameObject frame = Go ("Frame", modal);
+		Go ("Image", frame, typeof(Image));
+		OnClick (modal, () => modal.SetActive (false));
+	}
+
+	InformerPulse Pulse (GameObject parent, string name)
+	{
+		GameObject g = Go (name, parent, typeof(Image), typeof(CanvasGroup));
+		InformerPulse p = g.AddComponent<InformerPulse> ();
+		p.rect = (RectTransform)g.transform;
+		p.cGroup = g.GetComponent<CanvasGroup> ();
+		return p;
+	}
+
+	void BuildKinetigen (GameObject canvas, float section)
+	{
+		GameObject k = Go ("Kinetigen", canvas);
+
+		GameObject button = Go ("Kinetigen Button", k, typeof(CanvasGroup));
+		bootUp.kinetigenButton = OnClick (button, kinetigen.KinetigenClick);
+		kinetigen.kinetigenButton = button;
+		loc.kinetigenBrand = Label ("Brand", button);
+		kinetigen.textHighlight = Go ("Text Highlight", button, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+		kinetigen.textHighlight.alpha = 0f;
+		kinetigen.realityJumperButton = Go ("Reality Jumper Button", k, false);
+
+		// The two screens either side of the button: walkers and bars run across them, solar panels line them
+		for (int side = 0; side < 2; side++) {
+			string name = side == 0 ? "Left" : "Right";
+			GameObject screen = Go ("Screen" + name, k);
+			Rect (screen, section - 60f, 100f);
+			GameObject walkers = Go ("Walkers", screen);
+			Go ("SolarPanels", screen);
+			GameObject bars = Go ("Bars", screen);
+			CanvasGroup flash = Go ("Flash", screen, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+			flash.alpha = 0f;
+			RectTransform blackness = Rect (Go ("Blackness", screen, typeof(Image)), 0f, 100f);
+			for (int i = 0; i < 6; i++)
+				Go ("Walker", walkers, typeof(Image)).tag = "kinetigenWalker";
+			for (int i = 0; i < 6; i++)
+				Go ("Bar", bars, typeof(Image)).tag = "kinetigenBar";
+			if (side == 0) {
+				kinetigen.screenLeft = screen.transform;
+				kinetigen.walkersLeft = walkers.transform;
+				kinetigen.barsL = bars.transform;
+				kinetigen.leftFlash = flash;
+				kinetigen.blacknessLeft = blackness;
+			} else {
+				kinetigen.screenRight = screen.transform;
+				kinetigen.walkersRight = walkers.transform;
+				kinetigen.barsR = bars.transform;
+				kinetigen.rightFlash = flash;
+				kinetigen.blacknessRight = blackness;
+			}
+		}
+
+		GameObject panel = Prefab ("Solar Panel");
+		panel.AddComponent<Image> ();
+		kinetigen.panelPrefab = Register ("Prefabs/Solar Panel", panel);
+	}
+
+	void BuildInformer (GameObject canvas)
+	{
+		GameObject inf = Go ("Informer", canvas);
+		GameObject buttons = bootUp.informerButtons = Go ("Informer Buttons", inf);
+		bootUp.informerBootButtons = Go ("Informer Boot Buttons", inf, false);
+		informer.buttonLeft = Rect (Go ("Left Button", buttons), 40f, 40f);
+		informer.buttonRight = Rect (Go ("Right Button", buttons), 40f, 40f);
+		informer.buttonCenterLeft = Rect (Go ("Left Center Button", buttons, false), 40f, 40f);
+		informer.buttonCenterRight = Rect (Go ("Right Center Button", buttons, false), 40f, 40f);
+		informer.buttonLeftSide = Rect (Go ("Left Side Button", buttons), 40f, 40f);
+		informer.buttonRightSide = Rect (Go ("Right Side Button", buttons), 40f, 40f);
+		informer.buttonCenterLeftSide = Rect (Go ("Left Center Side Button", buttons, false), 40f, 40f);
+		informer.buttonCenterRightSide = Rect (Go ("Right Center Side Button", buttons, false), 40f, 40f);
+
+		// Left: the Word Outputter's count; right: the Power Spender's
+		for (int side = 0; side < 2; side++) {
+			bool left = side == 0;
+			GameObject anchor = Go (left ? "Anchor Left" : "Anchor Right", inf, typeof(CanvasGroup));
+			RectTransform anchorRect = Rect (anchor, 40f, 40f, left ? -60f : 60f);
+			GameObject outline = Go ("Outline", anchor, typeof(Image));
+			GameObject mask = Go ("Mask", outline);
+			Text wo = Label ("WO Count", mask, "", left);
+			Text ps = Label ("PS Count", mask, "", !left);
+			InformerPulse pulse = Pulse (anchor, "Pulse");
+			if (left) {
+				informer.anchorLeft = anchorRect;
+				informer.outlineLeft = (RectTransform)outline.transform;
+				informer.outlineLeftImage = outline.GetComponent<Image> ();
+				informer.maskLeft = (RectTransform)mask.transform;
+				informer.textLeftWo = wo;
+				informer.textLeftPs = ps;
+				informer.pulseLeft = pulse.rect;
+				informer.pulseLeftImage = pulse.GetComponent<Image> ();
+				informer.informerPulseLeft = pulse;
+			} else {
+				informer.anchorRight = anchorRect;
+				informer.outlineRight = (RectTransform)outline.transform;
+				informer.outlineRightImage = outline.GetComponent<Image> ();
+				informer.maskRight = (RectTransform)mask.transform;
+				informer.textRightWo = wo;
+				informer.textRightPs = ps;
+				informer.pulseRight = pulse.rect;
+				informer.pulseRightImage = pulse.GetComponent<Image> ();
+				informer.informerPulseRight = pulse;
+			}
+		}
+	}
+
+	void BuildBootUp (GameObject canvas, float w, float h)
+	{
+		GameObject flash = Go ("White Flash", canvas, false);
+		bootUp.whiteFlash = flash.AddComponent<Image> ();
+		bootUp.bootUpCam = Go ("Boot Up Camera", canvas, typeof(Camera)).GetComponent<Camera> ();
+
+		// The intro credits: three lines shown one after another, then faded out
+		string[][] credits = { new[] { "introBramevan1", "introPellavan1", "introTorvovik1" }, new[] { "introBramevan2", "introPellavan2", "introTorvovik2" } };
+		for (int c = 0; c < 2; c++) {
+			GameObject bootCanvas = Go (c == 0 ? "First Boot Canvas" : "Late Boot Canvas", canvas, false);
+			bootCanvas.AddComponent<Canvas> ();
+			GameObject lines = Go ("Credits", bootCanvas, typeof(CanvasGroup));
+			foreach (string field in credits [c])
+				Set (loc, field, Label ("Credit", lines, "", false));
+			if (c == 0)
+				bootUp.firstBootCanvas = bootCanvas;
+			else
+				bootUp.lateBootCanvas = bootCanvas;
+		}
+
+		// The boot-up grids: points, squares that fly to them, the large square that opens a panel, the title
+		GameObject gridPoint = Prefab ("Grid Point");
+		gridPoint.AddComponent<Image> ();
+		GameObject gridSquare = Prefab ("Grid Square");
+		gridSquare.AddComponent<Image> ();
+		gridSquare.AddComponent<GridSquare> ();
+		GameObject largeSquare = Prefab ("Large Square");
+		GameObject main = Go ("Main", largeSquare, typeof(Image));
+		LargeSquare large = main.AddComponent<LargeSquare> ();
+		large.main = (RectTransform)main.transform;
+		large.innerRed = (RectTransform)Go ("Inner Red", largeSquare, typeof(Image)).transform;
+		large.inner = (RectTransform)Go ("Inner", largeSquare, typeof(Image)).transform;
+		large.targetSize = 60f;
+		large.strokeSize = 4f;
+		GameObject logo = Prefab ("Logo");
+		logo.AddComponent<Image> ();
+		logo.AddComponent<GridSquare> ();
+		GameObject grid = Prefab ("Boot Up Grid");
+		BootUpGrid bootGrid = grid.AddComponent<BootUpGrid> ();
+		bootGrid.animationDuration = 0.5f;
+		bootGrid.gridPoint = Register ("Prefabs/Grid Point", gridPoint);
+		bootGrid.gridSquare = Register ("Prefabs/Grid Square", gridSquare);
+		bootGrid.largeSquare = Register ("Prefabs/Large Square", largeSquare);
+		bootGrid.logo = Register ("Prefabs/Logo", logo);
+		bootUp.grid = Register ("Prefabs/Boot Up Grid", grid);
+	}
+
+	void BuildSettings (GameObject canvas)
+	{
+		GameObject panel = options.settingsPanel = Go ("Settings Panel", canvas, false);
+		foreach (string f in new[] { "settingsHeader", "setSound2", "setMusic2", "setUi2", "setSci1", "setSci2", "setKey1", "setRestart", "creditsButtonSettings" })
+			Set (loc, f, Label (f, panel));
+		GameObject close = Go ("Close", panel);
+		OnClick (close, options.ToggleSettings);
+
+		// Volume sliders with their on/off switches
+		string[] rows = { "Sound", "Music", "UI" };
+		Slider[] sliders = new Slider[3];
+		Transform[] toggles = new Transform[3];
+		for (int i = 0; i < 3; i++) {
+			GameObject row = Go (rows [i], panel);
+			Set (loc, "set" + (i == 0 ? "Sound" : i == 1 ? "Music" : "Ui") + "1", Label ("Label", row));
+			sliders [i] = Go ("Slider", row).AddComponent<Slider> ();
+			GameObject toggleGo = Go ("Toggle", row);
+			Toggle toggle = toggleGo.AddComponent<Toggle> ();
+			toggles [i] = toggleGo.transform;
+			string prefix = i == 0 ? "setSound" : i == 1 ? "setMusic" : "setUi";
+			GameObject on = Go ("On", toggleGo, typeof(Image));
+			Set (loc, prefix + "On", Label ("Text", on));
+			GameObject off = Go ("Off", toggleGo, typeof(Image));
+			Set (loc, prefix + "Off", Label ("Text", off));
+			toggle.btn1 = on.GetComponent<Image> ();
+			toggle.btn2 = off.GetComponent<Image> ();
+			bool b1 = true, b2 = false;
+			switch (i) {
+			case 0:
+				OnClick (on, toggle.Select1, () => sound.ToggleAudio (b1));
+				OnClick (off, toggle.Select2, () => sound.ToggleAudio (b2));
+				break;
+			case 1:
+				OnClick (on, toggle.Select1, () => sound.ToggleOstAudio (b1));
+				OnClick (off, toggle.Select2, () => sound.ToggleOstAudio (b2));
+				break;
+			default:
+				OnClick (on, toggle.Select1, () => sound.ToggleUiAudio (b1));
+				OnClick (off, toggle.Select2, () => sound.ToggleUiAudio (b2));
+				break;
+			}
+		}
+		sound.masterSlider = sliders [0];
+		sound.ostSlider = sliders [1];
+		sound.uiSlider = sliders [2];
+		sliders [0].onValueChanged.AddListener (sound.ChangeMasterVolume);
+		sliders [1].onValueChanged.AddListener (sound.ChangeOstVolume);
+		sliders [2].onValueChanged.AddListener (sound.ChangeUiVolume);
+		sound.masterToggle = toggles [0];
+		sound.ostToggle = toggles [1];
+		sound.uiToggle = toggles [2];
+
+		// The scientifically accurate mode's on/off switch
+		GameObject units = Go ("Power Unit Toggle", panel);
+		Toggle unitToggle = loc.powerUnitToggle = units.AddComponent<Toggle> ();
+		GameObject sciOn = Go ("On", units, typeof(Image));
+		loc.setSciOn = Label ("Text", sciOn);
+		GameObject sciOff = Go ("Off", units, typeof(Image));
+		loc.setSciOff = Label ("Text", sciOff);
+		unitToggle.btn1 = sciOn.GetComponent<Image> ();
+		unitToggle.btn2 = sciOff.GetComponent<Image> ();
+		OnClick (sciOn, unitToggle.Select1);
+		OnClick (sciOff, unitToggle.Select2);
+
+		// The Kinetigen key: the next key pressed becomes it
+		GameObject key = Go ("Key Button", panel);
+		OnClick (key, options.ChangeKey);
+		options.currentKey = Label ("Text", key);
+
+		// The ship's name is typed in the info view's name field; restart and exit ask first
+		GameObject restart = Go ("Restart Button", panel);
+		loc.setRestartBtn = Label ("Text", restart);
+		GameObject restartSure = Go ("Restart Sure", panel, false);
+		OnClick (restart, () => restartSure.SetActive (true));
+		loc.restartSure = Label ("Text", restartSure);
+		GameObject restartYes = Go ("Yes", restartSure);
+		OnClick (restartYes, options.RestartGame);
+		loc.restartSureYes = Label ("Text", restartYes);
+		GameObject restartNo = Go ("No", restartSure);
+		OnClick (restartNo, () => restartSure.SetActive (false));
+		loc.restartSureNo = Label ("Text", restartNo);
+
+		GameObject exit = Go ("Exit Button", panel);
+		GameObject exitSure = Go ("Exit Sure", panel, false);
+		OnClick (exit, () => exitSure.SetActive (true));
+		loc.setExit = Label ("Text", exit);
+		loc.exitSpaceplanHead = Label ("Text", exitSure);
+		GameObject exitYes = Go ("Yes", exitSure);
+		OnClick (exitYes, options.ExitGame);
+		loc.exitYes = Label ("Text", exitYes);
+		GameObject exitNo = Go ("No", exitSure);
+		OnClick (exitNo, () => exitSure.SetActive (false));
+		loc.exitNo = Label ("Text", exitNo);
+
+		// Languages: one button each, then Done (saves and reloads in the language chosen)
+		GameObject langButton = Go ("Language Button", panel);
+		loc.changeLanguageButton = Label ("Label", langButton);
+		loc.changeLanguageButtonText = Label ("Text", langButton);
+		GameObject langPanel = Go ("Language Panel", panel, false);
+		OnClick (langButton, () => langPanel.SetActive (true));
+		loc.changeLanguageHead = Label ("Heading", langPanel);
+		GameObject langList = Go ("Language List", langPanel);
+		loc.langList = langList.transform;
+		foreach (string code in Languages) {
+			string c = code;
+			GameObject b = Go (code, langList, typeof(Image));
+			OnClick (b, () => options.SetLanguage (c));
+		}
+		GameObject done = Go ("Done", langPanel);
+		OnClick (done, options.ChangeLanguage);
+		loc.langDone = Label ("Text", done);
+
+		// The credits, from the settings
+		GameObject credits = Go ("Credits Panel", panel, false);
+		GameObject creditsButton = Go ("Credits Button", panel);
+		OnClick (creditsButton, () => credits.SetActive (!credits.activeSelf));
+		loc.creditsButton = Label ("Text", creditsButton);
+		foreach (string f in new[] { "creditsTitle", "creditsBramevan", "creditsPellavan", "creditsTorvovik", "creditsTest", "creditsLoc", "creditsThanks" })
+			Set (loc, f, Label (f, credits));
+	}
+
+	void BuildOtherPanels (GameObject canvas)
+	{
+		// Shown by the game at its own moments
+		GameObject loading = Go ("Loading", canvas, false);
+		loc.loadingText = Label ("Text", loading);
+		GameObject web = Go ("Web Notice", canvas, false);
+		loc.sillyWebgame = Label ("Text", web);
+		loc.sillyWebgame2 = Label ("Text 2", web);
+
+		GameObject ending = Go ("Ending UI", canvas, false);
+		loc.endingAgain = Label ("Again", ending);
+		loc.credRestart = Label ("Restart", ending);
+		GameObject endRestart = Go ("End Restart", ending);
+		loc.endRestartHead = Label ("Heading", endRestart);
+		loc.endRestartYes = Label ("Yes", endRestart);
+		loc.endRestartNo = Label ("No", endRestart);
+
+		GameObject endCredits = jumpToReality.creditsCanvas = Go ("Credits Canvas", canvas, false);
+		foreach (string f in new[] { "creditsBramevan2", "creditsPellavan2", "creditsTorvovik2", "creditsTest2", "creditsLoc2", "creditsThanks2" })
+			Set (loc, f, Label (f, endCredits));
+
+		gameController.endingHold = Go ("Ending Hold", canvas).transform;
+		timeTravel.crtCanvas = Go ("CRT Canvas", canvas).transform;
+		timeTravel.timeTravelHold = Go ("Time Travel Hold", canvas).transform;
+		jumpToReality.mainUi = canvas;
+		tap.debugTouch = Label ("Debug Touch", canvas, "", false);
+	}
+
+	// ---------------------------------------------------------------- the planet view and the system view (physics)
+
+	// The game's gravity (MathFunctions, G = 0.001) bends a path by G M fixedDeltaTime / r^2 each second, so a circular orbit
+	// at r goes at sqrt (G M fixedDeltaTime / r); a PhysicsObject's initialVelocity is a force given for one fixed step,
+	// so it is that speed x mass / fixedDeltaTime.
+	const float G = 0.001f, Step = 0.02f;
+
+	static float OrbitSpeed (float mass, float r)
+	{
+		return Mathf.Sqrt (G * mass * Step / r);
+	}
+
+	// The planet view: planet one (from its prefab) at the origin, the ship orbiting it at 16. The ship's own reset
+	// (Hopper.Update) puts it back at 16 with a push of 40, so the planet's mass is the one that makes that an orbit.
+	const float PlanetRadius = 5f, HopperOrbit = 16f, HopperPush = 40f;
+	static readonly float PlanetMass = (HopperPush * Step) * (HopperPush * Step) * HopperOrbit / (G * Step);
+
+	void BuildPlanetView ()
+	{
+		GameObject pv = Root ("Planet View Hold");
+
+		GameObject anchor = Go ("PV Camera Anchor", pv);
+		Camera cam = Go ("Main Camera", anchor, typeof(Camera), typeof(FlareLayer)).GetComponent<Camera> ();
+		Camera shadCam = Go ("Shadow Camera", anchor, typeof(Camera)).GetComponent<Camera> ();
+		cam.orthographic = shadCam.orthographic = true;
+		cam.orthographicSize = shadCam.orthographicSize = 30f;
+		bootUp.pvCam = holdResearch.pvCam = cam;
+		bootUp.pvShadCam = shadCam;
+
+		// The ship
+		GameObject hopper = Go ("PV Hopper", pv);
+		hopper.tag = "physObj";
+		hopper.transform.localPosition = new Vector3 (0f, HopperOrbit, 0f);
+		GameObject shadow = Go ("Shadow Anchor", hopper);
+		shadow.AddComponent<CopyShadowRotation> ();
+		Body (hopper, "hopper", 1f, false);
+		hopper.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (HopperPush, 0f, 0f);
+		hopper.AddComponent<Hopper> ();
+
+		// Life particles, placed by PhysicsController
+		GameObject particles = Go ("Particles", pv);
+		physics.particleHold = particles.transform;
+		for (int i = 0; i < 40; i++)
+			Particle (particles, 0.3f, true);
+
+		// The light shafts the planet mashers aim at on planet one, round its surface
+		GameObject shafts = Go ("Earth Light Shafts", pv);
+		var earth = new GameObject[6];
+		for (int i = 0; i < 6; i++) {
+			float a = i * 60f * Mathf.Deg2Rad;
+			earth [i] = Target (shafts, "Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
+		}
+		planetPuzzles.earthLightShaft1 = earth [0];
+		planetPuzzles.earthLightShaft2 = earth [1];
+		planetPuzzles.earthLightShaft3 = earth [2];
+		planetPuzzles.earthLightShaft4 = earth [3];
+		planetPuzzles.earthLightShaft5 = earth [4];
+		planetPuzzles.earthLightShaft6 = earth [5];
+
+		// The other planets the ship jumps to: the body at the child index the scripts take, the probe holds
+		GameObject two = Go ("PlanetTwo PV", pv);
+		Go ("Parts", two);
+		PlanetBody (two, "Mars");
+		GameObject twoOrbiting = Go ("Orbiting Probes", two, false);
+		gameController.planetTwoOrbitingProbeHold = twoOrbiting.transform;
+		gameController.planetTwoLandedProbeHold = Go ("Landed Probes", two).transform;
+		GameObject moon = Go ("MarsMoon", twoOrbiting);
+		moon.transform.localPosition = new Vector3 (0f, 30f, 0f);
+		Go ("Shadow Anchor", moon).AddComponent<CopyRotation> ();
+		Go ("Point light", moon, typeof(Light), typeof(LensFlare));
+		Body (moon, "phobos", 100f, false);
+		moon.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, 30f) * 100f / Step, 0f, 0f);
+		Go ("MoonHold", twoOrbiting);
+		var marsShafts = new GameObject[6];
+		for (int i = 0; i < 6; i++) {
+			float a = i * 60f * Mathf.Deg2Rad;
+			marsShafts [i] = Target (two, "Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
+		}
+		planetPuzzles.planetTwoLightShaft1 = marsShafts [0];
+		planetPuzzles.planetTwoLightShaft2 = marsShafts [1];
+		planetPuzzles.planetTwoLightShaft3 = marsShafts [2];
+		planetPuzzles.planetTwoLightShaft4 = marsShafts [3];
+		planetPuzzles.planetTwoLightShaft5 = marsShafts [4];
+		planetPuzzles.planetTwoLightShaft6 = marsShafts [5];
+
+		GameObject three = Go ("PlanetThree PV", pv);
+		Go ("Parts", three);
+		PlanetBody (three, "Neptune");
+		GameObject threeOrbiting = Go ("Orbiting Probes", three, false);
+		gameController.planetThreeOrbitingProbeHold = threeOrbiting.transform;
+		gameController.planetThreeLandedProbeHold = Go ("Landed Probes", three).transform;
+		string[] moons = { "moonlarge", "moonmedium", "moonsmall" };
+		for (int i = 0; i < 3; i++) {
+			float r = 24f + i * 6f;
+			GameObject m = Go ("Moon " + (i + 1), threeOrbiting);
+			m.transform.localPosition = new Vector3 (0f, r, 0f);
+			m.transform.localScale = Vector3.one * (2.5f - i * 0.7f);
+			Body (m, moons [i], 10f, false);
+			m.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, r) * 10f / Step, 0f, 0f);
+		}
+		planetPuzzles.planetThreeLightShaft1 = Target (three, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f), 4f);
+
+		GameObject four = Go ("PlanetFour PV", pv);
+		Go ("Parts", four);
+		Go ("Rings", four);
+		PlanetBody (four, "Saturn");
+		gameController.planetFourOrbitingProbeHold = Go ("Orbiting Probes", four, false).transform;
+		gameController.planetFourLandedProbeHold = Go ("Landed Probes", four).transform;
+		planetPuzzles.planetFourLightShaft1 = Target (four, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f), 4f);
+		planetPuzzles.planetFourLightShaft2 = Target (four, "Light Shaft 2", new Vector3 (0f, -PlanetRadius - 1f, 0f), 4f);
+		var orbShafts = new GameObject[4];
+		for (int i = 0; i < 4; i++) {
+			float a = (45f + i * 90f) * Mathf.Deg2Rad;
+			orbShafts [i] = Target (four, "Orb Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
+		}
+		planetPuzzles.planetFourOrbLightShafts = orbShafts;
+	}
+
+	// A body under the game's gravity: PhysicsObject of that type, Rigidbody, sphere collider (a trigger for planets)
+	static PhysicsObject Body (GameObject g, string type, float mass, bool planet)
+	{
+		Rigidbody rb = g.AddComponent<Rigidbody> ();
+		rb.mass = mass;
+		rb.isKinematic = planet;
+		g.AddComponent<SphereCollider> ().isTrigger = planet;
+		g.AddComponent<MeshRenderer> ();
+		PhysicsObject p = g.AddComponent<PhysicsObject> ();
+		p.type = type;
+		return p;
+	}
+
+	// A planet of the planet view: what falls onto it lands (Planet), it pulls the ship and the things made
+	static GameObject PlanetBody (GameObject parent, string name)
+	{
+		GameObject g = Go (name, parent, false);
+		g.transform.localScale = Vector3.one * (PlanetRadius * 2f);
+		Body (g, name.ToLowerInvariant () + "PV", PlanetMass, true);
+		g.AddComponent<Planet> ();
+		return g;
+	}
+
+	static GameObject Target (GameObject parent, string name, Vector3 position, float size)
+	{
+		GameObject g = Go (name, parent, false);
+		g.transform.localPosition = position;
+		g.transform.localScale = Vector3.one * size;
+		g.AddComponent<SphereCollider> ().isTrigger = true;
+		g.AddComponent<MeshRenderer> ();
+		g.AddComponent<PlanetTarget> ();
+		Go ("Beam", g, typeof(MeshRenderer));
+		return g;
+	}
+
+	static GameObject Particle (GameObject parent, float size, bool collide)
+	{
+		GameObject g = Go ("Particle", parent, false);
+		g.transform.localScale = Vector3.one * size;
+		Body (g, "particle", 1f, false).GetComponent<SphereCollider> ().enabled = collide;
+		g.AddComponent<Particle> ();
+		return g;
+	}
+
+	// The system view: the sun at the origin, the planets on circular orbits round it (a game year is one turn of planet one)
+	const float SunMass = 120000f;
+
+	static readonly (string prefab, string type, float r, float phase, float size)[] Planets = {
+		("SV Mercury", "mercury", 2.5f, 40f, 0.3f), ("SV Venus", "venus", 4f, 200f, 0.5f), ("SV Planet One", "planetOneSV", 6f, 0f, 0.5f),
+		("SV Mars", "mars", 8f, 120f, 0.4f), ("SV Ceres", "ceres", 10f, 300f, 0.2f), ("SV Jupiter", "jupiter", 13f, 80f, 1.2f),
+		("SV Saturn", "saturn", 16f, 250f, 1f), ("SV Uranus", "uranus", 19f, 160f, 0.8f), ("SV Neptune", "neptune", 22f, 20f, 0.8f),
+		("SV Pluto", "pluto", 25f, 280f, 0.2f), ("SV Eris", "eris", 28f, 100f, 0.2f),
+	};
+
+	void BuildSystemView ()
+	{
+		GameObject sv = Root ("System View Hold");
+		GameObject anchor = Go ("SV Camera Anchor", sv);
+		Camera cam = Go ("SV Camera", anchor, typeof(Camera)).GetComponent<Camera> ();
+		Camera shadCam = Go ("SV Shadow Camera", anchor, typeof(Camera)).GetComponent<Camera> ();
+		cam.orthographic = shadCam.orthographic = true;
+		cam.orthographicSize = shadCam.orthographicSize = 30f;
+		cam.enabled = shadCam.enabled = false;
+		bootUp.svCam = cam;
+		bootUp.svShadCam = shadCam;
+
+		Go ("Orbiting Potato Hold", sv);
+		GameObject particles = Go ("Particles SV", sv);
+		physics.particleHoldSystemView = particles.transform;
+		for (int i = 0; i < 30; i++)
+			Particle (particles, 0.1f, false);
+		GameObject rotate = Go ("RotateObjs", sv);
+		for (int i = 0; i < 8; i++)
+			Go ("Rotate " + i, rotate);
+	}
+
+	// ---------------------------------------------------------------- prefabs Resources.Load asks for
+
+	void BuildPrefabs ()
+	{
+		BuildUiItem ();
+		BuildUiResearch ();
+
+		GameObject message = Prefab ("UI Message");
+		message.AddComponent<Text> ();
+		message.AddComponent<CanvasGroup> ();
+		message.AddComponent<MessageData> ();
+		wordOutputter.uiMessagePrefab = Register ("UI Message", message);
+
+		GameObject image = Prefab ("UI Image Message");
+		image.AddComponent<Image> ();
+		image.AddComponent<CanvasGroup> ();
+		image.AddComponent<LayoutElement> ();
+		image.AddComponent<Button> ().enabled = false;
+		image.AddComponent<MessageData> ();
+		wordOutputter.imageMessagePrefab = Register ("Prefabs/UI Image Message", image);
+
+		GameObject walker = Prefab ("UI Walker");
+		walker.AddComponent<Image> ();
+		kinetigen.walkerPrefab = Register ("UI Walker", walker);
+
+		BuildPlanetViewPrefabs ();
+		BuildSystemViewPrefabs ();
+
+		GameObject endingOne = Prefab ("EndingOne");
+		endingOne.AddComponent<RawImage> ();
+		endingOne.AddComponent<AudioSource> ().playOnAwake = false;
+		Register ("EndingOne", endingOne);
+	}
+
+	// What the ship makes, and planet one
+	static readonly (string prefab, string type, float size)[] Things = {
+		("PV Probetato", "probetato", 0.6f), ("PV Spudnik", "spudnik", 0.6f), ("PV PotatoPlant", "potatoplant", 0.8f),
+		("PV TaterTower", "tatertower", 0.8f), ("PV SpudGun", "spudgun", 0.7f), ("PV PotatoLauncher", "potatolauncher", 0.8f),
+		("PV PlanetMasher", "planetmasher", 0.6f), ("PV Spudalite", "spudalite", 0.7f), ("PV Potatank", "potatank", 0.8f),
+		("PV PlanetMasher2", "planetmasher2", 0.8f), ("PV TallPotato", "tallpotato", 0.8f), ("PV Hopper Pod", "hopperpod", 0.8f),
+		("PV Planet Booster", "planetbooster", 1f),
+	};
+
+	void BuildPlanetViewPrefabs ()
+	{
+		foreach (var t in Things) {
+			GameObject g = Prefab (t.prefab);
+			g.tag = "physObj";
+			g.transform.localScale = Vector3.one * t.size;
+			switch (t.type) {
+			case "hopperpod":
+				Go ("Shadow Anchor", g).AddComponent<CopyShadowRotation> ();
+				break;
+			case "spudalite":
+				Go ("Laser", g, false).AddComponent<MeshRenderer> ();
+				g.AddComponent<SpudaliteRotateFire> ();
+				break;
+			case "planetbooster":
+				GameObject parts = Go ("Parts", g);
+				for (int i = 0; i < 5; i++)
+					Go ("Part " + i, parts, i != 2 && i != 4);
+				g.AddComponent<PlanetBoosterControl> ();
+				break;
+			case "planetmasher":
+			case "planetmasher2":
+				g.AddComponent<PlanetImpact> ();
+				break;
+			}
+			Body (g, t.type, 1f, false);
+			g.AddComponent<TrailRenderer> ();
+			Register (t.prefab, g);
+		}
+
+		GameObject hold = Prefab ("PV PlanetOneHold");
+		GameObject planet = Go ("Planet One", hold);
+		planet.transform.localScale = Vector3.one * (PlanetRadius * 2f);
+		Body (planet, "planetOne", PlanetMass, true);
+		Planet p = planet.AddComponent<Planet> ();
+		Go ("Orbiting Probes", hold);
+		Go ("Landed Probes", hold);
+		// The planet's shadow: turned away from the sun with the system view planet, reaching out past the ship's orbit
+		GameObject shadowAnchor = Go ("Shadow Anchor", hold);
+		shadowAnchor.AddComponent<CopyShadowRotation> ();
+		GameObject shadow = Go ("Shadow", shadowAnchor, typeof(MeshRenderer));
+		shadow.tag = "planetShad";
+		shadow.transform.localPosition = new Vector3 (0f, 0f, -HopperOrbit);
+		shadow.transform.localScale = Vector3.one * (PlanetRadius * 2f);
+		shadow.AddComponent<SphereCollider> ().isTrigger = true;
+		Go ("BoosterHold", hold);
+		// The planet's billboard (hidden with its label once the ship is back on the planet)
+		GameObject billboard = Go ("Billboard", hold);
+		GameObject frame = Go ("Frame", billboard);
+		p.planetOneBillboard = Go ("Image", Go ("Inner", frame), typeof(Image)).GetComponent<Image> ();
+		Go ("Label", billboard);
+		Register ("PV PlanetOneHold", hold);
+
+		// The laser shots of the spud guns and potato launchers
+		GameObject pool = Prefab ("Laser Pool");
+		for (int i = 0; i < 12; i++) {
+			GameObject l = Go ("Laser", pool);
+			SpudFire fire = l.AddComponent<SpudFire> ();
+			fire.partSys = l.AddComponent<ParticleSystem> ();
+			fire.laser = Go ("Beam", l, false);
+			fire.muzzle = Go ("Muzzle", l, typeof(MeshRenderer));
+			fire.longLaser = Go ("Long Laser", l, typeof(MeshRenderer));
+			fire.laserSides = Go ("Laser Sides", l);
+			Go ("Side", fire.laserSides, typeof(MeshRenderer)).transform.localPosition = new Vector3 (0.5f, 0f, 0f);
+			Go ("Side", fire.laserSides, typeof(MeshRenderer)).transform.localPosition = new Vector3 (-0.5f, 0f, 0f);
+			fire.laserCol1 = Green;
+			fire.laserCol2 = new Color32 (255, 28, 108, 255);
+		}
+		potatoProjectiles.laserPoolPrefab = Register ("Prefabs/Laser Pool", pool);
+	}
+
+	void BuildSystemViewPrefabs ()
+	{
+		GameObject sol = Prefab ("SV Sol");
+		sol.transform.localScale = Vector3.one * 2f;
+		Go ("Surface", sol, typeof(MeshRenderer));
+		Body (sol, "sol", SunMass, false).GetComponent<SphereCollider> ().enabled = false;
+		Register ("SV Sol", sol);
+		potatoProjectiles.targetSunMass = SunMass * 5f;
+
+		foreach (var pl in Planets) {
+			GameObject g = Prefab (pl.prefab);
+			g.tag = "physObj";
+			float a = pl.phase * Mathf.Deg2Rad;
+			g.transform.localPosition = new Vector3 (System.MathF.Cos (a), System.MathF.Sin (a), 0f) * pl.r;
+			g.transform.localScale = Vector3.one * pl.size;
+			Go ("Shadow Anchor", g).AddComponent<PointAtTarget> ();
+			PhysicsObject body = Body (g, pl.type, 1f, false);
+			g.GetComponent<SphereCollider> ().enabled = false;
+			body.initialVelocity = new Vector3 (-System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (OrbitSpeed (SunMass, pl.r) / Step);
+			if (pl.type == "planetOneSV")
+				g.AddComponent<TrailRenderer> ().enabled = false;
+			Register (pl.prefab, g);
+		}
+
+		foreach (string name in new[] { "SV Spud", "SV Potato" }) {
+			GameObject g = Prefab (name);
+			g.transform.localScale = Vector3.one * 0.2f;
+			g.AddComponent<MeshRenderer> ();
+			Register (name, g);
+		}
+	}
+
+	void BuildUiItem ()
+	{
+		GameObject item = Prefab ("UI Item");
+		ItemData d = item.AddComponent<ItemData> ();
+		d.conditionsMet = true;
+		d.group = item.AddComponent<CanvasGroup> ();
+		d.visibleCount = Color.white;
+		d.fadedCount = new Color (1f, 1f, 1f, 0.4f);
+		d.icon = Go ("Icon", item, typeof(Image));
+		d.titleSpan = Label ("Title", item);
+		d.titleSpan.gameObject.AddComponent<CanvasGroup> ();
+		d.countSpan = Label ("Count", item);
+		d.rectCount = (RectTransform)d.countSpan.transform;
+		d.costSpan = Label ("Cost", item);
+		d.costSpan.gameObject.AddComponent<CanvasGroup> ();
+		d.rectCost = (RectTransform)d.costSpan.transform;
+		d.descriptionSpan = Label ("Description", item);
+		d.descriptionSpan.gameObject.AddComponent<CanvasGroup> ().alpha = 0f;
+		d.rectDescription = Rect (d.descriptionSpan, 400f, 40f);
+		d.highlight = Go ("Highlight", item, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+		d.highlight.alpha = 0f;
+		d.expandButton = Go ("Expand Button", item, typeof(Image), typeof(Button)).GetComponent<Button> ();
+		d.buyButton = Go ("Buy Button", item, typeof(CanvasGroup));
+		d.buyButton.GetComponent<CanvasGroup> ().alpha = 0f;
+		Go ("Frame", d.buyButton, typeof(Image));
+		d.dividerTop = Go ("Divider Top", item, typeof(Image)).GetComponent<Image> ();
+		d.dividerBottom = Go ("Divider Bottom", item, typeof(Image)).GetComponent<Image> ();
+		d.extraInfo = Go ("Extra Info", item, false);
+		Register ("UI Item", item);
+	}
+
+	void BuildUiResearch ()
+	{
+		GameObject idea = Prefab ("UI Research");
+		ResearchData d = idea.AddComponent<ResearchData> ();
+		d.group = idea.AddComponent<CanvasGroup> ();
+		d.icon = Go ("Icon", idea, typeof(Image));
+		d.titleSpan = Label ("Title", idea);
+		d.titleSpan.gameObject.AddComponent<CanvasGroup> ();
+		d.costSpan = Label ("Cost", idea);
+		d.costSpan.gameObject.AddComponent<CanvasGroup> ();
+		d.rectCost = (RectTransform)d.costSpan.transform;
+		d.descriptionSpan = Label ("Description", idea);
+		d.descriptionSpan.gameObject.AddComponent<CanvasGroup> ().alpha = 0f;
+		Rect (d.descriptionSpan, 400f, 40f);
+		d.highlight = Go ("Highlight", idea, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
+		d.highlight.alpha = 0f;
+		d.expandButton = Go ("Expand Button", idea, typeof(Image), typeof(Button)).GetComponent<Button> ();
+		d.buyButton = Go ("Buy Button", idea, typeof(CanvasGroup));
+		d.buyButton.GetComponent<CanvasGroup> ().alpha = 0f;
+		Go ("Frame", d.buyButton, typeof(Image));
+		Go ("Important", idea, false);
+		Register ("UI Research", idea);
+	}
+}
