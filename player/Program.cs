@@ -61,19 +61,21 @@ public static class Program
 				InputField field = Find (name)?.GetComponent<InputField> ();
 				if (field == null)
 					return Error ("type: no input field " + name);
-				field.text = "";
-				foreach (char c in rest)
-					field.text += c;
-				field.onEndEdit.Invoke (field.text);
+				Guard (() => {
+					field.text = "";
+					foreach (char c in rest)
+						field.text += c;
+					field.onEndEdit.Invoke (field.text);
+				});
 				Engine.Frame ();
 				return true;
 			}
 		case "click": {
 				string name = Unquote (rest);
 				Button button = Find (name)?.GetComponent<Button> ();
-				if (button == null || !button.isActiveAndEnabled)
+				if (button == null || !Clickable (button))
 					return Error ("click: no active button " + name);
-				button.onClick.Invoke ();
+				Guard (button.onClick.Invoke);
 				Engine.Frame ();
 				return true;
 			}
@@ -83,7 +85,7 @@ public static class Program
 				if (g == null)
 					return Error ("point: no object " + name);
 				foreach (IPointerEnterHandler h in g.GetComponents<IPointerEnterHandler> ())
-					h.OnPointerEnter (new PointerEventData ());
+					Guard (() => h.OnPointerEnter (new PointerEventData ()));
 				Engine.Frame ();
 				return true;
 			}
@@ -93,6 +95,8 @@ public static class Program
 				GameObject g = Find (name);
 				if (g == null || method.Length == 0)
 					return Error ("send: no object " + name);
+				if (!g.activeInHierarchy)
+					return Error ("send: " + name + " is not active");
 				if (rest.Length > 0)
 					g.SendMessage (method, Unquote (rest));
 				else
@@ -114,6 +118,28 @@ public static class Program
 		default:
 			return Error ("unknown command: " + line);
 		}
+	}
+
+	// As Unity's event system: an exception in a listener is logged and the rest goes on
+	static void Guard (Action call)
+	{
+		try {
+			call ();
+		} catch (Exception e) {
+			Console.Error.WriteLine (e);
+		}
+	}
+
+	// As a Selectable: active and enabled, and no canvas group above it making it not interactable
+	static bool Clickable (Button button)
+	{
+		if (!button.isActiveAndEnabled)
+			return false;
+		for (Transform t = button.transform; t != null; t = t.parent)
+			foreach (CanvasGroup g in t.GetComponents<CanvasGroup> ())
+				if (g.enabled && !g.interactable)
+					return false;
+		return true;
 	}
 
 	static bool Error (string message)

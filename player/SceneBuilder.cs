@@ -22,6 +22,9 @@ public class SceneBuilder
 
 	readonly List<GameObject> roots = new List<GameObject> ();
 	GameObject prefabHold;
+	// References the scene leaves empty on purpose (the script then takes its default); the engine fills empty references
+	// of waking scene objects and registered prefabs with blank placeholders, so these are emptied again after that.
+	readonly List<(Component c, string field)> leftEmpty = new List<(Component, string)> ();
 
 	// The controllers, each on an object of its own name (SoundController on "Sound Controller", as LoadGameElements asks).
 	LoadGameElements loadGameElements;
@@ -88,6 +91,7 @@ public class SceneBuilder
 		// As a scene load: every object is in place before the first Awake.
 		foreach (GameObject root in roots)
 			root.SetActive (true);
+		EmptyAgain ();
 		Object.Destroy (prefabHold);
 	}
 
@@ -98,12 +102,12 @@ public class SceneBuilder
 		return Root (name).AddComponent<T> ();
 	}
 
-	GameObject Root (string name, bool active = true)
+	// A root object, kept inactive until the whole scene is in place
+	GameObject Root (string name)
 	{
 		var g = new GameObject (name);
 		g.SetActive (false);
-		if (active)
-			roots.Add (g);
+		roots.Add (g);
 		return g;
 	}
 
@@ -174,10 +178,23 @@ public class SceneBuilder
 		return Go (name, prefabHold);
 	}
 
-	static GameObject Register (string path, GameObject prefab)
+	GameObject Register (string path, GameObject prefab)
 	{
 		Resources.Register (path, prefab);
+		EmptyAgain ();
 		return prefab;
+	}
+
+	T Empty<T> (T c, string field) where T : Component
+	{
+		leftEmpty.Add ((c, field));
+		return c;
+	}
+
+	void EmptyAgain ()
+	{
+		foreach (var e in leftEmpty)
+			Set (e.c, e.field, null);
 	}
 
 	// ---------------------------------------------------------------- controllers
@@ -263,7 +280,7 @@ public class SceneBuilder
 		bootUp.ivCanvas = iv.GetComponent<CanvasGroup> ();
 		bootUp.ivUI = Go ("IV UI", iv).transform;
 
-		bootUp.title = Label ("Title", iv, "SPACEPLAN");
+		bootUp.title = Label ("Title", iv);
 		bootUp.topLine = Go ("Top Line", iv, typeof(Image));
 		bootUp.titleLine = Go ("Title Line", iv, typeof(Image));
 		bootUp.shipStatus = Label ("Ship Status", iv);
@@ -450,9 +467,11 @@ public class SceneBuilder
 		return p;
 	}
 
+	GameObject kinetigenUi;
+
 	void BuildKinetigen (GameObject canvas, float section)
 	{
-		GameObject k = Go ("Kinetigen", canvas);
+		GameObject k = kinetigenUi = Go ("Kinetigen", canvas);
 
 		GameObject button = Go ("Kinetigen Button", k, typeof(CanvasGroup));
 		bootUp.kinetigenButton = OnClick (button, kinetigen.KinetigenClick);
@@ -595,7 +614,7 @@ public class SceneBuilder
 	void BuildSettings (GameObject canvas)
 	{
 		GameObject panel = options.settingsPanel = Go ("Settings Panel", canvas, false);
-		foreach (string f in new[] { "settingsHeader", "setSound2", "setMusic2", "setUi2", "setSci1", "setSci2", "setKey1", "setRestart", "creditsButtonSettings" })
+		foreach (string f in new[] { "settingsHeader", "setSound2", "setMusic2", "setUi2", "setSci1", "setSci2", "setKey1", "setRestart" })
 			Set (loc, f, Label (f, panel));
 		GameObject close = Go ("Close", panel);
 		OnClick (close, options.ToggleSettings);
@@ -704,13 +723,16 @@ public class SceneBuilder
 		OnClick (done, options.ChangeLanguage);
 		loc.langDone = Label ("Text", done);
 
-		// The credits, from the settings
+		// The credits, opened from the settings, closed with their own button
 		GameObject credits = Go ("Credits Panel", panel, false);
 		GameObject creditsButton = Go ("Credits Button", panel);
-		OnClick (creditsButton, () => credits.SetActive (!credits.activeSelf));
-		loc.creditsButton = Label ("Text", creditsButton);
+		OnClick (creditsButton, () => credits.SetActive (true));
+		loc.creditsButtonSettings = Label ("Text", creditsButton);
 		foreach (string f in new[] { "creditsTitle", "creditsBramevan", "creditsPellavan", "creditsTorvovik", "creditsTest", "creditsLoc", "creditsThanks" })
 			Set (loc, f, Label (f, credits));
+		GameObject creditsDone = Go ("Done", credits);
+		OnClick (creditsDone, () => credits.SetActive (false));
+		loc.creditsButton = Label ("Text", creditsDone);
 	}
 
 	void BuildOtherPanels (GameObject canvas)
@@ -737,6 +759,27 @@ public class SceneBuilder
 		gameController.endingHold = Go ("Ending Hold", canvas).transform;
 		timeTravel.crtCanvas = Go ("CRT Canvas", canvas).transform;
 		timeTravel.timeTravelHold = Go ("Time Travel Hold", canvas).transform;
+
+		// Time travel: the interface breaks down, then the years roll on a canvas of their own
+		timeTravel.uiTexts = new[] { bootUp.power, bootUp.powerUnits, bootUp.perSecond, bootUp.shipStatus, bootUp.date, loc.powerSpenderHead, loc.wordOutputterHead, holdResearch.orbitingDataText, holdResearch.atmosphereDataText, holdResearch.inhabitantsDataText, potatoProjectiles.sunMassDataText };
+		timeTravel.uiImages = new[] { bootUp.titleLine.GetComponent<Image> (), bootUp.topLine.GetComponent<Image> (), ui.tmButton.GetComponent<Image> (), ui.ilButton.GetComponent<Image> () };
+		timeTravel.uiGameObjects = new[] { kinetigenUi, informer.anchorLeft.parent.gameObject };
+		GameObject breakdown = Prefab ("Time Travel Breakdown");
+		Go ("Canvas", breakdown);
+		Go ("Sphere", breakdown, typeof(MeshRenderer));
+		Go ("Debris", breakdown);
+		Go ("Light", breakdown, typeof(Light));
+		Go ("Camera", Go ("Rig", Go ("Cameras", breakdown)), typeof(Camera));
+		timeTravel.timeTravelBreakdownPrefab = Register ("Prefabs/Time Travel Breakdown", breakdown);
+		GameObject years = Prefab ("Time Travel Canvas");
+		GameObject panel = Go ("Panel", years);
+		Go ("Background", panel, typeof(Image));
+		Go ("Top", panel);
+		Go ("Bottom", panel);
+		Label ("Year Text", panel);
+		Go ("Image", panel, typeof(Image)).GetComponent<Image> ().enabled = false;
+		Label ("Narrative Text", panel).enabled = false;
+		timeTravel.timeTravelPrefab = Register ("Prefabs/Time Travel Canvas", years);
 		jumpToReality.mainUi = canvas;
 		tap.debugTouch = Label ("Debug Touch", canvas, "", false);
 	}
@@ -775,7 +818,7 @@ public class SceneBuilder
 		hopper.tag = "physObj";
 		hopper.transform.localPosition = new Vector3 (0f, HopperOrbit, 0f);
 		GameObject shadow = Go ("Shadow Anchor", hopper);
-		shadow.AddComponent<CopyShadowRotation> ();
+		Empty (shadow.AddComponent<CopyShadowRotation> (), "target");
 		Body (hopper, "hopper", 1f, false);
 		hopper.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (HopperPush, 0f, 0f);
 		hopper.AddComponent<Hopper> ();
@@ -790,8 +833,11 @@ public class SceneBuilder
 		GameObject shafts = Go ("Earth Light Shafts", pv);
 		var earth = new GameObject[6];
 		for (int i = 0; i < 6; i++) {
-			float a = i * 60f * Mathf.Deg2Rad;
-			earth [i] = Target (shafts, "Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
+			earth [i] = Target (shafts, "Light Shaft " + (i + 1), Round (i * 60f, PlanetRadius + 1f));
+			ReEarthPillar pillar = earth [i].AddComponent<ReEarthPillar> ();
+			pillar.pillar = Go ("Pillar", earth [i], typeof(MeshRenderer)).transform;
+			pillar.pillarDuration = 2f;
+			pillar.pillarChange = new Vector3 (0f, 0.5f, 0f);
 		}
 		planetPuzzles.earthLightShaft1 = earth [0];
 		planetPuzzles.earthLightShaft2 = earth [1];
@@ -800,7 +846,8 @@ public class SceneBuilder
 		planetPuzzles.earthLightShaft5 = earth [4];
 		planetPuzzles.earthLightShaft6 = earth [5];
 
-		// The other planets the ship jumps to: the body at the child index the scripts take, the probe holds
+		// The other planets the ship jumps to: each body at the child index the scripts take it from, its probe holds,
+		// its targets; the puzzles' moving parts are left to placeholders
 		GameObject two = Go ("PlanetTwo PV", pv);
 		Go ("Parts", two);
 		PlanetBody (two, "Mars");
@@ -809,16 +856,14 @@ public class SceneBuilder
 		gameController.planetTwoLandedProbeHold = Go ("Landed Probes", two).transform;
 		GameObject moon = Go ("MarsMoon", twoOrbiting);
 		moon.transform.localPosition = new Vector3 (0f, 30f, 0f);
+		moon.transform.localScale = Vector3.one * 2f;
 		Go ("Shadow Anchor", moon).AddComponent<CopyRotation> ();
 		Go ("Point light", moon, typeof(Light), typeof(LensFlare));
-		Body (moon, "phobos", 100f, false);
-		moon.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, 30f) * 100f / Step, 0f, 0f);
+		Body (moon, "phobos", 100f, false).initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, 30f) * 100f / Step, 0f, 0f);
 		Go ("MoonHold", twoOrbiting);
 		var marsShafts = new GameObject[6];
-		for (int i = 0; i < 6; i++) {
-			float a = i * 60f * Mathf.Deg2Rad;
-			marsShafts [i] = Target (two, "Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
-		}
+		for (int i = 0; i < 6; i++)
+			marsShafts [i] = Target (two, "Light Shaft " + (i + 1), Round (i * 60f, PlanetRadius + 1f));
 		planetPuzzles.planetTwoLightShaft1 = marsShafts [0];
 		planetPuzzles.planetTwoLightShaft2 = marsShafts [1];
 		planetPuzzles.planetTwoLightShaft3 = marsShafts [2];
@@ -826,6 +871,7 @@ public class SceneBuilder
 		planetPuzzles.planetTwoLightShaft5 = marsShafts [4];
 		planetPuzzles.planetTwoLightShaft6 = marsShafts [5];
 
+		// Neptune: twelve moons in three rings, each with its target; what hits a moon stays on it
 		GameObject three = Go ("PlanetThree PV", pv);
 		Go ("Parts", three);
 		PlanetBody (three, "Neptune");
@@ -833,30 +879,54 @@ public class SceneBuilder
 		gameController.planetThreeOrbitingProbeHold = threeOrbiting.transform;
 		gameController.planetThreeLandedProbeHold = Go ("Landed Probes", three).transform;
 		string[] moons = { "moonlarge", "moonmedium", "moonsmall" };
-		for (int i = 0; i < 3; i++) {
-			float r = 24f + i * 6f;
+		for (int i = 0; i < 12; i++) {
+			int ring = i / 4;
+			float r = 20f + ring * 6f, a = i * 90f + ring * 30f;
 			GameObject m = Go ("Moon " + (i + 1), threeOrbiting);
-			m.transform.localPosition = new Vector3 (0f, r, 0f);
-			m.transform.localScale = Vector3.one * (2.5f - i * 0.7f);
-			Body (m, moons [i], 10f, false);
-			m.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, r) * 10f / Step, 0f, 0f);
+			Target (m, "Light Shaft", Vector3.zero).transform.localScale = Vector3.one * 1.5f;
+			m.transform.localPosition = Round (a, r);
+			m.transform.localScale = Vector3.one * (2.4f - ring * 0.6f);
+			PhysicsObject body = Body (m, moons [ring], 10f, false);
+			body.GetComponent<SphereCollider> ().isTrigger = true;
+			body.initialVelocity = Round (a + 90f, OrbitSpeed (PlanetMass, r) * 10f / Step);
+			m.AddComponent<OtherPlanet> ().passParent = m.transform;
 		}
-		planetPuzzles.planetThreeLightShaft1 = Target (three, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f), 4f);
+		planetPuzzles.planetThreeLightShaft1 = Target (three, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f));
 
+		// Saturn: two targets over its poles, seven round its orb; each in a holder with its glow
 		GameObject four = Go ("PlanetFour PV", pv);
 		Go ("Parts", four);
 		Go ("Rings", four);
 		PlanetBody (four, "Saturn");
 		gameController.planetFourOrbitingProbeHold = Go ("Orbiting Probes", four, false).transform;
 		gameController.planetFourLandedProbeHold = Go ("Landed Probes", four).transform;
-		planetPuzzles.planetFourLightShaft1 = Target (four, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f), 4f);
-		planetPuzzles.planetFourLightShaft2 = Target (four, "Light Shaft 2", new Vector3 (0f, -PlanetRadius - 1f, 0f), 4f);
-		var orbShafts = new GameObject[4];
-		for (int i = 0; i < 4; i++) {
-			float a = (45f + i * 90f) * Mathf.Deg2Rad;
-			orbShafts [i] = Target (four, "Orb Light Shaft " + (i + 1), new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (PlanetRadius + 1f), 4f);
+		var saturnShafts = new GameObject[9];
+		for (int i = 0; i < 9; i++) {
+			GameObject holder = Go ("Light Shaft Hold " + (i + 1), four);
+			saturnShafts [i] = Target (holder, "Light Shaft", i < 2 ? new Vector3 (0f, i == 0 ? PlanetRadius + 1f : -PlanetRadius - 1f, 0f) : Round ((i - 2) * 360f / 7f, PlanetRadius + 1f));
+			Go ("Glow", holder, false).AddComponent<MeshRenderer> ();
+			if (i < 2) {
+				SaturnOrb orb = saturnShafts [i].AddComponent<SaturnOrb> ();
+				orb.orb = Go ("Orb", saturnShafts [i], typeof(MeshRenderer)).transform;
+				orb.orbChange = new Vector3 (0f, 1f, 0f);
+			} else {
+				SaturnSeg seg = saturnShafts [i].AddComponent<SaturnSeg> ();
+				seg.seg = Go ("Seg", saturnShafts [i], typeof(MeshRenderer)).transform;
+				seg.segPosChange = new Vector3 (0f, 0.5f, 0f);
+				seg.segScaleChange = new Vector3 (0.5f, 0.5f, 0.5f);
+			}
 		}
-		planetPuzzles.planetFourOrbLightShafts = orbShafts;
+		planetPuzzles.planetFourLightShaft1 = saturnShafts [0];
+		planetPuzzles.planetFourLightShaft2 = saturnShafts [1];
+		planetPuzzles.planetFourOrbLightShafts = new GameObject[7];
+		System.Array.Copy (saturnShafts, 2, planetPuzzles.planetFourOrbLightShafts, 0, 7);
+	}
+
+	// A point at that angle (degrees from +y, clockwise) and distance in the view's plane
+	static Vector3 Round (float degrees, float distance)
+	{
+		float a = degrees * Mathf.Deg2Rad;
+		return new Vector3 (System.MathF.Sin (a), System.MathF.Cos (a), 0f) * distance;
 	}
 
 	// A body under the game's gravity: PhysicsObject of that type, Rigidbody, sphere collider (a trigger for planets)
@@ -882,11 +952,12 @@ public class SceneBuilder
 		return g;
 	}
 
-	static GameObject Target (GameObject parent, string name, Vector3 position, float size)
+	// A light shaft the planet mashers aim at: it marks a masher that passes through it, so that its landing hits it
+	static GameObject Target (GameObject parent, string name, Vector3 position)
 	{
 		GameObject g = Go (name, parent, false);
 		g.transform.localPosition = position;
-		g.transform.localScale = Vector3.one * size;
+		g.transform.localScale = Vector3.one * 4f;
 		g.AddComponent<SphereCollider> ().isTrigger = true;
 		g.AddComponent<MeshRenderer> ();
 		g.AddComponent<PlanetTarget> ();
@@ -894,9 +965,10 @@ public class SceneBuilder
 		return g;
 	}
 
+	// A pooled particle: alive at the start with no life left, so it goes back to its pool on the first frame
 	static GameObject Particle (GameObject parent, float size, bool collide)
 	{
-		GameObject g = Go ("Particle", parent, false);
+		GameObject g = Go ("Particle", parent);
 		g.transform.localScale = Vector3.one * size;
 		Body (g, "particle", 1f, false).GetComponent<SphereCollider> ().enabled = collide;
 		g.AddComponent<Particle> ();
@@ -963,6 +1035,10 @@ public class SceneBuilder
 		BuildPlanetViewPrefabs ();
 		BuildSystemViewPrefabs ();
 
+		// The soundtrack (the other sounds stay blank clips, which end as they start)
+		foreach (string track in new[] { "aphelion", "dark matter", "home", "in orbit", "launch", "lost", "searching", "solaris", "contiguous", "the descent", "relics" })
+			Resources.Register ("Audio/OST/" + track, new AudioClip (track, 180f));
+
 		GameObject endingOne = Prefab ("EndingOne");
 		endingOne.AddComponent<RawImage> ();
 		endingOne.AddComponent<AudioSource> ().playOnAwake = false;
@@ -986,7 +1062,7 @@ public class SceneBuilder
 			g.transform.localScale = Vector3.one * t.size;
 			switch (t.type) {
 			case "hopperpod":
-				Go ("Shadow Anchor", g).AddComponent<CopyShadowRotation> ();
+				Empty (Go ("Shadow Anchor", g).AddComponent<CopyShadowRotation> (), "target");
 				break;
 			case "spudalite":
 				Go ("Laser", g, false).AddComponent<MeshRenderer> ();
@@ -1011,24 +1087,31 @@ public class SceneBuilder
 		GameObject hold = Prefab ("PV PlanetOneHold");
 		GameObject planet = Go ("Planet One", hold);
 		planet.transform.localScale = Vector3.one * (PlanetRadius * 2f);
+		// Its billboard (hidden with the atmosphere once the ship is back on it), its surface
+		GameObject billboard = Go ("Billboard", planet);
+		Image billboardImage = Go ("Image", Go ("Frame", billboard), typeof(Image)).GetComponent<Image> ();
+		Go ("Atmosphere", planet, typeof(MeshRenderer));
+		Go ("Surface", planet, typeof(MeshRenderer));
 		Body (planet, "planetOne", PlanetMass, true);
 		Planet p = planet.AddComponent<Planet> ();
+		p.planetOneBillboard = billboardImage;
+		// The screen switching off and on as the ship lands: a black band closing from each side, a white line in it
+		GameObject crt = Prefab ("CRT");
+		foreach (string band in new[] { "Top", "Bottom" })
+			Go ("Line", Go (band, crt, typeof(Image)), typeof(Image));
+		p.crtPrefab = Register ("Prefabs/CRT", crt);
 		Go ("Orbiting Probes", hold);
 		Go ("Landed Probes", hold);
-		// The planet's shadow: turned away from the sun with the system view planet, reaching out past the ship's orbit
+		// The planet's shadow, turned as the system view planet's shadow anchor (the sun is towards +x), reaching out past the
+		// ship's orbit; the system view keeps its anchors unturned, so the planet view stays in its plane
 		GameObject shadowAnchor = Go ("Shadow Anchor", hold);
-		shadowAnchor.AddComponent<CopyShadowRotation> ();
+		Empty (shadowAnchor.AddComponent<CopyShadowRotation> (), "target");
 		GameObject shadow = Go ("Shadow", shadowAnchor, typeof(MeshRenderer));
 		shadow.tag = "planetShad";
-		shadow.transform.localPosition = new Vector3 (0f, 0f, -HopperOrbit);
+		shadow.transform.localPosition = new Vector3 (-HopperOrbit, 0f, 0f);
 		shadow.transform.localScale = Vector3.one * (PlanetRadius * 2f);
 		shadow.AddComponent<SphereCollider> ().isTrigger = true;
 		Go ("BoosterHold", hold);
-		// The planet's billboard (hidden with its label once the ship is back on the planet)
-		GameObject billboard = Go ("Billboard", hold);
-		GameObject frame = Go ("Frame", billboard);
-		p.planetOneBillboard = Go ("Image", Go ("Inner", frame), typeof(Image)).GetComponent<Image> ();
-		Go ("Label", billboard);
 		Register ("PV PlanetOneHold", hold);
 
 		// The laser shots of the spud guns and potato launchers
@@ -1064,7 +1147,7 @@ public class SceneBuilder
 			float a = pl.phase * Mathf.Deg2Rad;
 			g.transform.localPosition = new Vector3 (System.MathF.Cos (a), System.MathF.Sin (a), 0f) * pl.r;
 			g.transform.localScale = Vector3.one * pl.size;
-			Go ("Shadow Anchor", g).AddComponent<PointAtTarget> ();
+			Go ("Shadow Anchor", g);
 			PhysicsObject body = Body (g, pl.type, 1f, false);
 			g.GetComponent<SphereCollider> ().enabled = false;
 			body.initialVelocity = new Vector3 (-System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (OrbitSpeed (SunMass, pl.r) / Step);
