@@ -18,6 +18,11 @@ public static class Program
 		for (int i = 0; i < args.Length; i++)
 			if (args [i] == "--data" && i + 1 < args.Length)
 				data = args [++i];
+			else if (args [i] == "--screen" && i + 1 < args.Length) {
+				string[] wh = args [++i].Split ('x');
+				UnityEngine.Screen.width = int.Parse (wh [0]);
+				UnityEngine.Screen.height = int.Parse (wh [1]);
+			}
 		Directory.CreateDirectory (data);
 		Application.persistentDataPath = data;
 		Console.OutputEncoding = new UTF8Encoding (false);
@@ -169,6 +174,12 @@ public static class Program
 			foreach (Text t in g.GetComponents<Text> ())
 				if (t.enabled && t.text.Length > 0)
 					Console.WriteLine (PathOf (g) + ": " + t.text.Replace ("\r", "").Replace ("\n", "\\n"));
+			foreach (Image i in g.GetComponents<Image> ())
+				if (i.enabled && i.sprite != null)
+					Console.WriteLine (PathOf (g) + ": [" + i.sprite.name + "]");
+			foreach (Camera c in g.GetComponents<Camera> ())
+				if (c.enabled)
+					Console.WriteLine ("camera: " + PathOf (g));
 			foreach (AudioSource a in g.GetComponents<AudioSource> ())
 				if (a.isPlaying)
 					audio.Add ("audio: " + PathOf (g) + ": " + a.clip.name + " " + a.volume.ToString ("0.###", CultureInfo.InvariantCulture));

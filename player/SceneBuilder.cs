@@ -290,7 +290,7 @@ public class SceneBuilder
 		GameObject shipName = Go ("Ship Name", iv);
 		loc.shipName = shipName.AddComponent<InputField> ();
 		loc.shipName.text = "Hopper R-Type";
-		gameController.shipNameSpan = Label ("Ship Name Text", shipName, "Hopper R-Type");
+		gameController.shipNameSpan = loc.shipName.textComponent = Label ("Ship Name Text", shipName, "Hopper R-Type");
 
 		GameObject data = Go ("Planet Data", iv);
 		holdResearch.orbitingDataText = Label ("Orbiting Data", data);
@@ -326,7 +326,9 @@ public class SceneBuilder
 		ui.staticUnderlinePS = Go ("Static Underline PS", iv, false);
 		ui.staticUnderlineIV = Go ("Static Underline IV", iv, false);
 
-		timeTravel.informerCanvas = Go ("Informer Canvas", iv);
+		// The phone layout's informer (panel buttons and badges), a small window's too: TimeTravel shows and hides it only on a
+		// phone; a desktop keeps it hidden
+		timeTravel.informerCanvas = Go ("Informer Canvas", canvas, w < 1024f || h < 600f);
 		timeTravel.altLayoutGaps1 = Go ("Alt Layout Gaps 1", iv, typeof(Canvas));
 		timeTravel.altLayoutGaps2 = ui.altLayoutGaps2 = Go ("Alt Layout Gaps 2", iv, typeof(Canvas));
 		timeTravel.uiTransform = iv.transform;
@@ -368,13 +370,14 @@ public class SceneBuilder
 		ui.tmUnderline = Go ("TM Underline", buttons, typeof(Image));
 		ui.ilUnderline = Go ("IL Underline", buttons, typeof(Image));
 
-		// The phone layout's Thing Maker / Idea Lister switch (held, not shown on a desktop)
-		GameObject psToggle = Go ("PS Toggle", mask, false);
-		bootUp.psToggle = psToggle.AddComponent<PowerSpenderToggle> ();
-		bootUp.psToggle.textTm = Label ("TM Text", psToggle);
-		bootUp.psToggle.textIl = Label ("IL Text", psToggle);
-		bootUp.psToggle.buttonTm = Go ("TM", psToggle, typeof(Image)).GetComponent<Image> ();
-		bootUp.psToggle.buttonIl = Go ("IL", psToggle, typeof(Image)).GetComponent<Image> ();
+		// The phone layout's (a small window's) switch between the lists is these two buttons; a desktop turns them off
+		bootUp.psToggle = buttons.AddComponent<PowerSpenderToggle> ();
+		bootUp.psToggle.textTm = ui.tmText;
+		bootUp.psToggle.textIl = ui.ilText;
+		bootUp.psToggle.buttonTm = tmButton.GetComponent<Image> ();
+		bootUp.psToggle.buttonIl = ilButton.GetComponent<Image> ();
+		OnClick (tmButton, bootUp.psToggle.SelectThingMaker);
+		OnClick (ilButton, bootUp.psToggle.SelectIdeaLister);
 		bootUp.psToggle.colorBg = new Color32 (22, 20, 25, 255);
 		bootUp.psToggle.colorWhite = Color.white;
 
@@ -432,6 +435,7 @@ public class SceneBuilder
 		wordOutputter.listBuffer = list.AddComponent<VerticalLayoutGroup> ();
 		wordOutputter.listBuffer.spacing = 10f;
 		GameObject marker = Go ("Marker", list, typeof(CanvasGroup));
+		marker.GetComponent<CanvasGroup> ().alpha = 0f;
 		Rect (marker, section, 20f);
 		wordOutputter.newMessageIndicator = marker;
 		loc.newMessagesBookmark = Label ("Text", marker);
@@ -518,7 +522,7 @@ public class SceneBuilder
 
 	void BuildInformer (GameObject canvas)
 	{
-		GameObject inf = Go ("Informer", canvas);
+		GameObject inf = Go ("Informer", timeTravel.informerCanvas);
 		GameObject buttons = bootUp.informerButtons = Go ("Informer Buttons", inf);
 		bootUp.informerBootButtons = Go ("Informer Boot Buttons", inf, false);
 		informer.buttonLeft = Rect (Go ("Left Button", buttons), 40f, 40f);
@@ -529,6 +533,10 @@ public class SceneBuilder
 		informer.buttonRightSide = Rect (Go ("Right Side Button", buttons), 40f, 40f);
 		informer.buttonCenterLeftSide = Rect (Go ("Left Center Side Button", buttons, false), 40f, 40f);
 		informer.buttonCenterRightSide = Rect (Go ("Right Center Side Button", buttons, false), 40f, 40f);
+		foreach (RectTransform b in new[] { informer.buttonLeft, informer.buttonCenterLeft, informer.buttonLeftSide, informer.buttonCenterLeftSide })
+			OnClick (b.gameObject, informer.LeftInformerAction);
+		foreach (RectTransform b in new[] { informer.buttonRight, informer.buttonCenterRight, informer.buttonRightSide, informer.buttonCenterRightSide })
+			OnClick (b.gameObject, informer.RightInformerAction);
 
 		// Left: the Word Outputter's count; right: the Power Spender's
 		for (int side = 0; side < 2; side++) {
@@ -849,8 +857,8 @@ public class SceneBuilder
 		// The other planets the ship jumps to: each body at the child index the scripts take it from, its probe holds,
 		// its targets; the puzzles' moving parts are left to placeholders
 		GameObject two = Go ("PlanetTwo PV", pv);
-		Go ("Parts", two);
-		PlanetBody (two, "Mars");
+		GameObject twoParts = Go ("Parts", two);
+		GameObject mars = PlanetBody (two, "Mars");
 		GameObject twoOrbiting = Go ("Orbiting Probes", two, false);
 		gameController.planetTwoOrbitingProbeHold = twoOrbiting.transform;
 		gameController.planetTwoLandedProbeHold = Go ("Landed Probes", two).transform;
@@ -860,7 +868,28 @@ public class SceneBuilder
 		Go ("Shadow Anchor", moon).AddComponent<CopyRotation> ();
 		Go ("Point light", moon, typeof(Light), typeof(LensFlare));
 		Body (moon, "phobos", 100f, false).initialVelocity = new Vector3 (OrbitSpeed (PlanetMass, 30f) * 100f / Step, 0f, 0f);
+		moon.AddComponent<TrailRenderer> ().enabled = false;
+		moon.GetComponent<PhysicsObject> ().gravSource = mars.GetComponent<PhysicsObject> ();
 		Go ("MoonHold", twoOrbiting);
+		// Its puzzle: a shell of six segments round a column (each a high and a low flap, with a side and a top that pass
+		// what lands on them to their segment), inner flaps, and the opened shell and inner flaps the planet turns into
+		GameObject twoPuzzle = gameController.planetTwoPuzzle = Go ("Mars Puzzle", twoParts, false);
+		Go ("Shadow Anchor", twoPuzzle).AddComponent<CopyRotation> ();
+		GameObject sphere = Go ("sphere", twoPuzzle);
+		Go ("column", sphere);
+		GameObject expanded = Go ("sphere_expanded", twoPuzzle, false);
+		Go ("flat_inner", twoPuzzle, false);
+		GameObject innerExpanded = Go ("flat_inner_expanded", twoPuzzle, false);
+		for (int s = 1; s <= 6; s++) {
+			GameObject seg = Go ("seg" + s, sphere);
+			foreach (string flap in new[] { "high", "low" }) {
+				GameObject f = Go (flap, seg);
+				Go ("side", f).AddComponent<OtherPlanet> ().passParent = seg.transform;
+				Go ("top", f).AddComponent<OtherPlanet> ().passParent = seg.transform;
+			}
+			Go (s == 6 ? "high_1" : "high_1_" + (7 - s), Go ("seg" + s, expanded));
+			Go ("high_1_" + (13 - s), Go ("seg" + s + "_2", innerExpanded));
+		}
 		var marsShafts = new GameObject[6];
 		for (int i = 0; i < 6; i++)
 			marsShafts [i] = Target (two, "Light Shaft " + (i + 1), Round (i * 60f, PlanetRadius + 1f));
@@ -1035,9 +1064,27 @@ public class SceneBuilder
 		BuildPlanetViewPrefabs ();
 		BuildSystemViewPrefabs ();
 
-		// The soundtrack (the other sounds stay blank clips, which end as they start)
+		// The soundtrack
 		foreach (string track in new[] { "aphelion", "dark matter", "home", "in orbit", "launch", "lost", "searching", "solaris", "contiguous", "the descent", "relics" })
 			Resources.Register ("Audio/OST/" + track, new AudioClip (track, 180f));
+		// The effects of the interface, the Thing Maker, the boot-up and the first events: short clips (the time travel's and
+		// the puzzles' stay blank clips, which end as they start)
+		foreach (string clip in new[] {
+			"Kinetigen/click_main", "Kinetigen/click_secondary", "UI/Spark1", "UI/Spark2", "UI/Spark3", "UI/Spark4",
+			"Word Outputter/normal_a", "Word Outputter/normal_a2", "Word Outputter/normal_b", "Word Outputter/normal_c",
+			"Word Outputter/normal_d", "Word Outputter/normal_e", "Word Outputter/normal_f", "Word Outputter/normal_g",
+			"Idea Lister/Research", "UI/Idea Lister", "UI/Info View", "UI/Planet View", "UI/Power Spender", "UI/System View",
+			"UI/Thing Maker", "UI/Word Outputter", "UI/Select", "UI/Disabled",
+			"Boot Up/titleresume", "Boot Up/thingmaker", "Boot Up/idealister", "Boot Up/title",
+			"Thing Maker/solarpanel", "Thing Maker/potato", "Thing Maker/probetato", "Thing Maker/spudnik", "Thing Maker/potatoplant",
+			"Thing Maker/tatertower", "Thing Maker/spudgun", "Thing Maker/potatolauncher", "Thing Maker/Extended/super solarpanel",
+			"Thing Maker/Extended/proper potato", "Thing Maker/Extended/potato wedge", "Thing Maker/Extended/spudalite launch",
+			"Thing Maker/Extended/potatank", "Thing Maker/Extended/planet masher", "Thing Maker/Extended/tall potato",
+			"Events/probetato lost", "Events/Hopper Pod/launch", "Events/Hopper Pod/land", "Events/tater tower impact",
+			"Events/booster impact", "Events/booster hover", "Events/booster activate", "Events/hopper launch engine",
+			"Events/hopper launch engine space", "Events/potato chanting",
+		})
+			Resources.Register ("Audio/" + clip, new AudioClip (clip.Substring (clip.LastIndexOf ('/') + 1), 1f));
 
 		GameObject endingOne = Prefab ("EndingOne");
 		endingOne.AddComponent<RawImage> ();
@@ -1102,8 +1149,8 @@ public class SceneBuilder
 		p.crtPrefab = Register ("Prefabs/CRT", crt);
 		Go ("Orbiting Probes", hold);
 		Go ("Landed Probes", hold);
-		// The planet's shadow, turned as the system view planet's shadow anchor (the sun is towards +x), reaching out past the
-		// ship's orbit; the system view keeps its anchors unturned, so the planet view stays in its plane
+		// The planet's shadow, turned as the system view planet's shadow anchor (whose +x points at the sun), reaching out past
+		// the ship's orbit
 		GameObject shadowAnchor = Go ("Shadow Anchor", hold);
 		Empty (shadowAnchor.AddComponent<CopyShadowRotation> (), "target");
 		GameObject shadow = Go ("Shadow", shadowAnchor, typeof(MeshRenderer));
@@ -1147,7 +1194,7 @@ public class SceneBuilder
 			float a = pl.phase * Mathf.Deg2Rad;
 			g.transform.localPosition = new Vector3 (System.MathF.Cos (a), System.MathF.Sin (a), 0f) * pl.r;
 			g.transform.localScale = Vector3.one * pl.size;
-			Go ("Shadow Anchor", g);
+			Empty (Go ("Shadow Anchor", g).AddComponent<PointAtTarget> (), "target");
 			PhysicsObject body = Body (g, pl.type, 1f, false);
 			g.GetComponent<SphereCollider> ().enabled = false;
 			body.initialVelocity = new Vector3 (-System.MathF.Sin (a), System.MathF.Cos (a), 0f) * (OrbitSpeed (SunMass, pl.r) / Step);

@@ -7,10 +7,10 @@ public class PlayerRun : IDisposable
 {
 	public readonly string data = Path.Combine (Path.GetTempPath (), "spaceplan-test-" + Guid.NewGuid ().ToString ("N"));
 
-	public string Play (string commands, string lang = "en_GB.UTF-8")
+	public string Play (string commands, string lang = "en_GB.UTF-8", string options = "")
 	{
 		Directory.CreateDirectory (data);
-		var start = new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "Player.dll") + "\" --data \"" + data + "\"") {
+		var start = new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "Player.dll") + "\" --data \"" + data + "\" " + options) {
 			RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
 		};
 		start.Environment ["LANG"] = lang;

@@ -33,8 +33,9 @@ public class PhysicsObject : MonoBehaviour {
         if (rb == null) {
             rb = GetComponent<Rigidbody>();
         }
-        // a loaded body keeps the velocity it was saved with
-        if (pseudoVelocity == Vector3.zero && PhysicsController.physObjects.Contains(this)) {
+        // a loaded body keeps the velocity it was saved with; the planets and the ship are put in the simulation unpushed,
+        // every other body is pushed by the script that puts it in
+        if (pseudoVelocity == Vector3.zero && PhysicsController.physObjects.Contains(this) && (gravSource == PhysicsController.sol || this == PhysicsController.hopper)) {
             rb.AddForce(initialVelocity);
         }
     }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: UI controls (UnityEngine.UI). Nothing is clicked or dragged here: the player and tests invoke
-// Button.onClick, set Slider.value (fires onValueChanged on change) and InputField.text (fires onValueChanged on change), and
-// invoke InputField.onEndEdit when the typing is done.
+// Button.onClick, set Slider.value (fires onValueChanged on change) and InputField.text (fires onValueChanged on change, then
+// shows the text in its textComponent), and invoke InputField.onEndEdit when the typing is done.
 using UnityEngine.Events;
 
 namespace UnityEngine.UI
@@ -58,6 +58,8 @@ namespace UnityEngine.UI
 		{
 		}
 
+		public Text textComponent;
+
 		string m_Text = "";
 		OnChangeEvent m_OnValueChanged;
 		SubmitEvent m_OnEndEdit;
@@ -74,6 +76,7 @@ namespace UnityEngine.UI
 				if (v == m_Text) return;
 				m_Text = v;
 				onValueChanged.Invoke(v);
+				if (textComponent != null) textComponent.text = v;
 			}
 		}
 	}

@@ -83,7 +83,7 @@ public class HoldResearch : MonoBehaviour {
         }
     }
 
-    void RevealIdea<T>(string ideaName) where T : Component {
+    public void RevealIdea<T>(string ideaName) where T : Component {
         foreach (string s in researchComplete) {
             if (s == ideaName) {
                 return;

@@ -448,11 +448,11 @@ public class LoadSaveFile : MonoBehaviour
 
         if(Localise.language != "AR")
         {
-            GameController.gameController.shipNameSpan.text = data.shipName;
+            GameController.locReference.shipName.text = data.shipName;
         }
         else
         {
-            GameController.gameController.shipNameSpan.text = ArabicSupport.ArabicFixer.Fix(data.shipName);
+            GameController.locReference.shipName.text = ArabicSupport.ArabicFixer.Fix(data.shipName);
         }
 
         

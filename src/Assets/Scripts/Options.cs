@@ -180,7 +180,7 @@ public class Options : MonoBehaviour
       currentKey.text = GameController.localise.pressKey[Localise.languageInt];
       if (Input.inputString != string.Empty)
       {
-        var regAlpha = new System.Text.RegularExpressions.Regex("^[a-zA-Z0-9\\_]+$");  //Regular expression.
+        var regAlpha = new System.Text.RegularExpressions.Regex("^[a-zA-Z0-9_]+$");  //Regular expression.
         var match = regAlpha.Match(Input.inputString);
         if (Input.inputString == " ")
         {

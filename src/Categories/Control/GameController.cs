@@ -137,23 +137,7 @@ public class GameController : MonoBehaviour
 			beenIdleOnce = true;
 
 			// First time away: reveal the battery idea
-			bool found = false;
-			foreach (string s in holdResearch.researchRevealed) {
-				if (s == "PowerBattery01") {
-					found = true;
-				}
-			}
-			foreach (string s in holdResearch.researchComplete) {
-				if (s == "PowerBattery01") {
-					found = true;
-				}
-			}
-			if (!found) {
-				GameObject newResearchRec = Instantiate (HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-				newResearchRec.AddComponent<PowerBattery01> ();
-				newResearchRec.name = "PowerBattery01";
-				holdResearch.researchRevealed.Add (newResearchRec.name);
-			}
+			holdResearch.RevealIdea<PowerBattery01> ("PowerBattery01");
 		} else {
 			WordOutputter.QueueMessage (localise.PowerGained (powerGained), "text", 1.5f);
 		}

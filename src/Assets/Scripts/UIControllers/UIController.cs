@@ -56,6 +56,7 @@ public class UIController : MonoBehaviour
         if (screenWidth < 1024 || screenHeight < 600)
         {
             platStr = "ComputerSmall";
+            deviceStr = "Phone";
         }
         else
         {

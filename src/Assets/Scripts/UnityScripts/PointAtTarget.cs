@@ -22,7 +22,8 @@ public class PointAtTarget : MonoBehaviour
 		}
 		if (lookAt != null) 
 		{
-			transform.LookAt(lookAt);
+			// the views lie in the x-y plane, seen along z: turn about z only, +x towards the target
+			transform.rotation = Quaternion.LookRotation(Vector3.forward, Vector3.Cross(Vector3.forward, lookAt.position - transform.position));
 		}
 	}
 }
