@@ -484,6 +484,8 @@ public class SceneBuilder
 		kinetigen.textHighlight = Go ("Text Highlight", button, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
 		kinetigen.textHighlight.alpha = 0f;
 		kinetigen.realityJumperButton = Go ("Reality Jumper Button", k, false);
+		OnClick (kinetigen.realityJumperButton, jumpToReality.JumpTo);
+		jumpToReality.realityJumpPulser = Go ("Pulse", kinetigen.realityJumperButton, typeof(Image), typeof(CanvasGroup)).GetComponent<CanvasGroup> ();
 
 		// The two screens either side of the button: walkers and bars run across them, solar panels line them
 		for (int side = 0; side < 2; side++) {
@@ -750,19 +752,43 @@ public class SceneBuilder
 		loc.loadingText = Label ("Text", loading);
 		GameObject web = Go ("Web Notice", canvas, false);
 		loc.sillyWebgame = Label ("Text", web);
-		loc.sillyWebgame2 = Label ("Text 2", web);
 
-		GameObject ending = Go ("Ending UI", canvas, false);
-		loc.endingAgain = Label ("Again", ending);
-		loc.credRestart = Label ("Restart", ending);
-		GameObject endRestart = Go ("End Restart", ending);
+		// The end credits, on a canvas of their own (the interface is hidden by then): a scrolling list whose lines (and the
+		// gaps between sections) fade in one by one, then the buttons to do the ending again (from the last save) or to delete
+		// the save and restart
+		GameObject endingCanvas = Root ("Ending Canvas");
+		endingCanvas.AddComponent<Canvas> ();
+		GameObject endCredits = jumpToReality.creditsCanvas = Go ("Credits Canvas", endingCanvas, false);
+		GameObject creditScroll = Go ("Scroll", endCredits, typeof(ScrollRect));
+		GameObject creditList = Go ("Credit List", Go ("Viewport", creditScroll), typeof(VerticalLayoutGroup));
+		string[][] sections = { new[] { "creditsBramevan2", "Sam Rivers" }, new[] { "creditsPellavan2", "Alex Moor" }, new[] { "creditsTorvovik2", "Bluefield Games" }, new[] { "creditsTest2" }, new[] { "creditsLoc2" }, new[] { "creditsThanks2", "sillyWebgame2" } };
+		foreach (string[] section in sections) {
+			foreach (string line in section) {
+				bool localised = typeof(LocReference).GetField (line) != null;
+				Text t = Label ("Credit", creditList, localised ? "" : line);
+				if (localised)
+					Set (loc, line, t);
+				t.gameObject.AddComponent<LayoutElement> ();
+				t.gameObject.AddComponent<CanvasGroup> ().alpha = 0f;
+			}
+			Go ("Gap", creditList, typeof(LayoutElement), typeof(CanvasGroup)).GetComponent<CanvasGroup> ().alpha = 0f;
+		}
+		GameObject again = Go ("Again", creditScroll, typeof(CanvasGroup));
+		again.GetComponent<CanvasGroup> ().alpha = 0f;
+		OnClick (again, jumpToReality.RestartEnding);
+		loc.endingAgain = Label ("Text", again);
+		GameObject restart = Go ("Restart", creditScroll, typeof(CanvasGroup));
+		restart.GetComponent<CanvasGroup> ().alpha = 0f;
+		loc.credRestart = Label ("Text", restart);
+		GameObject endRestart = Go ("End Restart", endCredits, false);
+		OnClick (restart, () => endRestart.SetActive (true));
 		loc.endRestartHead = Label ("Heading", endRestart);
-		loc.endRestartYes = Label ("Yes", endRestart);
-		loc.endRestartNo = Label ("No", endRestart);
-
-		GameObject endCredits = jumpToReality.creditsCanvas = Go ("Credits Canvas", canvas, false);
-		foreach (string f in new[] { "creditsBramevan2", "creditsPellavan2", "creditsTorvovik2", "creditsTest2", "creditsLoc2", "creditsThanks2" })
-			Set (loc, f, Label (f, endCredits));
+		GameObject endYes = Go ("Yes", endRestart);
+		OnClick (endYes, options.RestartGame);
+		loc.endRestartYes = Label ("Text", endYes);
+		GameObject endNo = Go ("No", endRestart);
+		OnClick (endNo, () => endRestart.SetActive (false));
+		loc.endRestartNo = Label ("Text", endNo);
 
 		gameController.endingHold = Go ("Ending Hold", canvas).transform;
 		timeTravel.crtCanvas = Go ("CRT Canvas", canvas).transform;
@@ -806,7 +832,7 @@ public class SceneBuilder
 
 	// The planet view: planet one (from its prefab) at the origin, the ship orbiting it at 16. The ship's own reset
 	// (Hopper.Update) puts it back at 16 with a push of 40, so the planet's mass is the one that makes that an orbit.
-	const float PlanetRadius = 5f, HopperOrbit = 16f, HopperPush = 40f;
+	const float PlanetRadius = 5f, HopperOrbit = 16f, HopperPush = 40f, SolPush = 1420f;
 	static readonly float PlanetMass = (HopperPush * Step) * (HopperPush * Step) * HopperOrbit / (G * Step);
 
 	void BuildPlanetView ()
@@ -816,6 +842,8 @@ public class SceneBuilder
 		GameObject anchor = Go ("PV Camera Anchor", pv);
 		Camera cam = Go ("Main Camera", anchor, typeof(Camera), typeof(FlareLayer)).GetComponent<Camera> ();
 		Camera shadCam = Go ("Shadow Camera", anchor, typeof(Camera)).GetComponent<Camera> ();
+		// the veil the camera fades through as it enters Saturn
+		Go ("Fade", cam.gameObject, false).AddComponent<MeshRenderer> ();
 		cam.orthographic = shadCam.orthographic = true;
 		cam.orthographicSize = shadCam.orthographicSize = 30f;
 		bootUp.pvCam = holdResearch.pvCam = cam;
@@ -827,9 +855,12 @@ public class SceneBuilder
 		hopper.transform.localPosition = new Vector3 (0f, HopperOrbit, 0f);
 		GameObject shadow = Go ("Shadow Anchor", hopper);
 		Empty (shadow.AddComponent<CopyShadowRotation> (), "target");
+		// Saturn's glow round the ship, on while it is inside Saturn
+		Go ("Glow", hopper, false).AddComponent<MeshRenderer> ();
 		Body (hopper, "hopper", 1f, false);
 		hopper.GetComponent<PhysicsObject> ().initialVelocity = new Vector3 (HopperPush, 0f, 0f);
 		hopper.AddComponent<Hopper> ();
+		hopper.AddComponent<TrailRenderer> ().enabled = false;
 
 		// Life particles, placed by PhysicsController
 		GameObject particles = Go ("Particles", pv);
@@ -855,7 +886,7 @@ public class SceneBuilder
 		planetPuzzles.earthLightShaft6 = earth [5];
 
 		// The other planets the ship jumps to: each body at the child index the scripts take it from, its probe holds,
-		// its targets; the puzzles' moving parts are left to placeholders
+		// its targets, and the parts of its puzzle that the puzzle scripts move and read
 		GameObject two = Go ("PlanetTwo PV", pv);
 		GameObject twoParts = Go ("Parts", two);
 		GameObject mars = PlanetBody (two, "Mars");
@@ -863,6 +894,7 @@ public class SceneBuilder
 		gameController.planetTwoOrbitingProbeHold = twoOrbiting.transform;
 		gameController.planetTwoLandedProbeHold = Go ("Landed Probes", two).transform;
 		GameObject moon = Go ("MarsMoon", twoOrbiting);
+		moon.tag = "physObj";
 		moon.transform.localPosition = new Vector3 (0f, 30f, 0f);
 		moon.transform.localScale = Vector3.one * 2f;
 		Go ("Shadow Anchor", moon).AddComponent<CopyRotation> ();
@@ -900,31 +932,45 @@ public class SceneBuilder
 		planetPuzzles.planetTwoLightShaft5 = marsShafts [4];
 		planetPuzzles.planetTwoLightShaft6 = marsShafts [5];
 
-		// Neptune: twelve moons in three rings, each with its target; what hits a moon stays on it
+		// Neptune: twelve moons in three rings (large, medium, small; one each to the north, east, south and west), each with
+		// its target and a hold for what lands on it; the puzzle moves them out to these orbits
 		GameObject three = Go ("PlanetThree PV", pv);
-		Go ("Parts", three);
+		GameObject threeParts = Go ("Parts", three);
 		PlanetBody (three, "Neptune");
 		GameObject threeOrbiting = Go ("Orbiting Probes", three, false);
 		gameController.planetThreeOrbitingProbeHold = threeOrbiting.transform;
 		gameController.planetThreeLandedProbeHold = Go ("Landed Probes", three).transform;
-		string[] moons = { "moonlarge", "moonmedium", "moonsmall" };
+		string[] moons = { "moonlarge", "moonmedium", "moonsmall" }, sides = { "MoonN", "MoonE", "MoonS", "MoonW" };
+		float[] moonOrbits = { 10.6f, 7.42f, 13.6f };
 		for (int i = 0; i < 12; i++) {
 			int ring = i / 4;
-			float r = 20f + ring * 6f, a = i * 90f + ring * 30f;
-			GameObject m = Go ("Moon " + (i + 1), threeOrbiting);
+			float r = moonOrbits [ring], a = (i % 4) * 90f;
+			GameObject m = Go (sides [i % 4], threeOrbiting);
 			Target (m, "Light Shaft", Vector3.zero).transform.localScale = Vector3.one * 1.5f;
+			GameObject landedOn = Go ("Landed Probes", m);
 			m.transform.localPosition = Round (a, r);
 			m.transform.localScale = Vector3.one * (2.4f - ring * 0.6f);
 			PhysicsObject body = Body (m, moons [ring], 10f, false);
 			body.GetComponent<SphereCollider> ().isTrigger = true;
 			body.initialVelocity = Round (a + 90f, OrbitSpeed (PlanetMass, r) * 10f / Step);
-			m.AddComponent<OtherPlanet> ().passParent = m.transform;
+			m.AddComponent<OtherPlanet> ().passParent = landedOn.transform;
+			m.AddComponent<PointAtTarget> ().enabled = false;
 		}
+		// Its puzzle: the shell (main) with its inner doors, which unfolds to show the core's orb, and the hold the moons
+		// gather in once it is open
+		GameObject threePuzzle = gameController.planetThreePuzzle = Go ("Neptune Puzzle", threeParts, false);
+		threePuzzle.AddComponent<RotateObject> ();
+		Go ("Shadow Anchor", threePuzzle).AddComponent<CopyRotation> ();
+		Go ("main", threePuzzle);
+		Go ("innerUpper", threePuzzle);
+		Go ("innerLower", threePuzzle);
+		Go ("Light", Go ("orb", Go ("unfold", threePuzzle, false)), false);
+		Go ("OpenMoonHold", threePuzzle).AddComponent<RotateObject> ();
 		planetPuzzles.planetThreeLightShaft1 = Target (three, "Light Shaft 1", new Vector3 (0f, PlanetRadius + 1f, 0f));
 
 		// Saturn: two targets over its poles, seven round its orb; each in a holder with its glow
 		GameObject four = Go ("PlanetFour PV", pv);
-		Go ("Parts", four);
+		GameObject fourParts = Go ("Parts", four);
 		Go ("Rings", four);
 		PlanetBody (four, "Saturn");
 		gameController.planetFourOrbitingProbeHold = Go ("Orbiting Probes", four, false).transform;
@@ -949,6 +995,41 @@ public class SceneBuilder
 		planetPuzzles.planetFourLightShaft2 = saturnShafts [1];
 		planetPuzzles.planetFourOrbLightShafts = new GameObject[7];
 		System.Array.Copy (saturnShafts, 2, planetPuzzles.planetFourOrbLightShafts, 0, 7);
+		// Its puzzle: the outer shell the ship fades through, the wreck of another Hopper and its debris, the shield orbs and
+		// points that turn and close on the core, the force field round it and the core's light
+		GameObject fourPuzzle = gameController.planetFourPuzzle = Go ("Saturn Puzzle", fourParts, false);
+		fourPuzzle.AddComponent<MeshRenderer> ();
+		GameObject fourShadow = Go ("Shadow Anchor", fourPuzzle);
+		fourShadow.AddComponent<CopyRotation> ();
+		Go ("Shadow", fourShadow, typeof(MeshRenderer));
+		Go ("saturn seg", fourPuzzle, typeof(MeshRenderer));
+		GameObject altHopper = Go ("AlternateHopper", fourPuzzle);
+		altHopper.tag = "physObj";
+		altHopper.transform.localPosition = new Vector3 (-30f, 0f, 0f);
+		Body (altHopper, "altHopper", 1f, false);
+		GameObject debris = Go ("HopperDebris", fourPuzzle);
+		for (int i = 0; i < 3; i++) {
+			GameObject bit = Go ("Debris", debris);
+			bit.tag = "physObj";
+			bit.transform.localPosition = new Vector3 (-32f, i - 1f, 0f);
+			bit.transform.localScale = Vector3.one * 0.3f;
+			Body (bit, "hopperDebris", 1f, false);
+		}
+		GameObject points = Go ("PointAnchor", fourPuzzle);
+		points.AddComponent<RotateObject> ();
+		foreach (float y in new[] { 0.04f, -0.04f })
+			Go ("shieldOrb", points, typeof(MeshRenderer)).transform.localPosition = new Vector3 (0f, y, 0f);
+		foreach (float y in new[] { 0.07f, -0.07f })
+			Go ("saturnPoint", points, typeof(MeshRenderer)).transform.localPosition = new Vector3 (0f, y, 0f);
+		Go ("ForceField", fourPuzzle).AddComponent<ForceField> ();
+		GameObject coreLight = Go ("Core Light", fourPuzzle);
+		coreLight.AddComponent<Light> ().enabled = false;
+		coreLight.AddComponent<LensFlare> ().enabled = false;
+
+		// The sun opened up: in the planet view the body the ship then orbits (pushed by 1420 at 16), in the system view its
+		// core; both shown once the planets are home
+		GameObject solPv = gameController.solPuzzlePv = Go ("Sol Puzzle PV", pv, false);
+		Body (solPv, "sol", (SolPush * Step) * (SolPush * Step) * HopperOrbit / (G * Step), true).GetComponent<SphereCollider> ().enabled = false;
 	}
 
 	// A point at that angle (degrees from +y, clockwise) and distance in the view's plane
@@ -1034,6 +1115,7 @@ public class SceneBuilder
 		GameObject rotate = Go ("RotateObjs", sv);
 		for (int i = 0; i < 8; i++)
 			Go ("Rotate " + i, rotate);
+		gameController.solPuzzleSv = Go ("Sol Puzzle SV", sv, false);
 	}
 
 	// ---------------------------------------------------------------- prefabs Resources.Load asks for
