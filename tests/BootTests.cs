@@ -1,38 +1,12 @@
-using System;
 using System.Collections;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Text.RegularExpressions;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 1-3: new game and boot-up, the Kinetigen, power per second.
 public class BootTests
 {
-	// n presses of a key, as player commands
-	static string Keys (int n, string key = "space") => string.Concat (Enumerable.Repeat ("key " + key + "; ", n));
-
-	// The power readout in each `show` of a run, in order
-	static int[] Powers (string shown) =>
-		Regex.Matches (shown, @"PS Mask/Power: ([\d,]+)").Select (m => int.Parse (m.Groups [1].Value.Replace (",", ""))).ToArray ();
-
-	// Changes fields of the save the game wrote, as time passing or a stage reached would, and writes it back
-	static void EditSave (string data, Action<object> change)
-	{
-		string path = Path.Combine (data, "dataThing.dat");
-		var bf = new BinaryFormatter ();
-		object save;
-		using (var file = File.OpenRead (path))
-			save = bf.Deserialize (file);
-		change (save);
-		using (var file = File.Create (path))
-			bf.Serialize (file, save);
-	}
-
-	static object Field (object save, string name) => save.GetType ().GetField (name).GetValue (save);
-
 	[Fact]
 	public void Job1_NewGameShowsCreditsThenFirstMessagesAndStartingThings ()
 	{
@@ -141,7 +115,7 @@ public class BootTests
 		using var run = new PlayerRun ();
 		run.Play ("wait 20; " + Keys (9) + "wait 1; " + Keys (25) + "wait 1; " + Keys (49) + "wait 15; click ItemSolar/Expand Button; quit");
 		// as if 9 more panels and 2 potatoes had been bought: 10 x 0.1 + 2 x 1 per second
-		EditSave (run.data, save => {
+		run.EditSave (save => {
 			((IList)Field (save, "itemCounts")) [0] = 10;
 			((IList)Field (save, "itemCounts")) [1] = 2;
 		});
@@ -157,7 +131,7 @@ public class BootTests
 	{
 		using var run = new PlayerRun ();
 		run.Play ("wait 20; " + Keys (17) + "click ItemSolar/Expand Button; quit");
-		EditSave (run.data, save => {
+		run.EditSave (save => {
 			Assert.Equal (17, (int)Field (save, "kinetigenInt"));
 			((IList)Field (save, "itemCounts")) [0] = 50; // as if 49 more panels had been bought
 		});

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 12 (planet booster and the sun), 13 (time travel and return to Earth), 14 (planet puzzles) and 15 (finale), then
 // the rules they rest on. Each starts from a save in tests/data that the game's own save code wrote at that stage (the
@@ -28,19 +26,13 @@ public class LateStageTests
 	static string Play (PlayerRun run, string save, string commands)
 	{
 		Directory.CreateDirectory (run.data);
-		File.Copy (Path.Combine (AppContext.BaseDirectory, "data", save), Path.Combine (run.data, "dataThing.dat"));
+		File.Copy (Path.Combine (AppContext.BaseDirectory, "data", save), run.SavePath);
 		return run.Play (commands);
 	}
 
 	static string Repeat (string commands, int times)
 	{
 		return string.Concat (Enumerable.Repeat ("; " + commands, times));
-	}
-
-	// The lines of the output that hold that path, in order
-	static string[] Lines (string output, string path)
-	{
-		return output.Split ('\n').Where (l => l.Contains (path)).Select (l => l.Substring (l.IndexOf (path) + path.Length).Trim ()).ToArray ();
 	}
 
 	// The last `show` of the output (when the interface is up, the ship's status comes first)
@@ -58,18 +50,6 @@ public class LateStageTests
 			Assert.True (found >= 0, "not shown (in order): " + text);
 			at = found + text.Length;
 		}
-	}
-
-	// The save the game left in the run's folder (its DataThings), and one of its fields
-	static object Save (PlayerRun run)
-	{
-		using var file = File.OpenRead (Path.Combine (run.data, "dataThing.dat"));
-		return new BinaryFormatter ().Deserialize (file);
-	}
-
-	static object Field (object save, string name)
-	{
-		return save.GetType ().GetField (name).GetValue (save);
 	}
 
 	static float SunMassPercent (string line)
@@ -98,7 +78,7 @@ public class LateStageTests
 		Assert.Equal ("Sol: literally a black hole", mass [2]);
 		InOrder (shown, "Sol: literally a black hole", Ideas + "ApproachEventHorizon/Title: Approach Hole", Status + "approaching the event horizon");
 		// The planet falls in towards the black hole (its orbit was 6)
-		object save = Save (run);
+		object save = run.ReadSave ();
 		Assert.True ((bool)Field (save, "approachEventHorizon"));
 		Assert.InRange ((float)Field (save, "planetOneRad"), 0f, 5f);
 	}
@@ -121,7 +101,7 @@ public class LateStageTests
 		Assert.Contains ("audio: Sound Controller/SFX: potato chanting", shown);
 		Assert.Contains (Ideas + "PlanetScanner/Title: Scan ReEarth", LastShow (shown));
 		InOrder (LastShow (shown), Message + "We made it back to 2072.", Message + "Touchdown. We've landed on ReEarth.", Message + "We're back in orbit.");
-		object save = Save (run);
+		object save = run.ReadSave ();
 		Assert.True ((bool)Field (save, "endingOnePlayed"));
 		Assert.True ((bool)Field (save, "reEarth"));
 		Assert.InRange ((int)Field (save, "realYear"), 2072, 2079);
@@ -142,7 +122,7 @@ public class LateStageTests
 		Assert.Contains (Ideas + "JumpToPlanetTwo/Title: Skip To Mars", shown);
 		Assert.Contains ("Orbiting Mass: Mars", LastShow (shown));
 		Assert.Contains (Ideas + "ScanPlanetTwo/Title", LastShow (shown));
-		object save = Save (run);
+		object save = run.ReadSave ();
 		Assert.Equal ("planetTwo", Field (save, "currentPlanet"));
 		// Mars's moon is pushed once, into an orbit round Mars (at the origin): still going round it, not flying off
 		int moon = ((IList)Field (save, "physObjType")).IndexOf ("phobos");
@@ -215,6 +195,6 @@ public class LateStageTests
 			"End Restart/Heading: Are you sure that you want to delete everything and restart?");
 		// Doing the ending again reloads the last save, which is kept: the interface is back, the Reality Jumper idea with it
 		Assert.Contains (Ideas + "RealityJumper/Title: Reality Jumper", LastShow (shown));
-		Assert.Equal ("RealityJumper", ((IList)Field (Save (run), "researchRevealed")) [0]);
+		Assert.Equal ("RealityJumper", ((IList)Field (run.ReadSave (), "researchRevealed")) [0]);
 	}
 }

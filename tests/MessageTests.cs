@@ -1,10 +1,7 @@
 using System.Collections;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 6 (messages) and 7 (informer badges) from the start, on the player's desktop layout: the three panels stand side by
 // side, so the Word Outputter is always in view (WordOutputter.Start hides the new-message marker) and the informer, the
@@ -23,27 +20,7 @@ public class MessageTests
 		"Press the Kinetigen button, or the space bar, to make some power.",
 	};
 
-	// Each `show` of a run, from the Word Outputter on (its heading is printed once a show)
-	static string[] Shows (string output)
-	{
-		return output.Split (Heading).Skip (1).ToArray ();
-	}
-
-	static string[] Messages (string shown)
-	{
-		return shown.Split ('\n').Where (l => l.Contains (Message)).Select (l => l.Substring (l.IndexOf (Message) + Message.Length).Trim ()).ToArray ();
-	}
-
-	static object ReadSave (PlayerRun run)
-	{
-		using var file = File.OpenRead (Path.Combine (run.data, "dataThing.dat"));
-		return new BinaryFormatter ().Deserialize (file);
-	}
-
-	static object Field (object save, string name)
-	{
-		return save.GetType ().GetField (name).GetValue (save);
-	}
+	static string[] Messages (string shown) => Lines (shown, Message);
 
 	// Job 6, with the pace rule: after the intro credits the first messages come one at a time, in the story's order, each
 	// after a wait that grows with the length of the one before (WordOutputter.GetWaitTime, not the caller's padding).
@@ -51,7 +28,7 @@ public class MessageTests
 	public void Job6_FirstMessagesComeOneByOneInOrderAtTheirPace ()
 	{
 		using var run = new PlayerRun ();
-		string[] shows = Shows (run.Play ("wait 7" + string.Concat (Enumerable.Repeat ("; wait 0.25; show", 72))));
+		string[] shows = Shows (run.Play ("wait 7" + string.Concat (Enumerable.Repeat ("; wait 0.25; show", 72))), Heading);
 		Assert.Equal (72, shows.Length);
 		int[] count = shows.Select (s => Messages (s).Length).ToArray ();
 		Assert.Equal (0, count [0]);
@@ -81,7 +58,7 @@ public class MessageTests
 		Assert.DoesNotContain ("Marker", shown);
 		Assert.DoesNotContain ("WO Scroller", shown);
 
-		object save = ReadSave (run);
+		object save = run.ReadSave ();
 		Assert.Equal (FirstMessages.Length, Field (save, "informerWordoutputter"));
 		Assert.Equal (1, Field (save, "informerIdealister"));
 	}
@@ -94,10 +71,9 @@ public class MessageTests
 	public void Job7_SmallWindowBadgesCountCappedAndClearOnViewingThePanel ()
 	{
 		using var run = new PlayerRun ();
-		string Keys (int n) => string.Concat (Enumerable.Repeat ("key space; ", n));
-		string[] shows = run.Play ("wait 20; " + Keys (9) + "wait 1; " + Keys (25) + "wait 1; " + Keys (49) + "wait 15; " + Keys (15)
-			+ "wait 40; show; click Left Center Button; show; click Right Center Button; show; click \"IL Button\"; show", options: "--screen 720x1000")
-			.Split ("Canvas/Info View/Ship Status").Skip (1).ToArray ();
+		string[] shows = Shows (run.Play ("wait 20; " + Keys (9) + "wait 1; " + Keys (25) + "wait 1; " + Keys (49) + "wait 15; " + Keys (15)
+			+ "wait 40; show; click Left Center Button; show; click Right Center Button; show; click \"IL Button\"; show", options: "--screen 720x1000"),
+			"Canvas/Info View/Ship Status");
 		Assert.Equal (4, shows.Length);
 		Assert.Contains ("Informer/Anchor Left/Outline/Mask/WO Count: 9+\n", shows [0]);
 		Assert.Contains ("TM Indicator/Count: 1\n", shows [0]);
@@ -124,7 +100,7 @@ public class MessageTests
 	{
 		using var run = new PlayerRun ();
 		run.Play ("wait 20; quit", "fr_FR.UTF-8");
-		object save = ReadSave (run);
+		object save = run.ReadSave ();
 		Assert.Equal ("FR", Field (save, "language"));
 		((IList)Field (save, "messageTextList")).Add (Enumerable.Repeat ("11111 11111 11111 11111", 12).ToArray ());
 		((IList)Field (save, "messageTypeList")).Add ("image");
@@ -132,10 +108,9 @@ public class MessageTests
 		((IList)Field (save, "messageHeightList")).Add (0f);
 		((IList)Field (save, "messageAddedList")).Add (true);
 		((IList)Field (save, "messagePseudoList")).Add (true);
-		using (var file = File.Create (Path.Combine (run.data, "dataThing.dat")))
-			new BinaryFormatter ().Serialize (file, save);
+		run.WriteSave (save);
 
-		string[] shows = Shows (run.Play ("wait 1; show; click \"UI Image Message(Clone)\"; show; click \"Image Modal\"; show", "fr_FR.UTF-8"));
+		string[] shows = Shows (run.Play ("wait 1; show; click \"UI Image Message(Clone)\"; show; click \"Image Modal\"; show", "fr_FR.UTF-8"), Heading);
 		Assert.Equal (3, shows.Length);
 		Assert.Equal (FirstMessages, Messages (shows [0]));
 		Assert.Contains ("Word Outputter List/UI Image Message(Clone): [imageMessageImage_FR]", shows [0]);

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 10 (planet view) and 11 (system view and date) from the start, then the rules they rest on: the game's own gravity,
 // burning up and landing, the planet's shadow, the date. Both views lie in the x-y plane, planet one at the planet view's
@@ -33,18 +30,8 @@ public class PlanetViewTests
 		return string.Concat (Enumerable.Repeat ("; click " + item + "/Expand Button", times));
 	}
 
-	// Each `show` of a run (the ship status comes first)
-	static string[] Shows (string output)
-	{
-		return output.Split (Status).Skip (1).ToArray ();
-	}
-
 	// The text after the first line of the show that holds that path
-	static string Value (string shown, string path)
-	{
-		string line = shown.Split ('\n').FirstOrDefault (l => l.Contains (path));
-		return line?.Substring (line.IndexOf (path) + path.Length).Trim ();
-	}
+	static string Value (string shown, string path) => Lines (shown, path).FirstOrDefault ();
 
 	static float Watts (string shown)
 	{
@@ -56,34 +43,10 @@ public class PlanetViewTests
 		return int.Parse (Value (shown, Date).Replace (".", ""));
 	}
 
-	static object ReadSave (PlayerRun run)
-	{
-		using var file = File.OpenRead (Path.Combine (run.data, "dataThing.dat"));
-		return new BinaryFormatter ().Deserialize (file);
-	}
-
-	static void WriteSave (PlayerRun run, object save)
-	{
-		using var file = File.Create (Path.Combine (run.data, "dataThing.dat"));
-		new BinaryFormatter ().Serialize (file, save);
-	}
-
-	static object Field (object save, string name)
-	{
-		return save.GetType ().GetField (name).GetValue (save);
-	}
-
-	static void SetField (object save, string name, object value)
-	{
-		save.GetType ().GetField (name).SetValue (save, value);
-	}
-
 	// Prepared: the power a long stretch of play would have earned, so that the test need not play it
 	static void GivePower (PlayerRun run)
 	{
-		object save = ReadSave (run);
-		SetField (save, "power", 100000000f);
-		WriteSave (run, save);
+		run.EditSave (save => SetField (save, "power", 100000000f));
 	}
 
 	// The saved bodies of that type, each as (position, velocity, landed), in its view
@@ -118,11 +81,11 @@ public class PlanetViewTests
 	{
 		using var run = new PlayerRun ();
 		run.Play (Boot);
-		double orbit = Radius (ReadSave (run), "hopper");
+		double orbit = Radius (run.ReadSave (), "hopper");
 		GivePower (run);
 
 		string[] shows = Shows (run.Play ("wait 1" + Buy ("ItemProbetato", 3) + "; wait 30; show; click ProbetatoFoil/Expand Button"
-			+ Buy ("ItemProbetato") + Buy ("ItemPotatoPlant") + "; show; wait 30; show" + Buy ("ItemPotatoPlant") + "; show; wait 30; show; quit"));
+			+ Buy ("ItemProbetato") + Buy ("ItemPotatoPlant") + "; show; wait 30; show" + Buy ("ItemPotatoPlant") + "; show; wait 30; show; quit"), Status);
 		Assert.Equal ("Atmosphere: thick", Value (shows [0], Atmosphere));
 		Assert.Contains ("ProbetatoFoil/Title: Probetato Foil", shows [0]);
 		Assert.Equal (NotLanded, Value (shows [1], PlantCost));
@@ -130,7 +93,7 @@ public class PlanetViewTests
 		Assert.EndsWith ("watts", Value (shows [2], PlantCost));
 		Assert.Equal (230f, Watts (shows [4]) - Watts (shows [3]));
 		Assert.Contains ("Planet Data/Inhabitants Data: Analysis: ", shows [4]);
-		object save = ReadSave (run);
+		object save = run.ReadSave ();
 		Assert.True (Bodies (save, "probetato").Single ().landed);
 		Assert.True (Bodies (save, "potatoplant").Single ().landed);
 		Assert.InRange (Radius (save, "hopper"), orbit * 0.98, orbit * 1.02);
@@ -138,12 +101,12 @@ public class PlanetViewTests
 		// Prepared: the analysis of the ruins all but done (of HoldResearch.ruinsDataRequired, 1,000,000), as an hour of the
 		// plant's power would have made it
 		SetField (save, "ruinsData", 999900f);
-		WriteSave (run, save);
+		run.WriteSave (save);
 		string shown = run.Play ("wait 3; click PodModule/Expand Button; wait 1; click ReturnToEarth/Expand Button; wait 40; show"
 			+ Buy ("ItemProbetato") + "; quit");
 		Assert.Contains ("SystemPeeker/Title: System Peeker", shown);
 		// The probetato just made is where the ship is, thrown at half its speed
-		save = ReadSave (run);
+		save = run.ReadSave ();
 		var ship = Bodies (save, "hopper").Single ();
 		var thrown = Bodies (save, "probetato").Single (b => !b.landed);
 		Assert.InRange (Math.Sqrt ((thrown.x - ship.x) * (thrown.x - ship.x) + (thrown.y - ship.y) * (thrown.y - ship.y)), 0, 0.2);
@@ -157,14 +120,14 @@ public class PlanetViewTests
 	{
 		using var run = new PlayerRun ();
 		run.Play (BootByKinetigen + "; quit");
-		object before = ReadSave (run);
+		object before = run.ReadSave ();
 		// Prepared: the System Peeker researched, as the stage after the pod's landing has it
-		object save = ReadSave (run);
+		object save = run.ReadSave ();
 		((List<string>)Field (save, "researchComplete")).Add ("SystemPeeker");
 		SetField (save, "systemPeekerResearched", true);
-		WriteSave (run, save);
+		run.WriteSave (save);
 
-		string[] shows = Shows (run.Play ("wait 16; show; click SV Toggle/System Peeker; show; wait 15; show; click SV Toggle/Planet Looker; show; quit"));
+		string[] shows = Shows (run.Play ("wait 16; show; click SV Toggle/System Peeker; show; wait 15; show; click SV Toggle/Planet Looker; show; quit"), Status);
 		Assert.Contains (PvCamera, shows [0]);
 		Assert.DoesNotContain (SvCamera, shows [0]);
 		Assert.Contains (SvCamera, shows [1]);
@@ -172,7 +135,7 @@ public class PlanetViewTests
 		Assert.True (Day (shows [2]) > Day (shows [1]));
 		Assert.Contains (PvCamera, shows [3]);
 		Assert.DoesNotContain (SvCamera, shows [3]);
-		object after = ReadSave (run);
+		object after = run.ReadSave ();
 		foreach (string planet in SystemView) {
 			Assert.InRange (Radius (after, planet) / Radius (before, planet), 0.98, 1.02);
 			var a = Bodies (before, planet).Single ();
@@ -189,14 +152,14 @@ public class PlanetViewTests
 	{
 		using var run = new PlayerRun ();
 		run.Play (Boot);
-		object before = ReadSave (run);
+		object before = run.ReadSave ();
 		var one = Bodies (before, "planetOneSV").Single ();
 		double days = ((DateTime)Field (before, "initDate") - new DateTime (1, 1, 1)).TotalDays;
 		Assert.InRange (days, 10, 179);
 		Assert.InRange (days, Math.Abs (Degrees (one.x, one.y)) - 1, Math.Abs (Degrees (one.x, one.y)) + 1);
 
 		run.Play ("wait 60; quit");
-		object after = ReadSave (run);
+		object after = run.ReadSave ();
 		foreach (string body in SystemView.Append ("hopper"))
 			Assert.InRange (Radius (after, body) / Radius (before, body), 0.98, 1.02);
 	}
@@ -210,7 +173,7 @@ public class PlanetViewTests
 		run.Play (Boot);
 		GivePower (run);
 
-		string[] shows = Shows (run.Play ("wait 1" + string.Concat (Enumerable.Repeat (Buy ("ItemProbetato") + "; wait 30; show", 4))));
+		string[] shows = Shows (run.Play ("wait 1" + string.Concat (Enumerable.Repeat (Buy ("ItemProbetato") + "; wait 30; show", 4))), Status);
 		Assert.Equal (new[] { "Probetato Data: 1/3", "Probetato Data: 2/3", "Atmosphere: thick", "Atmosphere: thick" }, shows.Select (s => Value (s, Atmosphere)));
 		Assert.Equal (new[] { 0, 0, 1, 1 }, shows.Select (s => s.Split ("ProbetatoFoil/Title").Length - 1));
 		Assert.Equal (NotLanded, Value (shows [3], PlantCost));
@@ -225,7 +188,7 @@ public class PlanetViewTests
 		string play = BootByKinetigen + Buy ("ItemSolar", 4);
 		string[] perSecond;
 		using (var run = new PlayerRun ())
-			perSecond = Shows (run.Play (play + string.Concat (Enumerable.Repeat ("; wait 1; show", 60)))).Select (s => Value (s, PerSecond)).ToArray ();
+			perSecond = Shows (run.Play (play + string.Concat (Enumerable.Repeat ("; wait 1; show", 60))), Status).Select (s => Value (s, PerSecond)).ToArray ();
 		Assert.Equal ("0.4 per second", perSecond [0]);
 		int dark = Array.IndexOf (perSecond, "0 per second");
 		Assert.True (dark > 0);
@@ -235,7 +198,7 @@ public class PlanetViewTests
 		// The same play again (the game is deterministic), left halfway through the shadow
 		using var again = new PlayerRun ();
 		again.Play (play + string.Concat (Enumerable.Repeat ("; wait 1", (dark + light) / 2 + 1)) + "; quit");
-		object save = ReadSave (again);
+		object save = again.ReadSave ();
 		var ship = Bodies (save, "hopper").Single ();
 		var one = Bodies (save, "planetOneSV").Single ();
 		double between = Math.Abs (Degrees (ship.x, ship.y) - Degrees (one.x, one.y)) % 360;

@@ -3,10 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 8 (settings), 9 (save and load) and 16 (sound), run through the player from the start, then the rules they rest on.
 public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.BootedSave>
@@ -25,7 +23,7 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		{
 			using var run = new PlayerRun ();
 			run.Play (Booted + "; " + BuyThreePanels + "; wait 1; " + Exit);
-			save = File.ReadAllBytes (SavePath (run.data));
+			save = File.ReadAllBytes (run.SavePath);
 		}
 	}
 
@@ -53,7 +51,7 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		Assert.Contains ("Canvas/Info View/Ship Name/Ship Name Text: Voltigeur R-Type\n", shows [2]);
 		Assert.Contains ("Kinetigen01/Title: Générateur manuel amélioré\n", shows [2]);
 		Assert.DoesNotContain ("Settings Panel/", shows [2]);
-		Assert.Equal ("FR", Field (Load (run.data), "language"));
+		Assert.Equal ("FR", Field (run.ReadSave (), "language"));
 	}
 
 	[Fact]
@@ -63,10 +61,10 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		string before = run.Play (Booted + "; " + BuyThreePanels + "; wait 1; show; " + Exit + "; show");
 		Assert.Single (Shows (before));    // the exit button saved and quit: the last show never ran
 		Assert.Contains ("ItemSolar/Count: 3\n", before);
-		float saved = (float)Field (Load (run.data), "power");
+		float saved = (float)Field (run.ReadSave (), "power");
 
 		// Prepared: an hour passes before the game starts again
-		Change (run.data, "timeClose", t => ((DateTime)t).AddHours (-1));
+		Change (run, "timeClose", t => ((DateTime)t).AddHours (-1));
 		string[] after = Shows (run.Play ("wait 0.1; show; wait 10; show"));
 
 		Assert.Contains ("ItemSolar/Count: 3\n", after [0]);
@@ -100,13 +98,13 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 	{
 		using var run = FromBootedSave ();
 		// Prepared: power for an idea, more things and a probetato in orbit
-		Change (run.data, "power", p => 5000f);
+		Change (run, "power", p => 5000f);
 		run.Play ("wait 1; send Kinetigen01 ResearchItem; send ItemPotato BuildItem; send ItemPotato BuildItem; wait 1; "
 			+ "send ItemProbetato BuildItem; type \"Ship Name\" Zorg; send \"Sound Controller\" ChangeOstVolume 0.5; "
 			+ "send \"Sound Controller\" ChangeUiVolume 0; wait 10; quit");
-		object first = Load (run.data);
+		object first = run.ReadSave ();
 		string shown = run.Play ("wait 0.1; show; quit");
-		object second = Load (run.data);
+		object second = run.ReadSave ();
 
 		Assert.Contains ("Canvas/Info View/Ship Name/Ship Name Text: Zorg\n", shown);
 		Assert.Equal (new[] { 3, 2, 1, 0 }, (List<int>)Field (first, "itemCounts"));
@@ -168,8 +166,8 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		Assert.Contains ("Canvas/Info View/Settings Button/Text: \uFE95\uFE8D\uFEA9\uFE8D\uFEAA\uFECB\uFEF9\uFE8D\n", shown);
 		Assert.Contains ("Canvas/Info View/Ship Name/Ship Name Text: Zorg\n", shown);
 		Assert.Contains ("ItemSolar/Count: 3\n", shown);
-		Assert.Equal ("AR", Field (Load (run.data), "language"));
-		Assert.Equal ("Zorg", Field (Load (run.data), "shipName"));
+		Assert.Equal ("AR", Field (run.ReadSave (), "language"));
+		Assert.Equal ("Zorg", Field (run.ReadSave (), "shipName"));
 	}
 
 	[Fact]
@@ -178,7 +176,7 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		using var run = FromBootedSave ();
 		string shown = run.Play ("wait 1; click \"Settings Button\"; click \"Restart Button\"; click \"Restart Sure/Yes\"; wait 20; show");
 
-		Assert.False (File.Exists (SavePath (run.data)));
+		Assert.False (File.Exists (run.SavePath));
 		Assert.Contains ("Canvas/Info View/Ship Status: Ship Status: booting up\n", shown);
 		Assert.Contains ("ItemSolar/Count: 0\n", shown);
 		Assert.Contains ("Canvas/Power Spender/PS Mask/Power: 0\n", shown);
@@ -190,13 +188,13 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 	{
 		using var run = FromBootedSave ();
 		// Prepared: an hour away, and power for the battery idea
-		Change (run.data, "timeClose", t => ((DateTime)t).AddHours (-1));
-		Change (run.data, "power", p => 2000f);
+		Change (run, "timeClose", t => ((DateTime)t).AddHours (-1));
+		Change (run, "power", p => 2000f);
 		run.Play ("wait 1; send PowerBattery01 ResearchItem; wait 1; quit");
-		Assert.Equal (900, Field (Load (run.data), "idlePowerCap"));
-		float saved = (float)Field (Load (run.data), "power");
+		Assert.Equal (900, Field (run.ReadSave (), "idlePowerCap"));
+		float saved = (float)Field (run.ReadSave (), "power");
 
-		Change (run.data, "timeClose", t => ((DateTime)t).AddHours (-1));
+		Change (run, "timeClose", t => ((DateTime)t).AddHours (-1));
 		string[] shows = Shows (run.Play ("wait 0.1; show; wait 20; show"));
 
 		// 0.3 per second for the 900 seconds the battery now holds
@@ -206,47 +204,18 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 
 	// ---------------------------------------------------------------- reading the player and the save
 
-	// Each show's lines: a show starts again at the first object shown
-	static string[] Shows (string output)
-	{
-		string line = output.Split ('\n').First (l => !l.StartsWith ("camera: ")), first = line.Substring (0, line.IndexOf (": ") + 2);
-		return output.Split ("\n" + first).Select ((s, i) => (i == 0 ? s : first + s) + "\n").ToArray ();
-	}
-
 	// The messages shown, then those queued
 	static List<string[]> Messages (object save) => ((List<string[]>)Field (save, "messageTextList")).Concat ((List<string[]>)Field (save, "queuedMessages")).ToList ();
-
-	static int Power (string show)
-	{
-		string line = show.Split ('\n').First (l => l.StartsWith ("Canvas/Power Spender/PS Mask/Power: "));
-		return int.Parse (line.Substring (line.IndexOf (": ") + 2).Replace (",", ""));
-	}
 
 	PlayerRun FromBootedSave ()
 	{
 		var run = new PlayerRun ();
 		Directory.CreateDirectory (run.data);
-		File.WriteAllBytes (SavePath (run.data), booted.save);
+		File.WriteAllBytes (run.SavePath, booted.save);
 		return run;
 	}
 
-	static string SavePath (string data) => Path.Combine (data, "dataThing.dat");
-
-	static object Load (string data)
-	{
-		using var file = File.OpenRead (SavePath (data));
-		return new BinaryFormatter ().Deserialize (file);
-	}
-
-	static object Field (object save, string name) => save.GetType ().GetField (name).GetValue (save);
-
-	static void Change (string data, string name, Func<object, object> change)
-	{
-		object save = Load (data);
-		save.GetType ().GetField (name).SetValue (save, change (Field (save, name)));
-		using var file = File.Create (SavePath (data));
-		new BinaryFormatter ().Serialize (file, save);
-	}
+	static void Change (PlayerRun run, string name, Func<object, object> change) => run.EditSave (save => SetField (save, name, change (Field (save, name))));
 
 	static bool Same (object a, object b)
 	{

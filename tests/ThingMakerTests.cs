@@ -1,18 +1,12 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization.Formatters.Binary;
 using Xunit;
-
-#pragma warning disable SYSLIB0011
+using static PlayerRun;
 
 // Jobs 4 (Thing Maker) and 5 (Idea Lister), run through the player from the start, then the rules they rest on.
 public class ThingMakerTests
 {
 	// The first messages, then the Kinetigen key pressed n times (each press makes 1 watt until Kinetigen01)
 	static string Start (int presses) => "wait 20; " + Keys (presses);
-
-	static string Keys (int n) => string.Concat (Enumerable.Repeat ("key space; ", n));
 
 	static string Click (string row) => "click \"" + row + "/Expand Button\"; ";
 
@@ -112,7 +106,7 @@ public class ThingMakerTests
 		using var run = new PlayerRun ();
 		run.Play (Start (9) + "quit");
 		// Prepared: power enough for the Potato Plant (284,000), which needs a landed probetato
-		EditSave (run.data, save => Set (save, "power", 300000f));
+		run.EditSave (save => SetField (save, "power", 300000f));
 		string[] shows = Shows (run.Play ("wait 0.5; show; " + Click ("ItemPotatoPlant") + "show"));
 
 		Assert.Equal ("Potato Plant", Value (shows [0], "ItemPotatoPlant/Title"));
@@ -137,7 +131,7 @@ public class ThingMakerTests
 		Assert.Equal ("Kinetigen Tweak", Value (shown, "Kinetigen01/Title"));
 		Assert.Equal ("Polished Solar Panels", Value (shown, "Solar02/Title"));
 		Assert.Equal ("Solar Ambience", Value (shown, "SolarAmbience/Title"));
-		Assert.Equal (new[] { "Solar01" }, (System.Collections.Generic.List<string>)Field (Load (run.data), "researchComplete"));
+		Assert.Equal (new[] { "Solar01" }, (System.Collections.Generic.List<string>)Field (run.ReadSave (), "researchComplete"));
 	}
 
 	[Fact]
@@ -146,7 +140,7 @@ public class ThingMakerTests
 		using var run = new PlayerRun ();
 		run.Play (Start (9) + "quit");
 		// Prepared: power past 80% of the Potato Launcher's cost (120,000,000), as a long game would hold
-		EditSave (run.data, save => Set (save, "power", 200000000f));
+		run.EditSave (save => SetField (save, "power", 200000000f));
 		string shown = run.Play ("wait 1; " + Click ("ItemProbetato") + Click ("ItemSpudnik") + "wait 1; show");
 
 		string[] titles = shown.Split ('\n').Where (l => l.Contains ("Thing Maker List/") && l.Contains ("/Title: ")).Select (l => l.Substring (l.IndexOf (": ") + 2)).ToArray ();
@@ -158,14 +152,7 @@ public class ThingMakerTests
 		Assert.Equal ("16,100 watts", Value (shown, "ItemSpudnik/Cost"));
 	}
 
-	// ---------------------------------------------------------------- reading the player and the save
-
-	// Each show's lines: a show starts again at the first object shown
-	static string[] Shows (string output)
-	{
-		string line = output.Split ('\n').First (l => !l.StartsWith ("camera: ")), first = line.Substring (0, line.IndexOf (": ") + 2);
-		return output.Split ("\n" + first).Select ((s, i) => (i == 0 ? s : first + s) + "\n").ToArray ();
-	}
+	// ---------------------------------------------------------------- reading the player
 
 	// The text shown at the end of that path (e.g. "ItemSolar/Count"), or null when it is not shown
 	static string Value (string shown, string path)
@@ -173,27 +160,4 @@ public class ThingMakerTests
 		string line = shown.Split ('\n').FirstOrDefault (l => l.Contains ("/" + path + ": "));
 		return line?.Substring (line.IndexOf (": ") + 2);
 	}
-
-	static int Power (string shown) => int.Parse (Value (shown, "PS Mask/Power").Replace (",", ""));
-
-	static string SavePath (string data) => Path.Combine (data, "dataThing.dat");
-
-	static object Load (string data)
-	{
-		using var file = File.OpenRead (SavePath (data));
-		return new BinaryFormatter ().Deserialize (file);
-	}
-
-	// Changes fields of the save the game wrote and writes it back
-	static void EditSave (string data, Action<object> change)
-	{
-		object save = Load (data);
-		change (save);
-		using var file = File.Create (SavePath (data));
-		new BinaryFormatter ().Serialize (file, save);
-	}
-
-	static object Field (object save, string name) => save.GetType ().GetField (name).GetValue (save);
-
-	static void Set (object save, string name, object value) => save.GetType ().GetField (name).SetValue (save, value);
 }
