@@ -84,6 +84,25 @@ public class LateStageTests
 	}
 
 	[Fact]
+	public void BoosterSaveInFrench_GunsAndLaunchersAreNotCountedIntoTheMassOfEachShot_WhenBoughtNorWhenLoaded ()
+	{
+		using var run = new PlayerRun ();
+		Play (run, "booster.dat", "quit");
+		// Prepared: the game was in French
+		run.EditSave (save => { SetField (save, "language", "FR"); SetField (save, "languageInt", 1); });
+		string bought = run.Play ("wait 3; click PlanetBooster/Expand Button; wait 60; click ItemSpudGun/Expand Button; click ItemPotatoLauncher/Expand Button; "
+			+ "click ItemSpudGun/Expand Button; wait 1; show; quit");
+		string loaded = run.Play ("wait 1; show; quit");
+
+		// Each shot's mass still comes from the 800 other things (x 6), as in English, with two guns and a launcher made
+		foreach (string shown in new[] { bought, loaded }) {
+			Assert.Contains ("ItemSpudGun/Count: 2\n", shown);
+			Assert.Contains ("ItemSpudGun/Description: Tire une patate dans le Soleil d'une masse de 14,400 toutes les 10 s.", shown);
+			Assert.Contains ("ItemPotatoLauncher/Description: Tire 1 dauphine vers le Soleil (masse 43,200 )toutes les 12 s.", shown);
+		}
+	}
+
+	[Fact]
 	public void BlackHoleSaveTravelsTo2072LandsOnReEarthAndLaunchesAgain ()
 	{
 		using var run = new PlayerRun ();

@@ -160,10 +160,12 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 	public void LanguageChangeSavesAndReloadsInTheNewLanguage_TheGameAndTheShipsNameKept ()
 	{
 		using var run = FromBootedSave ();
-		string shown = run.Play ("wait 1; type \"Ship Name\" Zorg; send Options SetLanguage AR; send Options ChangeLanguage; wait 1; show");
+		string shown = run.Play ("wait 1; type \"Ship Name\" Zorg; send Options SetLanguage AR; send Options ChangeLanguage; wait 1; click \"Settings Button\"; show");
 
 		// Arabic, shaped into its presentation forms and ordered for a left-to-right text box
 		Assert.Contains ("Canvas/Info View/Settings Button/Text: \uFE95\uFE8D\uFEA9\uFE8D\uFEAA\uFECB\uFEF9\uFE8D\n", shown);
+		// the language's own name is shaped once (shaping it twice would reverse it again)
+		Assert.Contains ("/Language Button/Text: " + ArabicSupport.ArabicFixer.Fix ("عَرَبِيّ") + "\n", shown);
 		Assert.Contains ("Canvas/Info View/Ship Name/Ship Name Text: Zorg\n", shown);
 		Assert.Contains ("ItemSolar/Count: 3\n", shown);
 		Assert.Equal ("AR", Field (run.ReadSave (), "language"));

@@ -34,7 +34,7 @@ namespace ArabicSupport
 		{
 			if (string.IsNullOrEmpty(str)) return str;
 			bool any = false;
-			foreach (char c in str) if (Row(c) >= 0) { any = true; break; }
+			foreach (char c in str) if (Dir(c) == 1) { any = true; break; }
 			if (!any) return str;
 			string[] lines = str.Split('\n');
 			int paragraph = Strong(str, 1);
