@@ -251,7 +251,7 @@ public class SceneBuilder
 		timeTravel.growHoleDuration = 3f;
 		timeTravel.glitchOutDuration = 2f;
 		timeTravel.timeDuration = 10f;
-		timeTravel.expansionDuration = 2f;
+		timeTravel.expansionDuration = 10f;
 	}
 
 	// ---------------------------------------------------------------- the interface
@@ -1146,9 +1146,9 @@ public class SceneBuilder
 		BuildPlanetViewPrefabs ();
 		BuildSystemViewPrefabs ();
 
-		// The soundtrack
+		// The soundtrack (the descent holds the ending's 60 bars and its credits)
 		foreach (string track in new[] { "aphelion", "dark matter", "home", "in orbit", "launch", "lost", "searching", "solaris", "contiguous", "the descent", "relics" })
-			Resources.Register ("Audio/OST/" + track, new AudioClip (track, 180f));
+			Resources.Register ("Audio/OST/" + track, new AudioClip (track, track == "the descent" ? 400f : 180f));
 		// The effects of the interface, the Thing Maker, the boot-up and the first events: short clips (the time travel's and
 		// the puzzles' stay blank clips, which end as they start)
 		foreach (string clip in new[] {

@@ -106,13 +106,15 @@ public class LateStageTests
 	public void BlackHoleSaveTravelsTo2072LandsOnReEarthAndLaunchesAgain ()
 	{
 		using var run = new PlayerRun ();
-		string shown = Play (run, "blackhole.dat", "wait 3; click ApproachEventHorizon/Expand Button; wait 25; show; wait 65; show" + Repeat ("key space", 12)
+		string shown = Play (run, "blackhole.dat", "wait 3; click ApproachEventHorizon/Expand Button; wait 25; show" + Repeat ("wait 2; show", 33) + Repeat ("key space", 12)
 			+ "; click ReturnToEarthAgain/Expand Button; wait 40; show" + Repeat ("key space", 30) + "; click LaunchToOrbit/Expand Button; wait 30; show; quit");
 
-		// The time-travel sequence rolls the years on; the system is reset in 2072 round ReEarth: nothing made, the one idea
-		// is to go back down; the ship lands and ending one plays; Launch To Orbit takes it back up and the game goes on
+		// The time-travel sequence rolls the years on, its narrative line by line, to 2072; the system is reset there round ReEarth:
+		// nothing made, the one idea is to go back down; the ship lands and ending one plays; Launch To Orbit takes it back up
 		Assert.Contains ("Time Travel Canvas(Clone)/Panel/Year Text: Year:", shown);
-		Assert.Equal (new[] { "home again?", "on a potato mission", "on a potato mission" }, Lines (shown, Status));
+		InOrder (shown, "The universe has stopped expanding.", "Everything is cold and still.", "Now time is running backwards", "Before the beginning, there is nothing.",
+			"Nothing at all.", "And then, everything.", "The year 2072.", "The universe has been born again", "It looks just like home.", "Almost.", "Year: \\n2072 AD");
+		Assert.Equal (new[] { "home again?", "on a potato mission" }, Lines (shown, Status).Distinct ());
 		Assert.Contains ("Orbiting Mass: ReEarth", shown);
 		Assert.Contains ("No Things: ", shown);
 		Assert.Contains (Ideas + "ReturnToEarthAgain/Title: Return to ReEarth.", shown);
@@ -200,7 +202,7 @@ public class LateStageTests
 	{
 		using var run = new PlayerRun ();
 		string shown = Play (run, "sun.dat", "wait 3; click RealityJumper/Expand Button; wait 10" + Repeat ("click Reality Jumper Button; wait 15", 5)
-			+ "; show; wait 30; show; wait 322; show; click Scroll/Restart; show; click End Restart/No; click Scroll/Again; wait 5; show");
+			+ "; show; wait 30; show; wait 308; show; wait 14; show; click Scroll/Restart; show; click End Restart/No; click Scroll/Again; wait 5; show");
 
 		InOrder (shown,
 			// the jumps through the realities; the last one jumps by itself to home
@@ -212,6 +214,8 @@ public class LateStageTests
 			"Credit List/Credit: Designed & Developed by", "Credit List/Credit: Sam Rivers", "Credit List/Credit: Special Thanks",
 			"Scroll/Again/Text: Do that ending thing again", "Scroll/Restart/Text: Delete save and restart",
 			"End Restart/Heading: Are you sure that you want to delete everything and restart?");
+		// The descent plays on from the ending's start, through its last bar (the third show, before bar 60 brings the credits) and the credits
+		Assert.Equal (Enumerable.Repeat ("the descent 1", 4), Lines (shown, "audio: Sound Controller/Music: ").Take (4));
 		// Doing the ending again reloads the last save, which is kept: the interface is back, the Reality Jumper idea with it
 		Assert.Contains (Ideas + "RealityJumper/Title: Reality Jumper", LastShow (shown));
 		Assert.Equal ("RealityJumper", ((IList)Field (run.ReadSave (), "researchRevealed")) [0]);
