@@ -682,8 +682,8 @@ public class SceneBuilder
 		loc.setSciOff = Label ("Text", sciOff);
 		unitToggle.btn1 = sciOn.GetComponent<Image> ();
 		unitToggle.btn2 = sciOff.GetComponent<Image> ();
-		OnClick (sciOn, unitToggle.Select1);
-		OnClick (sciOff, unitToggle.Select2);
+		OnClick (sciOn, unitToggle.Select1, () => options.SetPowerUnit ("J"));
+		OnClick (sciOff, unitToggle.Select2, () => options.SetPowerUnit ("W"));
 
 		// The Kinetigen key: the next key pressed becomes it
 		GameObject key = Go ("Key Button", panel);

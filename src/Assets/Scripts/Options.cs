@@ -271,6 +271,12 @@ public class Options : MonoBehaviour
     }
     GameController.locReference.langList.GetChild(Localise.languageInt).GetComponent<Image>().color = GameController.green;
   }
+  public void SetPowerUnit(string unit)
+  {
+    //- Scientifically accurate mode: "J" (joules) or "W" (watts), the texts follow.
+    Localise.powerUnitStr = unit;
+    GameController.localise.ChangeLanguage(Localise.language);
+  }
   public void ChangeLanguage()
   {
     if (languageChanged)

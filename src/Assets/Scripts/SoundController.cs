@@ -773,6 +773,14 @@ public class SoundController : MonoBehaviour
 			uiToggle.GetComponent<Toggle>().Select2();
 			GameController.locReference.setUi1.text = GameController.localise.settings_03[Localise.languageInt] + " " + GameController.localise.settings_off[Localise.languageInt];
 		}
+		if(Localise.powerUnitStr == "J")
+		{
+			GameController.locReference.powerUnitToggle.Select1();
+		}
+		else
+		{
+			GameController.locReference.powerUnitToggle.Select2();
+		}
 		setStates = false;
 	}
 
