@@ -162,15 +162,15 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		using var run = FromBootedSave ();
 		string on = run.Play ("wait 1; click \"Settings Button\"; click \"Power Unit Toggle/On\"; show; quit");
 		Assert.Contains ("Canvas/Power Spender/PS Mask/Power Units: joules\n", on);
-		Assert.Matches ("ItemSolar/Description: .* 0.1J/sec. [0-9]+% of total energy.\n", on);
+		Assert.Matches ("ItemSolar/Description: .* 0\\.1J/sec\\. [0-9]+% of total energy\\.\n", on);
 		Assert.Equal ("J", Field (run.ReadSave (), "powerUnitStr"));
 
 		// Prepared: the game was in French
 		run.EditSave (save => { SetField (save, "language", "FR"); SetField (save, "languageInt", 1); });
 		string[] shows = Shows (run.Play ("wait 1; show; click \"Settings Button\"; click \"Power Unit Toggle/Off\"; show; quit"));
-		Assert.Matches ("ItemSolar/Description: .* 0.1J/s. [0-9]+% du total d'énergie.\n", shows [0]);
+		Assert.Matches ("ItemSolar/Description: .* 0\\.1J/s\\. [0-9]+% du total d'énergie\\.\n", shows [0]);
 		Assert.Contains ("Canvas/Power Spender/PS Mask/Power Units: watts\n", shows [1]);
-		Assert.Matches ("ItemSolar/Description: .* 0.1W/s. ", shows [1]);
+		Assert.Matches ("ItemSolar/Description: .* 0\\.1W/s\\. ", shows [1]);
 		Assert.Equal ("W", Field (run.ReadSave (), "powerUnitStr"));
 	}
 
