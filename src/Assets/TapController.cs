@@ -214,7 +214,7 @@ public class TapController : MonoBehaviour {
 		}
 
 		if (panelsMoving == false) {
-			if (infoMask.position.x != dynamicSpreadStatePos[0] && infoMask.position.x != dynamicSpreadStatePos[1] && infoMask.position.x != dynamicSpreadStatePos[2]) {
+			if (infoMask.position.x != dynamicSpreadStatePos[0] + ivMod && infoMask.position.x != dynamicSpreadStatePos[1] + ivMod && infoMask.position.x != dynamicSpreadStatePos[2] + ivMod) {
 				MoveDynamicSpreadTo (dynamicSpreadState);
 			}
 		}

@@ -209,8 +209,8 @@ public class BootUpControl : MonoBehaviour {
         flashKinetigen = true;
 
         if(kinetigenInt == 0) {
-            GameController.kinetigen.leftFlash.gameObject.GetComponent<Image>().color = new Color(0, 255.0f, 181);
-            GameController.kinetigen.rightFlash.gameObject.GetComponent<Image>().color = new Color(0, 255.0f, 181);
+            GameController.kinetigen.leftFlash.gameObject.GetComponent<Image>().color = new Color32(0, 255, 181, 255);
+            GameController.kinetigen.rightFlash.gameObject.GetComponent<Image>().color = new Color32(0, 255, 181, 255);
         }
 
         pvCam = GameController.pvCameraAnchor.transform.GetChild(0).GetComponent<Camera>();

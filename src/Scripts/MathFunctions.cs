@@ -76,7 +76,7 @@ public static class MathFunctions {
         return toSource / distance * force;
     }
 
-    // the velocity of a circular orbit round source, in the sense the body already goes round
+    // the velocity of a circular orbit round source, in the sense the body already goes round, moving on with the source
     // the pull is added as force x fixedDeltaTime, so it bends the path by G M fixedDeltaTime / r^2 each second,
     // and the result is assigned x fixedDeltaTime, so it is returned divided by fixedDeltaTime
     public static Vector3 CorrectVelocity (PhysicsObject body, PhysicsObject source) {
@@ -91,6 +91,6 @@ public static class MathFunctions {
         }
         Vector3 direction = Vector3.Cross (normal, fromSource).normalized;
         float speed = Mathf.Sqrt (G * source.rb.mass * Time.fixedDeltaTime / distance);
-        return direction * (speed / Time.fixedDeltaTime);
+        return direction * (speed / Time.fixedDeltaTime) + source.rb.velocity / Time.fixedDeltaTime;
     }
 }

@@ -349,6 +349,7 @@ public class WordOutputter : MonoBehaviour {
                 MessageData messageData = wordOutputterList.GetChild(j).gameObject.GetComponent<MessageData>();
                 if (messageData.messageType == "image") {
                     Destroy(messageData.gameObject);
+                    j++;
                 } else {
                     wordOutputterList.GetChild(j).SetParent(emptyMessages, false);
                 }
@@ -752,7 +753,7 @@ public class WordOutputter : MonoBehaviour {
     public float GetWaitTime(string message) {
         int wordsPerMinute = 180; //keeping it space agnostic
         int divBy = 5;
-        float wordCount = message.Length / divBy;
+        float wordCount = (float)message.Length / divBy;
         float bufferAmount = 0.5f;
 
         //main part of calculation is simply num of chars

@@ -67,7 +67,7 @@ public class BootUpGrid : MonoBehaviour {
 
 	public void CreateGrid() {
 		spawnDistance = gridSize * gridSpacing * 2;
-		gridArm = (gridSize - 1) / 2;
+		gridArm = (gridSize - 1) / 2f;
 		float rx = -gridArm;
 		float ry = gridArm;
 		for (int i = 0; i < gridSize * gridSize; i++) {
@@ -146,7 +146,7 @@ public class BootUpGrid : MonoBehaviour {
 		largeScript.targetSize2y = targetSize2y;
 		largeScript.targetY = targetY;
 		largeScript.duration = animationDuration;
-		foreach (Transform child in largeSquare.transform) {
+		foreach (Transform child in squareObject.transform) {
 			Image img = child.GetComponent<Image>();
 			img.material = material;
 		}
@@ -217,8 +217,8 @@ public class BootUpGrid : MonoBehaviour {
 				for (int i = gridSquares.Count; i > 0; i--) {
 					Destroy(gridSquares[i - 1].gameObject);
 				}
+				Destroy(gameObject);
 			}
-			Destroy(gameObject);
 		}
 	}
 

@@ -1163,7 +1163,7 @@ public class HoldResearch : MonoBehaviour {
             GameController.timeTravel.planetLookerToggle.SelectPl();
             GameController.tapController.MoveDynamicSpreadTo(1);
         }
-        bool found = false;
+        bool found = researchComplete.Contains("IrishPride");
         foreach (string s in researchRevealed) {
             if (s == "IrishPride") {
                 found = true;

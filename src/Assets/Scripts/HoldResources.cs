@@ -207,6 +207,7 @@ public class HoldResources : MonoBehaviour
         }
         if (powerSpan.gameObject.GetComponent<RectTransform>().sizeDelta.x > UIController.sectionWidth - GameController.uiController.sidePadding * 2)
         {
+            StopCoroutine("ResizePowerSpan");
             StartCoroutine("ResizePowerSpan");
         }
     }

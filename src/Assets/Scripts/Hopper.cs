@@ -93,6 +93,11 @@ public class Hopper : MonoBehaviour
 
     public void ChangeGlare(string change)
     {
+        if (changingGlare)
+        {
+            StopCoroutine("ChangeCoroutine");
+            changingGlare = false;
+        }
         if (!changingGlare)
         {
             changingGlare = true;
@@ -111,7 +116,7 @@ public class Hopper : MonoBehaviour
                 edgeTarget = .4f;
             }
             changeT = 0f;
-            StartCoroutine(ChangeCoroutine());
+            StartCoroutine("ChangeCoroutine");
         }
     }
 
@@ -161,6 +166,7 @@ public class Hopper : MonoBehaviour
             }
             yield return null;
         }
+        changingGlare = false;
     }
 
     void OnTriggerStay(Collider other)

@@ -84,10 +84,9 @@ public class LoadSaveFile : MonoBehaviour
     public void SaveLanguage()
     {
 
-        if (!File.Exists(Application.persistentDataPath + "/dataThing.dat"))//when no data exists
+        if (!File.Exists(Application.persistentDataPath + "/dataThing.dat"))//when no data exists there is no game to keep the language in
         {
-            FileStream quickFile = File.Open(Application.persistentDataPath + "/dataThing.dat", FileMode.Create);
-            quickFile.Close();
+            return;
         }
 
         BinaryFormatter bf = new BinaryFormatter();
@@ -3744,7 +3743,7 @@ public class LoadSaveFile : MonoBehaviour
 
 
                 int counter = 0;
-                foreach (Transform child in GameController.gameController.planetThreeOrbitingProbeHold)
+                foreach (Transform child in resultHolder)
                 {
                     PhysicsObject cPO = child.gameObject.GetComponent<PhysicsObject>();
 

@@ -24,6 +24,7 @@ public class MessageData : MonoBehaviour
   {
     fadeT = 0f;
     makeVis = true;
+    StopCoroutine("FadeInCoroutine");
     StartCoroutine("FadeInCoroutine");
   }
 

@@ -175,6 +175,7 @@ public class Options : MonoBehaviour
 
   IEnumerator ChangingKey()
   {
+    string oldKey = currentKey.text;
     while (keyChanged == false)
     {
       currentKey.text = GameController.localise.pressKey[Localise.languageInt];
@@ -201,6 +202,11 @@ public class Options : MonoBehaviour
           //- Acceptable Characters
           currentKey.text = Input.inputString.ToUpper();
           GameController.kinetigen.kinetigenKey = Input.inputString;
+        }
+        else
+        {
+          //- Refused: the old key stays, and so does its label
+          currentKey.text = oldKey;
         }
         Debug.Log(match);
         keyChanged = true;

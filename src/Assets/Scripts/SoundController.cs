@@ -524,7 +524,7 @@ public class SoundController : MonoBehaviour
 			}
 			else 
 			{
-				randomSong = Random.Range(0, 9);	//Everything OST
+				randomSong = Random.Range(0, 10);	//Everything OST
 			}
 			
 			switch (randomSong)
@@ -697,12 +697,13 @@ public class SoundController : MonoBehaviour
 			}
 			foreach(AudioSource speakerC in sparkSource)
 			{
-				speakerC.volume = uiVolume * 0.2f;
+				speakerC.volume = uiVolume * 0.5f;
 			}
 			foreach(AudioSource speakerD in sfxSource)
 			{
 				speakerD.volume = uiVolume;
 			}
+			loopSource.volume = uiVolume;
 		}
 		else
 		{
@@ -722,6 +723,7 @@ public class SoundController : MonoBehaviour
 			{
 				speakerD.volume = 0f;
 			}
+			loopSource.volume = 0f;
 		}
 		uiOn = state;
 	}

@@ -850,7 +850,7 @@ public class TimeTravel : MonoBehaviour
 
                 for (int j = 0; j < 3; j++)
                 {
-                    int randomInt = UnityEngine.Random.Range(0, 9);
+                    int randomInt = UnityEngine.Random.Range(0, 10);
                     newString += randomInt.ToString();
                 }
             }
@@ -878,7 +878,7 @@ public class TimeTravel : MonoBehaviour
 
                 for (int j = 0; j < 3; j++)
                 {
-                    int randomInt = UnityEngine.Random.Range(0, 9);
+                    int randomInt = UnityEngine.Random.Range(0, 10);
                     newString += randomInt.ToString();
                 }
 

@@ -291,7 +291,7 @@ public partial class Localise : MonoBehaviour
     [HideInInspector]
     public string[] targetHitters = { "Target Hitters", "Patateurs de cible", "Zieltreffer", "Impactaobjetivos", "Golpeadores", "Целепопадаторы", "ضاربات الأهداف", "Hedef Vurucular", "目標攻擊者", "目标攻击者", "목표 조준기", "目標狙撃系デバイス" };
     [HideInInspector]
-    public string[] powerGetters = { "Power Getters", "Producteurs d'énergie", "Energieerzeuger", "Captadores de energía", "Reforços", "Энергоизвлекаторы", "الحاصلات على الطاقة", "Güç Alıcılar", "能量生産", "能量生产", "불러오는 중…", "エネルギー生産設備" };
+    public string[] powerGetters = { "Power Getters", "Producteurs d'énergie", "Energieerzeuger", "Captadores de energía", "Reforços", "Энергоизвлекаторы", "الحاصلات على الطاقة", "Güç Alıcılar", "能量生産", "能量生产", "에너지 획득기", "エネルギー生産設備" };
     [HideInInspector]
     public string[] sillyWebgame = { "and everyone who played the silly webgame", "et à tous ceux qui ont joué à ce jeu sur leur navigateur Internet", "und alle Spieler des albernen Web-Games", "y a todos los que jugaron al simplón juego web", "e todos que jogaram o webgame bobo", "и всем, кто поиграл в эту дурацкую игру", "وكل من لعب لعبة الويب السخيفة هذه", "ve aptal internet oyunun oynayan herkese", "以及任何曾玩過愚蠢網頁遊戲的人", "以及任何曾玩过愚蠢网页游戏的人", "그리고 부족한 웹게임 버전을 플레이해주셨던 모든 분들", "そして、こんなくだらないウェブゲームで遊んでくれたアナタ" };
     [HideInInspector]

@@ -708,7 +708,7 @@ public class JumpToReality : MonoBehaviour
 
                         meteorT[i] += Time.deltaTime;
                     }
-                    if (meteorT[i] < 2)
+                    if (meteorT[i] > 2)
                     {
                         child1.GetChild(2).gameObject.SetActive(false);
                     }

@@ -51,6 +51,7 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 	private float itemTargetShiftX;
 	private float itemTargetShiftAlpha;
 	private bool itemSetup;
+	private float startCost;
 	public bool longDescription;
 	public int multiplier = 1;
 
@@ -87,7 +88,13 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 		GameController.uiController.ResizeItem (this.gameObject);
 
 		IMakeable thingMaker = this.gameObject.GetComponent (typeof(IMakeable)) as IMakeable;
+		float loadedCost = cost;
+		cost = 0f;
 		thingMaker.SetData ();
+		startCost = cost;
+		if (loadedCost > 0f) {
+			cost = loadedCost;
+		}
 
 		UpdateInfo ();
 
@@ -98,9 +105,9 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			expandButton.onClick.AddListener (delegate{GameController.tapController.ExpandItem (this);});
 		}
 
-		if (Localise.language != "AR") {
+		if (conditionsMet && Localise.language != "AR") {
 			costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
-		} else {
+		} else if (conditionsMet) {
 			costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
 		}
 		GameController.holdResources.CheckItemAffordable ();
@@ -244,19 +251,19 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 
 			float multi = 1.15f;
 
-			if (cost >= cost * 2000) {
+			if (cost >= startCost * 2000) {
 				multi = 1.1f;
 			}
 
-			if (cost >= cost * 30000) {
+			if (cost >= startCost * 30000) {
 				multi = 1.05f;
 			}
 
-			if (cost >= cost * 100000) {
+			if (cost >= startCost * 100000) {
 				multi = 1.02f;
 			}
 
-			if (cost >= cost * 150000) {
+			if (cost >= startCost * 150000) {
 				multi = 1.01f;
 			}
 
@@ -364,7 +371,7 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			itemTargetShiftAlpha = 1f;
 		}
 
-		StartCoroutine (ShiftItemLayout (expand));
+		StartCoroutine ("ShiftItemLayout", expand);
 	}
 
 	private IEnumerator ShiftItemLayout(bool expand){

@@ -171,7 +171,7 @@ public class ResearchData : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 			itemTargetShiftAlpha = 1f;
 		}
 
-		StartCoroutine (ShiftItemLayout (expand));
+		StartCoroutine ("ShiftItemLayout", expand);
 	}
 
 	private IEnumerator ShiftItemLayout(bool expand){

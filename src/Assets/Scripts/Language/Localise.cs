@@ -220,6 +220,35 @@ public partial class Localise : MonoBehaviour {
             GameController.locReference.introTorvovik1.text = ArabicFixer.Fix(introTorvovik[languageInt]);
             GameController.locReference.introTorvovik2.text = ArabicFixer.Fix(introTorvovik[languageInt]);
 
+            GameController.locReference.creditsBramevan2.text = ArabicFixer.Fix(creditsBramevan[languageInt]);
+            GameController.locReference.creditsPellavan2.text = ArabicFixer.Fix(creditsPellavan[languageInt]);
+            GameController.locReference.creditsTorvovik2.text = ArabicFixer.Fix(creditsTorvovik[languageInt]);
+            GameController.locReference.creditsTest2.text = ArabicFixer.Fix(creditsTest[languageInt]);
+            GameController.locReference.creditsLoc2.text = ArabicFixer.Fix(creditsLoc[languageInt]);
+            GameController.locReference.creditsThanks2.text = ArabicFixer.Fix(creditsThanks[languageInt]);
+
+            GameController.locReference.loadingText.text = ArabicFixer.Fix(loadingText[languageInt]);
+            GameController.locReference.targetHitters.text = ArabicFixer.Fix(targetHitters[languageInt]);
+            GameController.locReference.powerGetters.text = ArabicFixer.Fix(powerGetters[languageInt]);
+
+            GameController.locReference.sillyWebgame.text = ArabicFixer.Fix(sillyWebgame[languageInt]);
+            GameController.locReference.sillyWebgame2.text = ArabicFixer.Fix(sillyWebgame[languageInt]);
+
+            GameController.locReference.noThings.text = ArabicFixer.Fix(noThings[languageInt]);
+            GameController.locReference.noIdeas.text = ArabicFixer.Fix(noIdeas[languageInt]);
+
+            GameController.locReference.endingAgain.text = ArabicFixer.Fix(endingThing[languageInt]);
+            GameController.locReference.credRestart.text = ArabicFixer.Fix(settings_07[languageInt]);
+
+            GameController.locReference.creditsButtonSettings.text = ArabicFixer.Fix(creditsTitle[languageInt]);
+
+            GameController.locReference.exitSpaceplanHead.text = ArabicFixer.Fix(exitHead[languageInt]);
+            GameController.locReference.exitYes.text = ArabicFixer.Fix(settings_yes[languageInt]);
+            GameController.locReference.exitNo.text = ArabicFixer.Fix(settings_no[languageInt]);
+            GameController.locReference.endRestartHead.text = ArabicFixer.Fix(settings_08[languageInt]);
+            GameController.locReference.endRestartYes.text = ArabicFixer.Fix(settings_yes[languageInt]);
+            GameController.locReference.endRestartNo.text = ArabicFixer.Fix(settings_no[languageInt]);
+
         }
 
         string newerLanguage = string.Empty;

@@ -421,6 +421,8 @@ public class InformerControl : MonoBehaviour
                 textRightWo.gameObject.SetActive(true);
                 textLeftPs.gameObject.SetActive(true);
                 textRightPs.gameObject.SetActive(false);
+
+                CheckInformerStates();
                 break;
             case ("left"):
                 anchorLeftStart = anchorLeft.anchoredPosition.x;
@@ -432,6 +434,8 @@ public class InformerControl : MonoBehaviour
                 textRightWo.gameObject.SetActive(true);
                 textLeftPs.gameObject.SetActive(true);
                 textRightPs.gameObject.SetActive(false);
+
+                CheckInformerStates();
                 break;
             case ("center"):
                 anchorRightStart = anchorRight.anchoredPosition.x;
