@@ -128,6 +128,15 @@ public class LateStageTests
 		Assert.InRange ((int)Field (save, "realYear"), 2072, 2079);
 	}
 
+	// The interface sounds' switch turns off the looping ambience too
+	[Fact]
+	public void BlackHoleSaveInterfaceSoundsOff_TheTimeTravelAmbienceFallsSilent ()
+	{
+		using var run = new PlayerRun ();
+		string shown = Play (run, "blackhole.dat", "wait 3; click ApproachEventHorizon/Expand Button; wait 25; click \"Settings Button\"; click UI/Toggle/Off; show");
+		Assert.Contains ("audio: Sound Controller/SFX: Audio/Events/Time Travel/time travel ambiance 0\n", shown);
+	}
+
 	[Fact]
 	public void EarthSaveMashersHitTheLightShaftsAndTheSolvedPlanetUnlocksMars ()
 	{
@@ -170,8 +179,11 @@ public class LateStageTests
 	public void NeptuneSaveHitsOnTheOrbitingMoonsCarryOnAndUnlockSaturnWhereTheShipDropsIn ()
 	{
 		using var run = new PlayerRun ();
-		string shown = Play (run, "neptune.dat", "wait 1; show" + Repeat ("click ItemPlanetMasher/Expand Button; wait 8", 34) + "; wait 30; show"
-			+ "; click JumpToPlanetFour/Expand Button; wait 10; click ScanPlanetFour/Expand Button; wait 3; click EnterPlanetFour/Expand Button; wait 60; show");
+		string shown = Play (run, "neptune.dat", "wait 1; show" + Repeat ("click ItemPlanetMasher/Expand Button; wait 8", 34) + "; wait 30; show; quit");
+		// The moons let out round Neptune are saved where they are, and come back there
+		float[] x = (float[])Field (run.ReadSave (), "neptuneMoonsPosX"), y = (float[])Field (run.ReadSave (), "neptuneMoonsPosY");
+		Assert.All (x.Zip (y), p => Assert.True (p.First * p.First + p.Second * p.Second > 0.01f));
+		shown += run.Play ("wait 1; click JumpToPlanetFour/Expand Button; wait 10; click ScanPlanetFour/Expand Button; wait 3; click EnterPlanetFour/Expand Button; wait 60; show");
 
 		Assert.Contains ("Orbiting Mass: Neptune", shown);
 		Assert.Contains (Ideas + "JumpToPlanetFour/Title: Skip To Saturn", shown);

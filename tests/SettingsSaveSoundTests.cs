@@ -184,6 +184,7 @@ public class SettingsSaveSoundTests : IClassFixture<SettingsSaveSoundTests.Boote
 		Assert.Contains ("Canvas/Info View/Settings Button/Text: \uFE95\uFE8D\uFEA9\uFE8D\uFEAA\uFECB\uFEF9\uFE8D\n", shown);
 		// the language's own name is shaped once (shaping it twice would reverse it again)
 		Assert.Contains ("/Language Button/Text: " + ArabicSupport.ArabicFixer.Fix ("عَرَبِيّ") + "\n", shown);
+		Assert.Contains ("Canvas/Settings Panel/Credits Button/Text: " + ArabicSupport.ArabicFixer.Fix ("الرصيد") + "\n", shown);
 		Assert.Contains ("Canvas/Info View/Ship Name/Ship Name Text: Zorg\n", shown);
 		Assert.Contains ("ItemSolar/Count: 3\n", shown);
 		Assert.Equal ("AR", Field (run.ReadSave (), "language"));

@@ -82,6 +82,17 @@ public class ThingMakerTests
 		Assert.Equal ("0.3 per second", Value (shows [3], "PS Mask/Per Second"));
 	}
 
+	// Once a thing costs 2,000 times what it first cost, each purchase raises the cost by 10%
+	[Fact]
+	public void CostRiseSlowsTo10PercentOnceTheCostIs2000TimesItsFirst ()
+	{
+		using var run = new PlayerRun ();
+		run.Play (Start (9) + "quit");
+		// Prepared: the solar panel (first 17) at 34,000, and the power for it
+		run.EditSave (save => { ((System.Collections.Generic.List<float>)Field (save, "itemCosts")) [0] = 34000f; SetField (save, "power", 40000f); });
+		Assert.Equal ("37,400 watts", Value (run.Play ("wait 1; " + Click ("ItemSolar") + "show"), "ItemSolar/Cost"));
+	}
+
 	[Fact]
 	public void ThingOrIdeaCostingMoreThanThePowerHeld_IsRefusedWithTheDisabledSoundAndNothingChanges ()
 	{

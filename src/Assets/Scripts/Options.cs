@@ -175,7 +175,6 @@ public class Options : MonoBehaviour
 
   IEnumerator ChangingKey()
   {
-    string oldKey = currentKey.text;
     while (keyChanged == false)
     {
       currentKey.text = GameController.localise.pressKey[Localise.languageInt];
@@ -206,7 +205,8 @@ public class Options : MonoBehaviour
         else
         {
           //- Refused: the old key stays, and so does its label
-          currentKey.text = oldKey;
+          string oldKey = GameController.kinetigen.kinetigenKey;
+          currentKey.text = oldKey == "space" ? "SPACEBAR" : oldKey == "return" ? "ENTER" : oldKey.ToUpper();
         }
         Debug.Log(match);
         keyChanged = true;
