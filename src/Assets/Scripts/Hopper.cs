@@ -93,11 +93,8 @@ public class Hopper : MonoBehaviour
 
     public void ChangeGlare(string change)
     {
-        if (changingGlare)
-        {
-            StopCoroutine("ChangeCoroutine");
-            changingGlare = false;
-        }
+        StopCoroutine("ChangeCoroutine");
+        changingGlare = false;
         if (!changingGlare)
         {
             changingGlare = true;

@@ -105,10 +105,12 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			expandButton.onClick.AddListener (delegate{GameController.tapController.ExpandItem (this);});
 		}
 
-		if (conditionsMet && Localise.language != "AR") {
-			costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
-		} else if (conditionsMet) {
-			costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
+		if (conditionsMet) {
+			if (Localise.language != "AR") {
+				costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
+			} else {
+				costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
+			}
 		}
 		GameController.holdResources.CheckItemAffordable ();
 
