@@ -181,7 +181,8 @@ public class LateStageTests
 		using var run = new PlayerRun ();
 		string shown = Play (run, "neptune.dat", "wait 1; show" + Repeat ("click ItemPlanetMasher/Expand Button; wait 8", 34) + "; wait 30; show; quit");
 		// The moons let out round Neptune are saved where they are, and come back there
-		float[] x = (float[])Field (run.ReadSave (), "neptuneMoonsPosX"), y = (float[])Field (run.ReadSave (), "neptuneMoonsPosY");
+		object save = run.ReadSave ();
+		float[] x = (float[])Field (save, "neptuneMoonsPosX"), y = (float[])Field (save, "neptuneMoonsPosY");
 		Assert.All (x.Zip (y), p => Assert.True (p.First * p.First + p.Second * p.Second > 0.01f));
 		shown += run.Play ("wait 1; click JumpToPlanetFour/Expand Button; wait 10; click ScanPlanetFour/Expand Button; wait 3; click EnterPlanetFour/Expand Button; wait 60; show");
 

@@ -163,7 +163,6 @@ public class Hopper : MonoBehaviour
             }
             yield return null;
         }
-        changingGlare = false;
     }
 
     void OnTriggerStay(Collider other)
