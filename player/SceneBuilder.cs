@@ -647,19 +647,18 @@ public class SceneBuilder
 			Set (loc, prefix + "Off", Label ("Text", off));
 			toggle.btn1 = on.GetComponent<Image> ();
 			toggle.btn2 = off.GetComponent<Image> ();
-			bool b1 = true, b2 = false;
 			switch (i) {
 			case 0:
-				OnClick (on, toggle.Select1, () => sound.ToggleAudio (b1));
-				OnClick (off, toggle.Select2, () => sound.ToggleAudio (b2));
+				OnClick (on, toggle.Select1, () => sound.ToggleAudio (true));
+				OnClick (off, toggle.Select2, () => sound.ToggleAudio (false));
 				break;
 			case 1:
-				OnClick (on, toggle.Select1, () => sound.ToggleOstAudio (b1));
-				OnClick (off, toggle.Select2, () => sound.ToggleOstAudio (b2));
+				OnClick (on, toggle.Select1, () => sound.ToggleOstAudio (true));
+				OnClick (off, toggle.Select2, () => sound.ToggleOstAudio (false));
 				break;
 			default:
-				OnClick (on, toggle.Select1, () => sound.ToggleUiAudio (b1));
-				OnClick (off, toggle.Select2, () => sound.ToggleUiAudio (b2));
+				OnClick (on, toggle.Select1, () => sound.ToggleUiAudio (true));
+				OnClick (off, toggle.Select2, () => sound.ToggleUiAudio (false));
 				break;
 			}
 		}
@@ -725,9 +724,8 @@ public class SceneBuilder
 		GameObject langList = Go ("Language List", langPanel);
 		loc.langList = langList.transform;
 		foreach (string code in Languages) {
-			string c = code;
 			GameObject b = Go (code, langList, typeof(Image));
-			OnClick (b, () => options.SetLanguage (c));
+			OnClick (b, () => options.SetLanguage (code));
 		}
 		GameObject done = Go ("Done", langPanel);
 		OnClick (done, options.ChangeLanguage);
