@@ -91,7 +91,7 @@ public class BootUpControl : MonoBehaviour {
         }
 
         RectTransform ivCanvasRect = ivCanvas.gameObject.GetComponent<RectTransform>();
-        GameObject newGrid = Instantiate(grid, ivUI) as GameObject;
+        GameObject newGrid = Instantiate(grid, ivUI);
         RectTransform newGridRect = newGrid.GetComponent<RectTransform>();
         newGridRect.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         if(UIController.deviceStr == "Phone") {
@@ -188,7 +188,7 @@ public class BootUpControl : MonoBehaviour {
         panelFocus = "ps";
         currentPanel = "ps";
 
-        GameObject newGrid = Instantiate(grid, psUI) as GameObject;
+        GameObject newGrid = Instantiate(grid, psUI);
         RectTransform newGridRect = newGrid.GetComponent<RectTransform>();
         newGridRect.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         RectTransform psUIrect = psUI.GetComponent<RectTransform>();
@@ -523,7 +523,7 @@ public class BootUpControl : MonoBehaviour {
                     whiteFlash.gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(0.0f, -UIController.sectionHeight);
                 }
 
-                GameObject newGrid = Instantiate(grid, psUI) as GameObject;
+                GameObject newGrid = Instantiate(grid, psUI);
                 RectTransform newGridRect = newGrid.GetComponent<RectTransform>();
                 newGridRect.localScale = new Vector3(1.0f, 1.0f, 1.0f);
                 newGridRect.anchorMin = new Vector2(0.5f, 0.0f);
@@ -554,7 +554,7 @@ public class BootUpControl : MonoBehaviour {
                 }
 
                 RectTransform ivCanvasRect = ivCanvas.gameObject.GetComponent<RectTransform>();
-                GameObject newGrid2 = Instantiate(grid, ivUI) as GameObject;
+                GameObject newGrid2 = Instantiate(grid, ivUI);
                 RectTransform newGridRect2 = newGrid2.GetComponent<RectTransform>();
                 newGridRect2.localScale = new Vector3(1.0f, 1.0f, 1.0f);
                 if(UIController.deviceStr == "Phone") {
