@@ -551,58 +551,58 @@ public class WordOutputter : MonoBehaviour {
 
         if (wordOutputterList.gameObject.transform.childCount > 3) {
 
-            RectTransform temp1 = wordOutputterList.gameObject.transform.GetChild(0).GetComponent<RectTransform>();
+            RectTransform topMessage = wordOutputterList.gameObject.transform.GetChild(0).GetComponent<RectTransform>();
 
-            if (temp1.gameObject.name == "Marker") {
-                temp1 = wordOutputterList.gameObject.transform.GetChild(1).GetComponent<RectTransform>();
+            if (topMessage.gameObject.name == "Marker") {
+                topMessage = wordOutputterList.gameObject.transform.GetChild(1).GetComponent<RectTransform>();
             }
 
-            RectTransform temp2 = wordOutputterList.gameObject.transform.GetChild(wordOutputterList.gameObject.transform.childCount - 1).GetComponent<RectTransform>();
+            RectTransform bottomMessage = wordOutputterList.gameObject.transform.GetChild(wordOutputterList.gameObject.transform.childCount - 1).GetComponent<RectTransform>();
 
-            if (temp2.gameObject.name == "Marker") {
-                temp2 = wordOutputterList.gameObject.transform.GetChild(wordOutputterList.gameObject.transform.childCount - 2).GetComponent<RectTransform>();
+            if (bottomMessage.gameObject.name == "Marker") {
+                bottomMessage = wordOutputterList.gameObject.transform.GetChild(wordOutputterList.gameObject.transform.childCount - 2).GetComponent<RectTransform>();
             }
 
             Vector3[] wordOutputterContentWorldVectors = new Vector3[4];
-            Vector3[] temp1WorldVectors = new Vector3[4];
-            Vector3[] temp2WorldVectors = new Vector3[4];
+            Vector3[] topMessageWorldVectors = new Vector3[4];
+            Vector3[] bottomMessageWorldVectors = new Vector3[4];
 
             wordOutputterContent.GetWorldCorners(wordOutputterContentWorldVectors);
-            temp1.GetWorldCorners(temp1WorldVectors);
-            temp2.GetWorldCorners(temp2WorldVectors);
+            topMessage.GetWorldCorners(topMessageWorldVectors);
+            bottomMessage.GetWorldCorners(bottomMessageWorldVectors);
 
             //remove messages when existing content window
-            if (temp1WorldVectors[3].y > wordOutputterContentWorldVectors[1].y + 400) { //400 is arbitrary value to make sure the next message has arrived.
+            if (topMessageWorldVectors[3].y > wordOutputterContentWorldVectors[1].y + 400) { //400 is arbitrary value to make sure the next message has arrived.
                 
-                MessageData messageData = temp1.gameObject.GetComponent<MessageData>();
+                MessageData messageData = topMessage.gameObject.GetComponent<MessageData>();
 
-                messageHeightList[messageData.messageIndex] = temp1.rect.height;
+                messageHeightList[messageData.messageIndex] = topMessage.rect.height;
                 RectOffset newListBufferRectOffset = new RectOffset(listBuffer.padding.left, listBuffer.padding.right, listBuffer.padding.top, listBuffer.padding.bottom);
-                newListBufferRectOffset.top += Mathf.FloorToInt(temp1.rect.height + listBuffer.spacing);
+                newListBufferRectOffset.top += Mathf.FloorToInt(topMessage.rect.height + listBuffer.spacing);
                 listBuffer.padding = newListBufferRectOffset;
 
                 if (messageData.messageType == "text") {
-                    temp1.gameObject.transform.SetParent(emptyMessages);
+                    topMessage.gameObject.transform.SetParent(emptyMessages);
                 } else if (messageData.messageType == "image") {
-                    Destroy(temp1.gameObject);
+                    Destroy(topMessage.gameObject);
                 }
                 messageData.Empty();
             }
             //add messages when window exposes empty content
-            if (temp1WorldVectors[1].y < wordOutputterContentWorldVectors[1].y + 20) {
+            if (topMessageWorldVectors[1].y < wordOutputterContentWorldVectors[1].y + 20) {
                 
                 //The message id of the message that should now be in wo content is
-                MessageData tempMessageData = temp1.gameObject.GetComponent<MessageData>();
+                MessageData topMessageData = topMessage.gameObject.GetComponent<MessageData>();
                 
-                if (tempMessageData.messageIndex > 0) {
+                if (topMessageData.messageIndex > 0) {
 
                     RectOffset newListBufferRectOffset = new RectOffset(listBuffer.padding.left, listBuffer.padding.right, listBuffer.padding.top, listBuffer.padding.bottom);
-                    newListBufferRectOffset.top -= Mathf.FloorToInt(messageHeightList[tempMessageData.messageIndex - 1] + listBuffer.spacing);
+                    newListBufferRectOffset.top -= Mathf.FloorToInt(messageHeightList[topMessageData.messageIndex - 1] + listBuffer.spacing);
                     listBuffer.padding = newListBufferRectOffset;
 
                     GameObject newMessage = null;
 
-                    if (messageTypeList[tempMessageData.messageIndex - 1] == "text") {
+                    if (messageTypeList[topMessageData.messageIndex - 1] == "text") {
 
                         //check if there's an object in the pool.
                         if (emptyMessages.childCount > 0) {
@@ -613,7 +613,7 @@ public class WordOutputter : MonoBehaviour {
                         }
 
                         newMessage.transform.SetParent(wordOutputterList);
-                    } else if (messageTypeList[tempMessageData.messageIndex - 1] == "image") {
+                    } else if (messageTypeList[topMessageData.messageIndex - 1] == "image") {
                         newMessage = Instantiate(imageMessagePrefab, wordOutputterList);
                         newMessage.transform.localScale = new Vector3(1, 1, 1);
                     }
@@ -628,18 +628,18 @@ public class WordOutputter : MonoBehaviour {
                     MessageData newMessageMessageData = newMessage.GetComponent<MessageData>();
 
                     RectTransform newMessageRectTransform = newMessage.GetComponent<RectTransform>();
-                    if (messageTypeList[tempMessageData.messageIndex - 1] == "text") {
-                        Text temp1Text = newMessageRectTransform.GetComponent<Text>();
+                    if (messageTypeList[topMessageData.messageIndex - 1] == "text") {
+                        Text newMessageText = newMessageRectTransform.GetComponent<Text>();
                         if (Localise.language != "AR") {
-                            temp1Text.text = messageTextList[tempMessageData.messageIndex-1][Localise.languageInt];
+                            newMessageText.text = messageTextList[topMessageData.messageIndex-1][Localise.languageInt];
                         } else {
-                            temp1Text.text = ArabicFixer.Fix(messageTextList[tempMessageData.messageIndex - 1][Localise.languageInt]);
+                            newMessageText.text = ArabicFixer.Fix(messageTextList[topMessageData.messageIndex - 1][Localise.languageInt]);
                         }
-                    } else if (messageTypeList[tempMessageData.messageIndex - 1] == "image") {
+                    } else if (messageTypeList[topMessageData.messageIndex - 1] == "image") {
                         Image newMessageImage = newMessageRectTransform.GetComponent<Image>();
 
                         //load in image
-                        if (messageTextList[tempMessageData.messageIndex - 1][0] == "11111 11111 11111 11111") {
+                        if (messageTextList[topMessageData.messageIndex - 1][0] == "11111 11111 11111 11111") {
                             switch (Localise.languageInt) {
                                 case 0:
                                     newMessageImage.sprite = imageMessageImage_ENG;
@@ -678,7 +678,7 @@ public class WordOutputter : MonoBehaviour {
                                     newMessageImage.sprite = imageMessageImage_JP;
                                     break;
                             }
-                        } else if (messageTextList[tempMessageData.messageIndex - 1][0] == "22222 22222 22222 22222") {
+                        } else if (messageTextList[topMessageData.messageIndex - 1][0] == "22222 22222 22222 22222") {
                             switch (Localise.languageInt) {
                                 case 0:
                                     newMessageImage.sprite = imageMessageImage2_ENG;
@@ -736,8 +736,8 @@ public class WordOutputter : MonoBehaviour {
                         imageButton.onClick.AddListener(() => GameController.soundController.PlayClick());
                     }
 
-                    newMessageMessageData.messageType = messageTypeList[tempMessageData.messageIndex - 1];
-                    newMessageMessageData.messageIndex = tempMessageData.messageIndex - 1;
+                    newMessageMessageData.messageType = messageTypeList[topMessageData.messageIndex - 1];
+                    newMessageMessageData.messageIndex = topMessageData.messageIndex - 1;
                     newMessageMessageData.FadeIn();
                 }
             }
