@@ -278,8 +278,7 @@ public class PhysicsController : MonoBehaviour {
             if (lifeType == "disintegrate") {
                 m.material = white;
             } else {
-                MeshRenderer parentmm = target.gravSource.GetComponent<MeshRenderer>();
-                m.material = parentmm.material;
+                m.material = target.gravSource.GetComponent<MeshRenderer>().material;
             }
         } else {  // use the last few as black hole particle to be more performance friendly
             m.material = white;
