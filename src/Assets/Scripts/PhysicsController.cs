@@ -428,11 +428,11 @@ public class PhysicsController : MonoBehaviour {
         physObjects.Add (hopper);
 
         // Fix the Shadows on the Planet and the hopper
-        CopyShadowRotation xr = hopper.gameObject.transform.GetChild(0).GetComponent<CopyShadowRotation> ();
-        xr.target = planetOneSV.gameObject.transform.GetChild(0).transform;
+        CopyShadowRotation shadowRotation = hopper.gameObject.transform.GetChild(0).GetComponent<CopyShadowRotation> ();
+        shadowRotation.target = planetOneSV.gameObject.transform.GetChild(0).transform;
         Transform shadowPosition  = planetOnePv.gameObject.transform.parent.transform.Find ("Shadow Anchor");
-        xr = shadowPosition.gameObject.GetComponent<CopyShadowRotation> ();
-        xr.target = planetOneSV.gameObject.transform.GetChild(0).transform;
+        shadowRotation = shadowPosition.gameObject.GetComponent<CopyShadowRotation> ();
+        shadowRotation.target = planetOneSV.gameObject.transform.GetChild(0).transform;
         // reinstantiate thingy UI
         // Remove Current
         foreach (Transform item in HoldResearch.ideaList) {
