@@ -1222,92 +1222,92 @@ public partial class Localise : MonoBehaviour {
 			break;
 
 		case "Solar02":
-			string ani = "watt";
+			string unitName = "watt";
 			switch(language){
 			case "ENG":
 				if( powerUnitStr == "W"){
-					ani = "watt";
+					unitName = "watt";
 				} else {
-					ani = "joule";
+					unitName = "joule";
 				}
-				return "Get some Mr.Sheen on those bad boys for 1 " + ani + " per second.";
+				return "Get some Mr.Sheen on those bad boys for 1 " + unitName + " per second.";
 			case "FR":
 				if( powerUnitStr == "W"){
-					ani = "watt";
+					unitName = "watt";
 				} else {
-					ani = "joule";
+					unitName = "joule";
 				}
-				return "Passez du Monsieur Net sur ces saletés pour gagner 1 " + ani + " par seconde.";
+				return "Passez du Monsieur Net sur ces saletés pour gagner 1 " + unitName + " par seconde.";
 			case "GE":
 				if( powerUnitStr == "W"){
-					ani = "Watt";
+					unitName = "Watt";
 				} else {
-					ani = "joule";
+					unitName = "joule";
 				}
-				return "Mit einem Spritzer Politur erzeugen die guten Stücke 1 " + ani + " pro Sek.";
+				return "Mit einem Spritzer Politur erzeugen die guten Stücke 1 " + unitName + " pro Sek.";
 			case "SP":
 				if( powerUnitStr == "W"){
-					ani = "vatios";
+					unitName = "vatios";
 				} else {
-					ani = "julio";
+					unitName = "julio";
 				}
-				return "Saca lustre a esos paneles para obtener 1 " + ani + " por segundo.";
+				return "Saca lustre a esos paneles para obtener 1 " + unitName + " por segundo.";
 			case "BP":
 				if( powerUnitStr == "W"){
-					ani = "watts";
+					unitName = "watts";
 				} else {
-					ani = "joule";
+					unitName = "joule";
 				}
-				return "Passe um Mr. Brilho neles e ganhe 1 " + ani + " por segundo.";
+				return "Passe um Mr. Brilho neles e ganhe 1 " + unitName + " por segundo.";
 			case "RU":
 				if( powerUnitStr == "W"){
-					ani = "Вт";
+					unitName = "Вт";
 				} else {
-					ani = "Дж";
+					unitName = "Дж";
 				}
-				return "Пройдись по этим негодникам Мистером Пропером, и они будут давать 1 " + ani + " в секунду.";
+				return "Пройдись по этим негодникам Мистером Пропером, и они будут давать 1 " + unitName + " в секунду.";
 			case "AR":
 				if( powerUnitStr == "W"){
-					ani = "واط";
+					unitName = "واط";
 				} else {
-					ani = "جول";
+					unitName = "جول";
 				}
-				return "ضع قليلاً من منظف مستر شين على تلك الألواح للحصول على 1 من " + ani + " كل ثانية.";
+				return "ضع قليلاً من منظف مستر شين على تلك الألواح للحصول على 1 من " + unitName + " كل ثانية.";
 			case "TK":
 				if( powerUnitStr == "W"){
-					ani = "vat";
+					unitName = "vat";
 				} else {
-					ani = "jul";
+					unitName = "jul";
 				}
-				return "Bu kötü çocukların üzerine saniye başına 1 " + ani + " ile Mr. Sheen dök.";
+				return "Bu kötü çocukların üzerine saniye başına 1 " + unitName + " ile Mr. Sheen dök.";
 			case "TC":
 				if( powerUnitStr == "W"){
-					ani = "瓦特";
+					unitName = "瓦特";
 				} else {
-					ani = "焦耳";
+					unitName = "焦耳";
 				}
-				return "給這些家夥來點抛光劑，每1秒可獲得1" + ani + "。";
+				return "給這些家夥來點抛光劑，每1秒可獲得1" + unitName + "。";
 			case "SC":
 				if( powerUnitStr == "W"){
-					ani = "瓦特";
+					unitName = "瓦特";
 				} else {
-					ani = "焦耳";
+					unitName = "焦耳";
 				}
-				return "给这些家伙来点抛光剂，每1秒可获得1" + ani + "。";
+				return "给这些家伙来点抛光剂，每1秒可获得1" + unitName + "。";
 			case "KO":
 				if( powerUnitStr == "W"){
-					ani = "와트";
+					unitName = "와트";
 				} else {
-					ani = "줄";
+					unitName = "줄";
 				}
-				return "클리너로 닦아 1만큼의 " + ani + "을(를) 1초마다 획득합니다.";
+				return "클리너로 닦아 1만큼의 " + unitName + "을(를) 1초마다 획득합니다.";
 			case "JP":
 				if( powerUnitStr == "W"){
-					ani = "ワット";
+					unitName = "ワット";
 				} else {
-					ani = "ジュール";
+					unitName = "ジュール";
 				}
-				return "クレンザーでごしごし磨いて1" + ani + "/秒獲得。";
+				return "クレンザーでごしごし磨いて1" + unitName + "/秒獲得。";
 
 			}
 			break;
