@@ -77,7 +77,7 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 
 		GameController.holdResources.noThings.SetActive (false);
 		
-		itemFadeDuration = (float)GameController.tapController.itemFadeDuration;
+		itemFadeDuration = GameController.tapController.itemFadeDuration;
 
 		RectTransform holdItemParentRect = HoldResources.thingMakerList.GetComponent<RectTransform> ();
 		RectTransform assocPanelRect = HoldResources.thingMakerList.transform.parent.gameObject.GetComponent<RectTransform> ();
@@ -107,9 +107,9 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 
 		if (conditionsMet) {
 			if (Localise.language != "AR") {
-				costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
+				costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt];
 			} else {
-				costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
+				costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt]);
 			}
 		}
 		GameController.holdResources.CheckItemAffordable ();
@@ -134,43 +134,43 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			switch (this.gameObject.name) {
 			case "ItemPotatoPlant":
 				if (Localise.language != "AR") {
-					costSpan.text = GameController.localise.condition_01 [(int)Localise.languageInt];
+					costSpan.text = GameController.localise.condition_01 [Localise.languageInt];
 				} else {
-					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_01 [(int)Localise.languageInt]);
+					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_01 [Localise.languageInt]);
 				}
 				break;
 
 			case "ItemTaterTower":
 				if (Localise.language != "AR") {
-					costSpan.text = GameController.localise.condition_02 [(int)Localise.languageInt];
+					costSpan.text = GameController.localise.condition_02 [Localise.languageInt];
 				} else {
-					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_02 [(int)Localise.languageInt]);
+					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_02 [Localise.languageInt]);
 				}
 				break;
 
 			case "ItemSpudGun":
 			case "ItemPotatoLauncher":
 				if (Localise.language != "AR") {
-					costSpan.text = GameController.localise.condition_03 [(int)Localise.languageInt];
+					costSpan.text = GameController.localise.condition_03 [Localise.languageInt];
 				} else {
-					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_03 [(int)Localise.languageInt]);
+					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_03 [Localise.languageInt]);
 				}
 				break;
 
 			case "ItemPlanetMasher":
 			case "ItemPlanetMasher2":
 				if (Localise.language != "AR") {
-					costSpan.text = GameController.localise.condition_04 [(int)Localise.languageInt];
+					costSpan.text = GameController.localise.condition_04 [Localise.languageInt];
 				} else {
-					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_04 [(int)Localise.languageInt]);
+					costSpan.text = ArabicFixer.Fix (GameController.localise.condition_04 [Localise.languageInt]);
 				}
 				break;
 			}
 		} else {
 			if (Localise.language != "AR") {
-				costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
+				costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt];
 			} else {
-				costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
+				costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt]);
 			}
 		}
 
@@ -383,14 +383,14 @@ public class ItemData : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 			RectTransform titleRect = titleSpan.GetComponent<RectTransform> ();
 
 			float titleAlpha = MathFunctions.EaseOutExpo (itemFadeT, itemShiftAlpha, itemTargetShiftAlpha - itemShiftAlpha, itemFadeDuration);
-			float costDescPos = MathFunctions.EaseOutExpo (itemFadeT, (float)itemShiftX, (float)(itemTargetShiftX - itemShiftX), itemFadeDuration);
+			float costDescPos = MathFunctions.EaseOutExpo (itemFadeT, itemShiftX, itemTargetShiftX - itemShiftX, itemFadeDuration);
 
 			titleSpan.gameObject.GetComponent<CanvasGroup> ().alpha = titleAlpha;
 			if (longDescription) {
 				costSpan.gameObject.GetComponent<CanvasGroup> ().alpha = titleAlpha;
 			}
-			descriptionSpan.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - (float)titleAlpha;
-			buyButton.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - (float)titleAlpha;
+			descriptionSpan.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - titleAlpha;
+			buyButton.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - titleAlpha;
 
 			if (UIController.deviceStr != "Tablet") {
 				descriptionSpan.gameObject.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (costDescPos, descriptionSpan.gameObject.GetComponent<RectTransform> ().anchoredPosition.y);

@@ -63,7 +63,7 @@ public class ResearchData : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 
 		GameController.holdResources.noIdeas.SetActive (false);
 
-		itemFadeDuration = (float)GameController.tapController.itemFadeDuration;
+		itemFadeDuration = GameController.tapController.itemFadeDuration;
 
 		RectTransform holdItemParentRect = HoldResearch.ideaList.GetComponent<RectTransform> ();
 		RectTransform assocPanelRect = HoldResearch.ideaList.parent.gameObject.GetComponent<RectTransform> ();
@@ -90,9 +90,9 @@ public class ResearchData : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 		}
 
 		if (Localise.language != "AR") {
-			costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt];
+			costSpan.text = cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt];
 		} else {
-			costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [(int)Localise.languageInt]);
+			costSpan.text = ArabicFixer.Fix (cost.ToString ("n0") + " " + GameController.localise.currentPowerUnit [Localise.languageInt]);
 		}
 		GameController.holdResearch.CheckResearchAffordable ();
 
@@ -179,14 +179,14 @@ public class ResearchData : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 		while (itemFadeT < itemFadeDuration) {
 
 			float titleAlpha = MathFunctions.EaseOutExpo (itemFadeT, itemShiftAlpha, itemTargetShiftAlpha - itemShiftAlpha, itemFadeDuration);
-			float costDescPos = MathFunctions.EaseOutExpo (itemFadeT, (float)itemShiftX, (float)(itemTargetShiftX - itemShiftX), itemFadeDuration);
+			float costDescPos = MathFunctions.EaseOutExpo (itemFadeT, itemShiftX, itemTargetShiftX - itemShiftX, itemFadeDuration);
 
 			titleSpan.gameObject.GetComponent<CanvasGroup> ().alpha = titleAlpha;
 			if (longDescription) {
 				costSpan.gameObject.GetComponent<CanvasGroup> ().alpha = titleAlpha;
 			}
-			descriptionSpan.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - (float)titleAlpha;
-			buyButton.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - (float)titleAlpha;
+			descriptionSpan.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - titleAlpha;
+			buyButton.gameObject.GetComponent<CanvasGroup> ().alpha = 1f - titleAlpha;
 
 			if (UIController.deviceStr != "Tablet") {
 				descriptionSpan.gameObject.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (costDescPos, descriptionSpan.gameObject.GetComponent<RectTransform> ().anchoredPosition.y);
