@@ -17,7 +17,7 @@ public class MessageData : MonoBehaviour
 
   void Awake()
   {
-    canvasGroup = this.gameObject.GetComponent<CanvasGroup>() as CanvasGroup;
+    canvasGroup = this.gameObject.GetComponent<CanvasGroup>();
   }
 
   public void FadeIn()
