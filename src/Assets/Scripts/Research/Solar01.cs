@@ -8,7 +8,7 @@ public class Solar01 : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent<ResearchData>();
+        ResearchData dog = gameObject.GetComponent<ResearchData>();
         if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchSolar01[Localise.languageInt]; }
         else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSolar01[Localise.languageInt]); }
         dog.cost = cost;
