@@ -8,13 +8,13 @@ public class ApproachEventHorizon : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchApproachEventHorizon[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchApproachEventHorizon[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ApproachEventHorizon");
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchApproachEventHorizon;
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchApproachEventHorizon[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchApproachEventHorizon[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ApproachEventHorizon");
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchApproachEventHorizon;
     }
 
     public void ResearchThing()

@@ -8,13 +8,13 @@ public class EscapePlanetFour : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchEscapePlanetFour[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchEscapePlanetFour[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("EscapePlanetFour");
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchEscapePlanetFour;
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchEscapePlanetFour[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchEscapePlanetFour[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("EscapePlanetFour");
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchEscapePlanetFour;
     }
 
     public void ResearchThing()

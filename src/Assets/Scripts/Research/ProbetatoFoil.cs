@@ -8,13 +8,13 @@ public class ProbetatoFoil : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchProbetatoFoil[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProbetatoFoil[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ProbetatoFoil");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProbetatoFoil;
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchProbetatoFoil[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProbetatoFoil[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ProbetatoFoil");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProbetatoFoil;
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
     }
     public void ResearchThing()
     {

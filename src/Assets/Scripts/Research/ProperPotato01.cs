@@ -8,12 +8,12 @@ public class ProperPotato01 : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = gameObject.GetComponent<ResearchData>();
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchProperPotato01[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProperPotato01[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ProperPotato01");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProperPotato01;
+        ResearchData thisResearch = gameObject.GetComponent<ResearchData>();
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchProperPotato01[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProperPotato01[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ProperPotato01");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProperPotato01;
     }
     public void ResearchThing()
     {

@@ -8,12 +8,12 @@ public class ProperPotato02 : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = gameObject.GetComponent<ResearchData>();
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchProperPotato02[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProperPotato02[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ProperPotato02");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProperPotato02;
+        ResearchData thisResearch = gameObject.GetComponent<ResearchData>();
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchProperPotato02[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchProperPotato02[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ProperPotato02");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchProperPotato02;
     }
     public void ResearchThing()
     {

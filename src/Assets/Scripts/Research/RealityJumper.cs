@@ -9,13 +9,13 @@ public class RealityJumper : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchRealityJumper[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchRealityJumper[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("RealityJumper");
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchRealityJumper;
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchRealityJumper[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchRealityJumper[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("RealityJumper");
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchRealityJumper;
     }
 
     public void ResearchThing()

@@ -9,13 +9,13 @@ public class ReturnToEarth : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchReturnToEarth[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchReturnToEarth[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ReturnToEarth");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchReturnToEarth;
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchReturnToEarth[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchReturnToEarth[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ReturnToEarth");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchReturnToEarth;
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
     }
     public void ResearchThing()
     {

@@ -9,13 +9,13 @@ public class ReturnToEarthAgain : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchReturnToEarthAgain[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchReturnToEarthAgain[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ReturnToEarthAgain");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchReturnToEarthAgain;
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchReturnToEarthAgain[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchReturnToEarthAgain[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ReturnToEarthAgain");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchReturnToEarthAgain;
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
     }
 
     public void ResearchThing()

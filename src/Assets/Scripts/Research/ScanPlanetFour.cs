@@ -8,13 +8,13 @@ public class ScanPlanetFour : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchScanPlanetFour[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchScanPlanetFour[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ScanPlanetFour");
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchScanPlanetFour;
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchScanPlanetFour[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchScanPlanetFour[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ScanPlanetFour");
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchScanPlanetFour;
     }
 
     public void ResearchThing()

@@ -8,13 +8,13 @@ public class ScanPlanetFourAgain : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchScanPlanetFourAgain[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchScanPlanetFourAgain[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("ScanPlanetFourAgain");
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchScanPlanetFourAgain;
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchScanPlanetFourAgain[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchScanPlanetFourAgain[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("ScanPlanetFourAgain");
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchScanPlanetFourAgain;
     }
 
     public void ResearchThing()

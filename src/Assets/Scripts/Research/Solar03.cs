@@ -8,12 +8,12 @@ public class Solar03 : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = gameObject.GetComponent<ResearchData>();
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchSolar03[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSolar03[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("Solar03");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSolar03;
+        ResearchData thisResearch = gameObject.GetComponent<ResearchData>();
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchSolar03[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSolar03[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("Solar03");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSolar03;
     }
     public void ResearchThing()
     {

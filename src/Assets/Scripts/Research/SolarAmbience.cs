@@ -8,12 +8,12 @@ public class SolarAmbience : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = gameObject.GetComponent<ResearchData>();
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchSolarAmbience[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSolarAmbience[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("SolarAmbience");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSolarAmbience;
+        ResearchData thisResearch = gameObject.GetComponent<ResearchData>();
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchSolarAmbience[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSolarAmbience[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("SolarAmbience");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSolarAmbience;
     }
     public void ResearchThing()
     {

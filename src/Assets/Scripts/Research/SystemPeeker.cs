@@ -8,13 +8,13 @@ public class SystemPeeker : MonoBehaviour, IResearchable
 
     public void SetData()
     {
-        ResearchData dog = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
-        if (Localise.language != "AR") { dog.titleSpan.text = GameController.localise.researchSystemPeeker[Localise.languageInt]; }
-        else { dog.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSystemPeeker[Localise.languageInt]); }
-        dog.cost = cost;
-        dog.description = GameController.localise.CreateResearchDescription("SystemPeeker");
-        dog.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSystemPeeker;
-        dog.gameObject.transform.Find("Important").gameObject.SetActive(true);
+        ResearchData thisResearch = (ResearchData)gameObject.GetComponent(typeof(ResearchData));
+        if (Localise.language != "AR") { thisResearch.titleSpan.text = GameController.localise.researchSystemPeeker[Localise.languageInt]; }
+        else { thisResearch.titleSpan.text = ArabicSupport.ArabicFixer.Fix(GameController.localise.researchSystemPeeker[Localise.languageInt]); }
+        thisResearch.cost = cost;
+        thisResearch.description = GameController.localise.CreateResearchDescription("SystemPeeker");
+        thisResearch.icon.gameObject.GetComponent<Image>().sprite = GameController.holdPrefabs.researchSystemPeeker;
+        thisResearch.gameObject.transform.Find("Important").gameObject.SetActive(true);
     }
     public void ResearchThing()
     {
