@@ -44,13 +44,13 @@ public class BuildPlanetMasher : MonoBehaviour, IMakeable {
 				break;
 		}
 		GameObject itemObject = PhysicsController.CreatePhysObj(HoldPrefabs.planetMasher, hold, PhysicsController.hopper, 0.5f);
-		PhysicsObject itemRB = itemObject.GetComponent<PhysicsObject>();
+		PhysicsObject physObj = itemObject.GetComponent<PhysicsObject>();
 		Vector3 velocityTarget = PhysicsController.hopper.gravSource.transform.position - PhysicsController.hopper.transform.position;
 		velocityTarget = Vector3.Normalize(velocityTarget);
-		itemRB.rb.velocity = velocityTarget;
+		physObj.rb.velocity = velocityTarget;
 
 		for (int i = 0; i < 6; i++) {
-			Vector3 velocity = new Vector3(itemRB.rb.velocity.x * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.y * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.z * Random.Range(0.25f, 0.9f));
+			Vector3 velocity = new Vector3(physObj.rb.velocity.x * Random.Range(0.25f, 0.9f), physObj.rb.velocity.y * Random.Range(0.25f, 0.9f), physObj.rb.velocity.z * Random.Range(0.25f, 0.9f));
 			GameController.physicsController.PlaceParticle(itemObject.transform.position, velocity, "disintegrate", Random.Range(3f, 5f));
 		}
 

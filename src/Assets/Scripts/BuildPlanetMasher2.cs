@@ -44,10 +44,10 @@ public class BuildPlanetMasher2 : MonoBehaviour, IMakeable {
 				break;
 		}
 		GameObject itemObject = null;
-		PhysicsObject itemRB = null;
+		PhysicsObject physObj = null;
 		for (int i = 0; i < 5; i++) {
 			itemObject = PhysicsController.CreatePhysObj(HoldPrefabs.planetMasher2, hold, PhysicsController.hopper, 0.5f);
-			itemRB = itemObject.GetComponent<PhysicsObject>();
+			physObj = itemObject.GetComponent<PhysicsObject>();
 			Vector3 velocityTarget = PhysicsController.hopper.gravSource.transform.position - PhysicsController.hopper.transform.position;
 			velocityTarget = Vector3.Normalize(velocityTarget);
 			float random = 10 + Random.Range(-5, 5);
@@ -55,10 +55,10 @@ public class BuildPlanetMasher2 : MonoBehaviour, IMakeable {
 			Vector3 randomV3 = PhysicsController.hopper.rb.velocity;
 			randomV3 *= Random.Range(-5, 5);
 			randomV3 = randomV3 / 10f;
-			itemRB.rb.velocity = (velocityTarget + randomV3) * random;
+			physObj.rb.velocity = (velocityTarget + randomV3) * random;
 		}
 		for (int i = 0; i < 6; i++) {
-			Vector3 velocity = new Vector3(itemRB.rb.velocity.x * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.y * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.z * Random.Range(0.25f, 0.9f));
+			Vector3 velocity = new Vector3(physObj.rb.velocity.x * Random.Range(0.25f, 0.9f), physObj.rb.velocity.y * Random.Range(0.25f, 0.9f), physObj.rb.velocity.z * Random.Range(0.25f, 0.9f));
 			GameController.physicsController.PlaceParticle(itemObject.transform.position, velocity, "disintegrate", Random.Range(3f, 5f));
 		}
 

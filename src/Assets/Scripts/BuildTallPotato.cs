@@ -44,10 +44,10 @@ public class BuildTallPotato : MonoBehaviour, IMakeable {
 				break;
 		}
 		GameObject itemObject = PhysicsController.CreatePhysObj(HoldPrefabs.tallPotato, hold, PhysicsController.hopper, 0.2f);
-		PhysicsObject itemRB = itemObject.GetComponent<PhysicsObject>();
+		PhysicsObject physObj = itemObject.GetComponent<PhysicsObject>();
 
 		for (int i = 0; i < 6; i++) {
-			Vector3 velocity = new Vector3(itemRB.rb.velocity.x * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.y * Random.Range(0.25f, 0.9f), itemRB.rb.velocity.z * Random.Range(0.25f, 0.9f));
+			Vector3 velocity = new Vector3(physObj.rb.velocity.x * Random.Range(0.25f, 0.9f), physObj.rb.velocity.y * Random.Range(0.25f, 0.9f), physObj.rb.velocity.z * Random.Range(0.25f, 0.9f));
 			GameController.physicsController.PlaceParticle(itemObject.transform.position, velocity, "disintegrate", Random.Range(3f, 5f));
 		}
 
