@@ -74,34 +74,34 @@ public class BuildPotatank : MonoBehaviour, IMakeable {
 
 	public void CreateNext () {
 
-        GameObject reserach1 = Instantiate(HoldPrefabs.uiItem, HoldResources.thingMakerList, false);
-        reserach1.AddComponent<BuildPlanetMasher2>();
-        RectTransform research1rt = reserach1.GetComponent<RectTransform>();
-        reserach1.name = "ItemPlanetMasher2";
+        GameObject itemPlanetMasher2 = Instantiate(HoldPrefabs.uiItem, HoldResources.thingMakerList, false);
+        itemPlanetMasher2.AddComponent<BuildPlanetMasher2>();
+        RectTransform itemPlanetMasher2RT = itemPlanetMasher2.GetComponent<RectTransform>();
+        itemPlanetMasher2.name = "ItemPlanetMasher2";
         if (PlanetPuzzles.hittersEnabled) {
-            reserach1.gameObject.GetComponent<ItemData>().conditionsMet = true;
+            itemPlanetMasher2.gameObject.GetComponent<ItemData>().conditionsMet = true;
         } else {
-            reserach1.gameObject.GetComponent<ItemData>().conditionsMet = false;
+            itemPlanetMasher2.gameObject.GetComponent<ItemData>().conditionsMet = false;
         }
-        reserach1.gameObject.GetComponent<ItemData>().UpdateInfo();
-        research1rt.anchoredPosition = new Vector3(research1rt.anchoredPosition.x,
+        itemPlanetMasher2.gameObject.GetComponent<ItemData>().UpdateInfo();
+        itemPlanetMasher2RT.anchoredPosition = new Vector3(itemPlanetMasher2RT.anchoredPosition.x,
             -(UIController.itemHeight + GameController.holdResources.targetHitters.sizeDelta.y));
 
-        GameObject newPlacesItem = HoldResources.thingMakerList.Find("ItemNewSolar").gameObject;
-        RectTransform newPlacesItemRT = newPlacesItem.GetComponent<RectTransform>();
-        newPlacesItemRT.anchoredPosition = new Vector2(0, research1rt.anchoredPosition.y - (GameController.holdResources.targetHitters.sizeDelta.y + UIController.itemHeight));
+        GameObject itemNewSolar = HoldResources.thingMakerList.Find("ItemNewSolar").gameObject;
+        RectTransform itemNewSolarRT = itemNewSolar.GetComponent<RectTransform>();
+        itemNewSolarRT.anchoredPosition = new Vector2(0, itemPlanetMasher2RT.anchoredPosition.y - (GameController.holdResources.targetHitters.sizeDelta.y + UIController.itemHeight));
 
-        GameObject newPlacesItem2 = HoldResources.thingMakerList.Find("ItemNewPotato").gameObject;
-        RectTransform newPlacesItem2RT = newPlacesItem2.GetComponent<RectTransform>();
-        newPlacesItem2RT.anchoredPosition = new Vector2(0, newPlacesItemRT.anchoredPosition.y - UIController.itemHeight);
+        GameObject itemNewPotato = HoldResources.thingMakerList.Find("ItemNewPotato").gameObject;
+        RectTransform itemNewPotatoRT = itemNewPotato.GetComponent<RectTransform>();
+        itemNewPotatoRT.anchoredPosition = new Vector2(0, itemNewSolarRT.anchoredPosition.y - UIController.itemHeight);
 
         GameObject itemSpudalite = HoldResources.thingMakerList.Find("ItemSpudalite").gameObject;
         RectTransform itemSpudaliteRT = itemSpudalite.GetComponent<RectTransform>();
-        itemSpudaliteRT.anchoredPosition = new Vector2(0, newPlacesItem2RT.anchoredPosition.y - UIController.itemHeight);
+        itemSpudaliteRT.anchoredPosition = new Vector2(0, itemNewPotatoRT.anchoredPosition.y - UIController.itemHeight);
 
-        GameObject gameObject = HoldResources.thingMakerList.Find("ItemPotatank").gameObject;
-        RectTransform rt = gameObject.GetComponent<RectTransform>();
-        rt.anchoredPosition = new Vector2(0, itemSpudaliteRT.anchoredPosition.y - UIController.itemHeight);
+        GameObject itemPotatank = HoldResources.thingMakerList.Find("ItemPotatank").gameObject;
+        RectTransform itemPotatankRT = itemPotatank.GetComponent<RectTransform>();
+        itemPotatankRT.anchoredPosition = new Vector2(0, itemSpudaliteRT.anchoredPosition.y - UIController.itemHeight);
 
         GameController.holdResources.powerGetters.anchoredPosition = new Vector2(GameController.holdResources.powerGetters.anchoredPosition.x,
             -(GameController.holdResources.targetHitters.sizeDelta.y + UIController.itemHeight * 2));
