@@ -46,44 +46,44 @@ public class Hopper : MonoBehaviour
 
     void Update()
     {
-        float grav = Vector3.Distance(gameObject.transform.position, hopperPhys.gravSource.gameObject.transform.position);
+        float gravSourceDistance = Vector3.Distance(gameObject.transform.position, hopperPhys.gravSource.gameObject.transform.position);
 
         if (GameController.currentPlanet != "planetFour")
         {
-            if (grav > 20f)
+            if (gravSourceDistance > 20f)
             {
-                Vector3 hop = (hopperPhys.gravSource.transform.position - transform.position).normalized;
-                transform.localPosition = -hop * 16f;
+                Vector3 toGravSource = (hopperPhys.gravSource.transform.position - transform.position).normalized;
+                transform.localPosition = -toGravSource * 16f;
 
-                Vector3 hop2 = Vector3.Cross(Vector3.forward, hop).normalized;
+                Vector3 orbitDirection = Vector3.Cross(Vector3.forward, toGravSource).normalized;
                 hopperPhys.rb.velocity = Vector3.zero;
-                hopperPhys.rb.AddForce(hop2 * 40f);
+                hopperPhys.rb.AddForce(orbitDirection * 40f);
             }
         }
         else
         {
             if (HoldResearch.planetFourOrbitingFire)
             {
-                if (grav > 15f && !GameController.holdResearch.exitingPlanetFour)
+                if (gravSourceDistance > 15f && !GameController.holdResearch.exitingPlanetFour)
                 {
-                    Vector3 hop = (hopperPhys.gravSource.transform.position - transform.position).normalized;
-                    transform.localPosition = -hop * 13f;
+                    Vector3 toGravSource = (hopperPhys.gravSource.transform.position - transform.position).normalized;
+                    transform.localPosition = -toGravSource * 13f;
 
-                    Vector3 hop2 = Vector3.Cross(Vector3.forward, hop).normalized;
+                    Vector3 orbitDirection = Vector3.Cross(Vector3.forward, toGravSource).normalized;
                     hopperPhys.rb.velocity = Vector3.zero;
-                    hopperPhys.rb.AddForce(hop2 * 180f);
+                    hopperPhys.rb.AddForce(orbitDirection * 180f);
                 }
             }
             else
             {
-                if (grav > 120f && !GameController.holdResearch.exitingPlanetFour)
+                if (gravSourceDistance > 120f && !GameController.holdResearch.exitingPlanetFour)
                 {
-                    Vector3 hop = (hopperPhys.gravSource.transform.position - transform.position).normalized;
-                    transform.localPosition = -hop * 110f;
+                    Vector3 toGravSource = (hopperPhys.gravSource.transform.position - transform.position).normalized;
+                    transform.localPosition = -toGravSource * 110f;
 
-                    Vector3 hop2 = Vector3.Cross(Vector3.forward, hop).normalized;
+                    Vector3 orbitDirection = Vector3.Cross(Vector3.forward, toGravSource).normalized;
                     hopperPhys.rb.velocity = Vector3.zero;
-                    hopperPhys.rb.AddForce(hop2 * 62.35f);
+                    hopperPhys.rb.AddForce(orbitDirection * 62.35f);
                 }
             }
         }
