@@ -100,8 +100,7 @@ public class BootUpGrid : MonoBehaviour {
 			squareScript.duration = animationDuration;
 			squareScript.targetX = posX;
 			squareScript.targetY = posY;
-			RectTransform targetGrid = squareScript.GetComponent<RectTransform>();
-			squareScript.targetSize = targetGrid.sizeDelta.x;
+			squareScript.targetSize = squareScript.GetComponent<RectTransform>().sizeDelta.x;
 			switch(direction) {
 				case 0:
 					posX -= spawnDistance;
