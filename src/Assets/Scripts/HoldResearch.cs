@@ -1153,9 +1153,9 @@ public class HoldResearch : MonoBehaviour {
         if (!GameController.gameLoading) {
             WordOutputter.QueueMessage(GameController.woScript.planetBooster_0, "text", 1.5f);
 
-            GameObject podObj = Instantiate(HoldPrefabs.planetBooster, GameController.orbitingProbeHold);
-            PhysicsObject boosterPhysObj = podObj.GetComponent<PhysicsObject>();
-            podObj.transform.position = PhysicsController.hopper.gameObject.transform.position;
+            GameObject boosterObj = Instantiate(HoldPrefabs.planetBooster, GameController.orbitingProbeHold);
+            PhysicsObject boosterPhysObj = boosterObj.GetComponent<PhysicsObject>();
+            boosterObj.transform.position = PhysicsController.hopper.gameObject.transform.position;
             boosterPhysObj.rb.velocity = PhysicsController.hopper.rb.velocity * 0.6f;
             boosterPhysObj.gravSource = PhysicsController.planetOnePv;
             PhysicsController.physObjects.Add(boosterPhysObj);
