@@ -95,18 +95,14 @@ public class LoadSaveFile : MonoBehaviour
         file.Close();
 
 
-        DataThings _lastData = new DataThings();
-
-        _lastData = data;
-
-        _lastData.language = Localise.language;
-		_lastData.languageInt = Localise.languageInt;
+        data.language = Localise.language;
+		data.languageInt = Localise.languageInt;
 
         BinaryFormatter _blf = new BinaryFormatter();
         FileStream _lfile = File.Open(Application.persistentDataPath + "/dataThing.dat", FileMode.Open);
   
 
-        _blf.Serialize(_lfile, _lastData);
+        _blf.Serialize(_lfile, data);
         _lfile.Close();
     }
 
@@ -238,10 +234,8 @@ public class LoadSaveFile : MonoBehaviour
                 {
                     if (SoundController.noMusic == false)
                     {
-                        int _seconds = 12;
-
                         GameController.soundController.ChooseRandomSong();
-                        GameController.soundController.Invoke("PlayNextSong", _seconds);
+                        GameController.soundController.Invoke("PlayNextSong", 12);
                     }
   
                     GameController.bootUpControl.LateIntro();
