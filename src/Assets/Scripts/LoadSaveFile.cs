@@ -98,12 +98,12 @@ public class LoadSaveFile : MonoBehaviour
         data.language = Localise.language;
 		data.languageInt = Localise.languageInt;
 
-        BinaryFormatter _blf = new BinaryFormatter();
-        FileStream _lfile = File.Open(Application.persistentDataPath + "/dataThing.dat", FileMode.Open);
+        BinaryFormatter outFormatter = new BinaryFormatter();
+        FileStream outFile = File.Open(Application.persistentDataPath + "/dataThing.dat", FileMode.Open);
   
 
-        _blf.Serialize(_lfile, data);
-        _lfile.Close();
+        outFormatter.Serialize(outFile, data);
+        outFile.Close();
     }
 
 
@@ -766,15 +766,15 @@ public class LoadSaveFile : MonoBehaviour
                         expandedFlatInner.Find("seg5_2").Find("high_1_8").localEulerAngles = new Vector3(-120f, 0f, 0f);
                         expandedFlatInner.Find("seg6_2").Find("high_1_7").localEulerAngles = new Vector3(-120f, 0f, 0f);
 
-                        GameObject mars2GO = GameController.gameController.planetTwoOrbitingProbeHold.Find("MarsMoon").gameObject;
-                        mars2GO.GetComponent<PhysicsObject>().RemovePhysics();
-                        GameController.gameController.planetTwoOrbitingProbeHold.Find("MoonHold").LookAt(mars2GO.transform, Vector3.up);
-                        mars2GO.transform.SetParent(GameController.gameController.planetTwoOrbitingProbeHold.Find("MoonHold"));
-                        mars2GO.transform.localEulerAngles = new Vector3(0, 0, 0);
+                        GameObject marsMoonGO = GameController.gameController.planetTwoOrbitingProbeHold.Find("MarsMoon").gameObject;
+                        marsMoonGO.GetComponent<PhysicsObject>().RemovePhysics();
+                        GameController.gameController.planetTwoOrbitingProbeHold.Find("MoonHold").LookAt(marsMoonGO.transform, Vector3.up);
+                        marsMoonGO.transform.SetParent(GameController.gameController.planetTwoOrbitingProbeHold.Find("MoonHold"));
+                        marsMoonGO.transform.localEulerAngles = new Vector3(0, 0, 0);
                         GameController.gameController.planetTwoOrbitingProbeHold.Find("MoonHold").localEulerAngles = new Vector3(-135, 0, 0);
-                        mars2GO.transform.localPosition = new Vector3(0, 0, 5.5f);
-                        mars2GO.transform.localScale = new Vector3(9, 9, 9);
-                        mars2GO.transform.Find("Point light").gameObject.GetComponent<LensFlare>().brightness = 0.28f;
+                        marsMoonGO.transform.localPosition = new Vector3(0, 0, 5.5f);
+                        marsMoonGO.transform.localScale = new Vector3(9, 9, 9);
+                        marsMoonGO.transform.Find("Point light").gameObject.GetComponent<LensFlare>().brightness = 0.28f;
 
                         GameController.holdResearch.pvCam.gameObject.GetComponent<FlareLayer>().enabled = true;
                     }
