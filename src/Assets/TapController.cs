@@ -436,8 +436,7 @@ public class TapController : MonoBehaviour {
 
 				panelFocus = "iv";
 
-				CanvasGroup leftAm = GameController.informerControl.anchorLeft.gameObject.GetComponent<CanvasGroup> ();
-				leftAm.alpha = 1;
+				GameController.informerControl.anchorLeft.gameObject.GetComponent<CanvasGroup> ().alpha = 1;
 
 				CancelInvoke ("ContractItems");
 				ContractItems ();

@@ -548,8 +548,7 @@ public class LoadSaveFile : MonoBehaviour
 
                 GameController.gameController.planetOnePuzzle.SetActive(true);
 
-                CopyRotation lvScript = GameController.gameController.planetOnePuzzle.GetComponent<CopyRotation>();
-                lvScript.target = GameController.landedProbeHold;
+                GameController.gameController.planetOnePuzzle.GetComponent<CopyRotation>().target = GameController.landedProbeHold;
 
                 PhysicsController.planetOnePv.transform.GetChild(0).GetChild(0).GetChild(0).gameObject.GetComponent<Image>().enabled = false;
                 PhysicsController.planetOnePv.transform.GetChild(1).gameObject.SetActive(false);
