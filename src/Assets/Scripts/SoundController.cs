@@ -160,7 +160,7 @@ public class SoundController : MonoBehaviour
 	string previousSong;
 
 	public float kSecVolume;
-	float breakInt;
+	float breakTimeLeft;
 
 
 	void Start()
@@ -193,8 +193,8 @@ public class SoundController : MonoBehaviour
 	}
 	void Update()
 	{
-		breakInt -= Time.deltaTime;
-		if(breakInt < 0)
+		breakTimeLeft -= Time.deltaTime;
+		if(breakTimeLeft < 0)
 		{
 			kSecVolume += 0.05f;
 			if(kSecVolume > uiVolume)
@@ -233,7 +233,7 @@ public class SoundController : MonoBehaviour
 			{
 				kinetigenSource[kinetigenInt].volume = kSecVolume;
 				kSecVolume -= 0.1f;
-				breakInt = 1f;
+				breakTimeLeft = 1f;
 			}
 			else
 			{
