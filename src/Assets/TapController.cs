@@ -239,24 +239,24 @@ public class TapController : MonoBehaviour {
 	}
 
 	void ContinueInput(int fingerId) {
-		int prevInput = -1;
+		int touchIndex = -1;
 
 		if (fingerId != -120) {
 			for (int i = 0; i < Input.touchCount; i++) {
 				if (touches [i].fingerId == fingerId) {
-					prevInput = i;
+					touchIndex = i;
 				}
 			}
 		} else {
-			prevInput = 0;
+			touchIndex = 0;
 		}
 
-		if (lockPanel == false && Mathf.Abs (userInputTravelX [prevInput]) > dynamicSpreadSwipeAxisThreshold && !((dynamicSpreadState == 0 && userInputTravelX [prevInput] < 0f) || (dynamicSpreadState == 2 && userInputTravelX [prevInput] > 0f) || ((GameController.bootUpControl.currentPanel == "ps" || GameController.bootUpControl.currentPanel == "il") && dynamicSpreadState == 1 && userInputTravelX [prevInput] < 0f))) {
+		if (lockPanel == false && Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeAxisThreshold && !((dynamicSpreadState == 0 && userInputTravelX [touchIndex] < 0f) || (dynamicSpreadState == 2 && userInputTravelX [touchIndex] > 0f) || ((GameController.bootUpControl.currentPanel == "ps" || GameController.bootUpControl.currentPanel == "il") && dynamicSpreadState == 1 && userInputTravelX [touchIndex] < 0f))) {
 
-			if (panelsMovingInt == -1 || panelsMovingInt == touches[prevInput].fingerId || fingerId == -120) {
+			if (panelsMovingInt == -1 || panelsMovingInt == touches[touchIndex].fingerId || fingerId == -120) {
 
 				if (fingerId != -120) {
-					panelsMovingInt = touches [prevInput].fingerId;
+					panelsMovingInt = touches [touchIndex].fingerId;
 				}
 
 				if (infoPrevXRecorded == false) {
@@ -267,7 +267,7 @@ public class TapController : MonoBehaviour {
 				StopCoroutine (moveDynamicSpreadCoroutine);
 				panelsMoving = false;
 
-				infoMask.position = new Vector2 (infoPrevX + userInputTravelX [prevInput], infoMask.position.y);
+				infoMask.position = new Vector2 (infoPrevX + userInputTravelX [touchIndex], infoMask.position.y);
 				wordOutputterMask.position = new Vector2 (infoMask.position.x - UIController.screenWidth + woMod, wordOutputterMask.position.y);
 				wordOutputterListMask.position = new Vector2 (infoMask.position.x - UIController.screenWidth + woMod, wordOutputterListMask.position.y);
 				wordOutputterTint.position = new Vector2 (infoMask.position.x - UIController.screenWidth + woMod, wordOutputterTint.position.y);
@@ -283,23 +283,23 @@ public class TapController : MonoBehaviour {
 	}
 
 	void EndInput(int fingerId) {
-		int prevInput = -1;
+		int touchIndex = -1;
 
 		if (fingerId != -120) {
 			for (int i = 0; i < Input.touchCount; i++) {
 				if (touches [i].fingerId == fingerId) {
-					prevInput = i;
+					touchIndex = i;
 				}
 			}
 		} else {
-			prevInput = 0;
+			touchIndex = 0;
 		}
 
 		if (fingerId != -120) {
-			if (touches[prevInput].fingerId == panelsMovingInt) {
+			if (touches[touchIndex].fingerId == panelsMovingInt) {
 
-				if (Mathf.Abs (userInputTravelX [prevInput]) > UIController.screenWidth / 2f || (Mathf.Abs (userInputSpeedX [prevInput]) > dynamicSpreadSwipeSpeed && Mathf.Abs (userInputTravelX [prevInput]) > dynamicSpreadSwipeThreshold)) {
-					if (Mathf.Sign (userInputTravelX [prevInput]) > 0) {
+				if (Mathf.Abs (userInputTravelX [touchIndex]) > UIController.screenWidth / 2f || (Mathf.Abs (userInputSpeedX [touchIndex]) > dynamicSpreadSwipeSpeed && Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeThreshold)) {
+					if (Mathf.Sign (userInputTravelX [touchIndex]) > 0) {
 						if (dynamicSpreadState == 0) {
 							MoveDynamicSpreadTo (1);
 						} else if (dynamicSpreadState == 1) {
@@ -322,7 +322,7 @@ public class TapController : MonoBehaviour {
 							MoveDynamicSpreadTo (1);
 						}
 					}
-				} else if (Mathf.Abs (userInputTravelX [prevInput]) > dynamicSpreadSwipeAxisThreshold) {
+				} else if (Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeAxisThreshold) {
 					MoveDynamicSpreadTo (dynamicSpreadState);
 				}
 
@@ -331,8 +331,8 @@ public class TapController : MonoBehaviour {
 
 			}
 		} else {
-			if (Mathf.Abs (userInputTravelX [prevInput]) > UIController.screenWidth / 2f || (Mathf.Abs (userInputSpeedX [prevInput]) > dynamicSpreadSwipeSpeed && Mathf.Abs (userInputTravelX [prevInput]) > dynamicSpreadSwipeThreshold)) {
-				if (Mathf.Sign (userInputTravelX [prevInput]) > 0) {
+			if (Mathf.Abs (userInputTravelX [touchIndex]) > UIController.screenWidth / 2f || (Mathf.Abs (userInputSpeedX [touchIndex]) > dynamicSpreadSwipeSpeed && Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeThreshold)) {
+				if (Mathf.Sign (userInputTravelX [touchIndex]) > 0) {
 					if (dynamicSpreadState == 0) {
 						MoveDynamicSpreadTo (1);
 					} else if (dynamicSpreadState == 1) {
@@ -355,7 +355,7 @@ public class TapController : MonoBehaviour {
 						MoveDynamicSpreadTo (1);
 					}
 				}
-			} else if (Mathf.Abs (userInputTravelX [prevInput]) > dynamicSpreadSwipeAxisThreshold) {
+			} else if (Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeAxisThreshold) {
 				MoveDynamicSpreadTo (dynamicSpreadState);
 			}
 
