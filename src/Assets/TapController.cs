@@ -74,7 +74,7 @@ public class TapController : MonoBehaviour {
 	private float tintAlpha;
 	private float tintTargetAlpha;
 
-	private int panelsMovingInt = -1;
+	private int panelsMovingFingerId = -1;
 	private bool infoPrevXRecorded;
 
 	public static bool lockPanel;
@@ -119,7 +119,7 @@ public class TapController : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		debugTouch.text = panelsMovingInt.ToString ();
+		debugTouch.text = panelsMovingFingerId.ToString ();
 
 		if (tapEnabled != false) {
 
@@ -253,10 +253,10 @@ public class TapController : MonoBehaviour {
 
 		if (lockPanel == false && Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeAxisThreshold && !((dynamicSpreadState == 0 && userInputTravelX [touchIndex] < 0f) || (dynamicSpreadState == 2 && userInputTravelX [touchIndex] > 0f) || ((GameController.bootUpControl.currentPanel == "ps" || GameController.bootUpControl.currentPanel == "il") && dynamicSpreadState == 1 && userInputTravelX [touchIndex] < 0f))) {
 
-			if (panelsMovingInt == -1 || panelsMovingInt == touches[touchIndex].fingerId || fingerId == -120) {
+			if (panelsMovingFingerId == -1 || panelsMovingFingerId == touches[touchIndex].fingerId || fingerId == -120) {
 
 				if (fingerId != -120) {
-					panelsMovingInt = touches [touchIndex].fingerId;
+					panelsMovingFingerId = touches [touchIndex].fingerId;
 				}
 
 				if (infoPrevXRecorded == false) {
@@ -296,7 +296,7 @@ public class TapController : MonoBehaviour {
 		}
 
 		if (fingerId != -120) {
-			if (touches[touchIndex].fingerId == panelsMovingInt) {
+			if (touches[touchIndex].fingerId == panelsMovingFingerId) {
 
 				if (Mathf.Abs (userInputTravelX [touchIndex]) > UIController.screenWidth / 2f || (Mathf.Abs (userInputSpeedX [touchIndex]) > dynamicSpreadSwipeSpeed && Mathf.Abs (userInputTravelX [touchIndex]) > dynamicSpreadSwipeThreshold)) {
 					if (Mathf.Sign (userInputTravelX [touchIndex]) > 0) {
@@ -326,7 +326,7 @@ public class TapController : MonoBehaviour {
 					MoveDynamicSpreadTo (dynamicSpreadState);
 				}
 
-				panelsMovingInt = -1;
+				panelsMovingFingerId = -1;
 				infoPrevXRecorded = false;
 
 			}
@@ -359,7 +359,7 @@ public class TapController : MonoBehaviour {
 				MoveDynamicSpreadTo (dynamicSpreadState);
 			}
 
-			panelsMovingInt = -1;
+			panelsMovingFingerId = -1;
 			infoPrevXRecorded = false;
 
 		}
