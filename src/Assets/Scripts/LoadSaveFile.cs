@@ -1750,8 +1750,8 @@ public class LoadSaveFile : MonoBehaviour
 
                     if (data.physObjLanded[landedRUN] == false)
                     {
-                        GameObject plantMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, orbittingProbeHold);
-                        PhysicsObject sPO = plantMasherGO.GetComponent<PhysicsObject>();
+                        GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, orbittingProbeHold);
+                        PhysicsObject sPO = planetMasherGO.GetComponent<PhysicsObject>();
                         physO = sPO;
 
                         sPO.gravSource = correctPlanetPv;
@@ -1760,10 +1760,10 @@ public class LoadSaveFile : MonoBehaviour
                     }
                     else if (data.physObjLanded[landedRUN] == true)
                     {
-                        GameObject plantMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, landedProberHold);
-                        Collider plantMasherGOCollider = plantMasherGO.GetComponent<Collider>();
-                        plantMasherGOCollider.enabled = false;
-                        PhysicsObject sPO = plantMasherGO.GetComponent<PhysicsObject>();
+                        GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, landedProberHold);
+                        Collider planetMasherGOCollider = planetMasherGO.GetComponent<Collider>();
+                        planetMasherGOCollider.enabled = false;
+                        PhysicsObject sPO = planetMasherGO.GetComponent<PhysicsObject>();
                         sPO.landed = true;
                         sPO.rb.isKinematic = true;
                         sPO.gravSource = correctPlanetPv;
@@ -1788,40 +1788,40 @@ public class LoadSaveFile : MonoBehaviour
                                 case " ":
                                     break;
                                 case "NeptuneSeg0":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(2));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(2));
                                     break;
                                 case "NeptuneSeg1":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(3));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(3));
                                     break;
                                 case "NeptuneSeg2":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(4));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(4));
                                     break;
                                 case "NeptuneSeg3":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(5));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(5));
                                     break;
                                 case "NeptuneSeg4":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(6));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(6));
                                     break;
                                 case "NeptuneSeg5":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(7));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(7));
                                     break;
                                 case "NeptuneSeg6":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(8));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(8));
                                     break;
                                 case "NeptuneSeg7":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(9));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(9));
                                     break;
                                 case "NeptuneSeg8":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(10));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(10));
                                     break;
                                 case "NeptuneSeg9":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(11));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(11));
                                     break;
                                 case "NeptuneSeg10":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(12));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(12));
                                     break;
                                 case "NeptuneSeg11":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(13));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetThreePuzzle.transform.Find("unfold").GetChild(13));
                                     break;
                             }
 
@@ -1834,29 +1834,29 @@ public class LoadSaveFile : MonoBehaviour
                                 case " ":
                                     break;
                                 case "marsSeg1":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(1));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(1));
                                     break;
                                 case "marsSeg2":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(2));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(2));
                                     break;
                                 case "marsSeg3":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(3));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(3));
                                     break;
                                 case "marsSeg4":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(4));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(4));
                                     break;
                                 case "marsSeg5":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(5));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(5));
                                     break;
                                 case "marsSeg6":
-                                    plantMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(6));
+                                    planetMasherGO.transform.SetParent(GameController.gameController.planetTwoPuzzle.transform.Find("sphere").GetChild(6));
                                     break;
                             }
 
                         }
 
-                        plantMasherGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        plantMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        planetMasherGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
+                        planetMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
 
                     }
 
