@@ -154,7 +154,7 @@ public class LoadGameElements : MonoBehaviour
 		spawnHold = soundController.gameObject.transform.Find ("Music").gameObject;
 		soundController.ostSource = new AudioSource[2];
 		for (int i = 0; i < soundController.ostSource.Length; i++) {
-			soundController.ostSource [i] = spawnHold.AddComponent <AudioSource> () as AudioSource;
+			soundController.ostSource [i] = spawnHold.AddComponent <AudioSource> ();
 			soundController.ostSource[i].playOnAwake = false;
 			soundController.ostSource[i].volume = soundController.ostVolume;
 		}
@@ -163,7 +163,7 @@ public class LoadGameElements : MonoBehaviour
 		spawnHold = soundController.gameObject.transform.Find ("UI").gameObject;
 		soundController.uiSource = new AudioSource[6];
 		for (int i = 0; i < soundController.uiSource.Length; i++) {
-			soundController.uiSource [i] = spawnHold.AddComponent <AudioSource> () as AudioSource;
+			soundController.uiSource [i] = spawnHold.AddComponent <AudioSource> ();
 			soundController.uiSource[i].playOnAwake = false;
 			soundController.uiSource[i].volume = soundController.uiVolume;
 		}
@@ -171,7 +171,7 @@ public class LoadGameElements : MonoBehaviour
 		// The Kinetigen sources
 		soundController.kinetigenSource = new AudioSource[6];
 		for (int i = 0; i < soundController.kinetigenSource.Length; i++) {
-			soundController.kinetigenSource [i] = spawnHold.AddComponent <AudioSource> () as AudioSource;
+			soundController.kinetigenSource [i] = spawnHold.AddComponent <AudioSource> ();
 			soundController.kinetigenSource[i].playOnAwake = false;
 			soundController.kinetigenSource[i].volume = soundController.uiVolume;
 		}
@@ -179,7 +179,7 @@ public class LoadGameElements : MonoBehaviour
 		// The Spark sources
 		soundController.sparkSource = new AudioSource[30];
 		for (int i = 0; i < soundController.sparkSource.Length; i++) {
-			soundController.sparkSource [i] = spawnHold.AddComponent <AudioSource> () as AudioSource;
+			soundController.sparkSource [i] = spawnHold.AddComponent <AudioSource> ();
 			soundController.sparkSource[i].playOnAwake = false;
 			soundController.sparkSource[i].volume = soundController.uiVolume * 0.5f;
 		}
@@ -189,13 +189,13 @@ public class LoadGameElements : MonoBehaviour
 		spawnHold = soundController.gameObject.transform.Find ("SFX").gameObject;
 		soundController.sfxSource = new AudioSource[6];
 		for (int i = 0; i < soundController.sfxSource.Length; i++) {
-			soundController.sfxSource [i] = spawnHold.AddComponent <AudioSource> () as AudioSource;
+			soundController.sfxSource [i] = spawnHold.AddComponent <AudioSource> ();
 			soundController.sfxSource[i].playOnAwake = false;
 			soundController.sfxSource[i].volume = soundController.sfxVolume;
 		}
 
 		// The Loop source
-		soundController.loopSource = spawnHold.AddComponent <AudioSource> () as AudioSource;
+		soundController.loopSource = spawnHold.AddComponent <AudioSource> ();
 		soundController.loopSource.playOnAwake = false;
 		soundController.loopSource.volume = soundController.sfxVolume;
 		soundController.loopSource.loop = true;
@@ -207,7 +207,7 @@ public class LoadGameElements : MonoBehaviour
 	void LoadPhysicsElements ()
 	{
 		// Planet One
-		GameObject pvPlanetOneHold = Instantiate (HoldPrefabs.pvPlanetOne, GameController.planetViewTransform) as GameObject;
+		GameObject pvPlanetOneHold = Instantiate (HoldPrefabs.pvPlanetOne, GameController.planetViewTransform);
 		Transform pvPlanetOne = pvPlanetOneHold.transform.Find ("Planet One");
 		PhysicsController.planetOnePv = pvPlanetOne.GetComponent<PhysicsObject> ();
 		GameController.pvCameraAnchor = GameObject.Find ("PV Camera Anchor");
@@ -220,18 +220,18 @@ public class LoadGameElements : MonoBehaviour
 		PhysicsController.hopper.gravSource = PhysicsController.planetOnePv;
 
 		// Sol
-		GameObject svSol = Instantiate (HoldPrefabs.sol, GameController.systemViewTransform) as GameObject;
-		GameObject svMercury = Instantiate (HoldPrefabs.mercury, GameController.systemViewTransform) as GameObject;
-		GameObject svVenus = Instantiate (HoldPrefabs.venus, GameController.systemViewTransform) as GameObject;
-		GameObject svMars = Instantiate (HoldPrefabs.mars, GameController.systemViewTransform) as GameObject;
-		GameObject svCeres = Instantiate (HoldPrefabs.ceres, GameController.systemViewTransform) as GameObject;
-		GameObject svJupiter = Instantiate (HoldPrefabs.jupiter, GameController.systemViewTransform) as GameObject;
-		GameObject svSaturn = Instantiate (HoldPrefabs.saturn, GameController.systemViewTransform) as GameObject;
-		GameObject svUranus = Instantiate (HoldPrefabs.uranus, GameController.systemViewTransform) as GameObject;
-		GameObject svNeptune = Instantiate (HoldPrefabs.neptune, GameController.systemViewTransform) as GameObject;
-		GameObject svPluto = Instantiate (HoldPrefabs.pluto, GameController.systemViewTransform) as GameObject;
-		GameObject svEris = Instantiate (HoldPrefabs.eris, GameController.systemViewTransform) as GameObject;
-		GameObject svPlanetOne = Instantiate (HoldPrefabs.svPlanetOne, GameController.systemViewTransform) as GameObject;
+		GameObject svSol = Instantiate (HoldPrefabs.sol, GameController.systemViewTransform);
+		GameObject svMercury = Instantiate (HoldPrefabs.mercury, GameController.systemViewTransform);
+		GameObject svVenus = Instantiate (HoldPrefabs.venus, GameController.systemViewTransform);
+		GameObject svMars = Instantiate (HoldPrefabs.mars, GameController.systemViewTransform);
+		GameObject svCeres = Instantiate (HoldPrefabs.ceres, GameController.systemViewTransform);
+		GameObject svJupiter = Instantiate (HoldPrefabs.jupiter, GameController.systemViewTransform);
+		GameObject svSaturn = Instantiate (HoldPrefabs.saturn, GameController.systemViewTransform);
+		GameObject svUranus = Instantiate (HoldPrefabs.uranus, GameController.systemViewTransform);
+		GameObject svNeptune = Instantiate (HoldPrefabs.neptune, GameController.systemViewTransform);
+		GameObject svPluto = Instantiate (HoldPrefabs.pluto, GameController.systemViewTransform);
+		GameObject svEris = Instantiate (HoldPrefabs.eris, GameController.systemViewTransform);
+		GameObject svPlanetOne = Instantiate (HoldPrefabs.svPlanetOne, GameController.systemViewTransform);
 
 		// Get their respective scripts
 		PhysicsController.sol = svSol.GetComponent<PhysicsObject> ();

@@ -71,7 +71,7 @@ public class PlanetBoosterControl : MonoBehaviour {
 
 	IEnumerator RotateBooster(){
 		while (rotatePlanetT < rotatePlanetDuration) {
-			((Component)transform.GetChild (0).GetChild (2)).transform.localScale = new Vector3(1, Random.Range(0.5f,2.5f),1);
+			transform.GetChild (0).GetChild (2).transform.localScale = new Vector3(1, Random.Range(0.5f,2.5f),1);
 			float newRotX = MathFunctions.easeInOutExpo (rotatePlanetT, startRotationBooster[0], targetRotationBooster [0], rotatePlanetDuration);
 			float newRotY = MathFunctions.easeInOutExpo (rotatePlanetT, startRotationBooster[1], targetRotationBooster [1], rotatePlanetDuration);
 			float newRotZ = MathFunctions.easeInOutExpo (rotatePlanetT, startRotationBooster[2], targetRotationBooster [2], rotatePlanetDuration);
@@ -80,7 +80,7 @@ public class PlanetBoosterControl : MonoBehaviour {
 			if (rotatePlanetT >= rotatePlanetDuration) {
 				gameObject.GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
 				gameObject.GetComponent<Rigidbody> ().isKinematic = false;
-				((Component)transform.GetChild (0).GetChild (2)).gameObject.SetActive (false);
+				transform.GetChild (0).GetChild (2).gameObject.SetActive (false);
 			}
 			yield return null;
 		}

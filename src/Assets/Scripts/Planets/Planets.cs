@@ -56,11 +56,11 @@ public class Planet : MonoBehaviour {
 					WordOutputter.QueueMessage (GameController.woScript.m36, "text", 1.5f);
 					WordOutputter.QueueMessage (GameController.woScript.m37, "text", 1.5f);
 					WordOutputter.QueueMessage (GameController.woScript.m38, "text", 1.5f);
-					GameObject peeker  = (GameObject)Instantiate (HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+					GameObject peeker  = Instantiate (HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
 					peeker.AddComponent<SystemPeeker> ();
 					peeker.name = "SystemPeeker";
 					GameController.soundController.PlaySfx (GameController.soundController.sfxEventHopperLand);
-					GameObject particle = ((Component)PhysicsController.hopperPod).gameObject.transform.GetChild (0).gameObject;
+					GameObject particle = PhysicsController.hopperPod.gameObject.transform.GetChild (0).gameObject;
 					Destroy (particle);
 					break;
 
@@ -198,15 +198,15 @@ public class Planet : MonoBehaviour {
 	}
 
 	void CrtOff(){
-		GameObject crtHold = (GameObject)Instantiate (crtPrefab, GameController.timeTravel.crtCanvas);
+		GameObject crtHold = Instantiate (crtPrefab, GameController.timeTravel.crtCanvas);
 		crtHold.transform.localScale = new Vector3 (1, 1, 1);
 		crt = crtHold.transform;
 		crtHold.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth,UIController.screenHeight);
 		crtHold.GetComponent<RectTransform> ().anchoredPosition = new Vector3 (0, 0);
-		((Component)crt.GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
-		((Component)crt.GetChild (0).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
-		((Component)crt.GetChild (1)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
-		((Component)crt.GetChild (1).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (0).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (1).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (1).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
 		GameController.soundController.PlaySfx (GameController.soundController.sfxCrtOff);
 		StartCoroutine ("CrtOffCor");
 	}
@@ -216,14 +216,14 @@ public class Planet : MonoBehaviour {
 			float newBlackY = MathFunctions.EaseOutExpo (crtT, 0, UIController.screenHeight/2, crtDuration*0.75f);
 			float newWhiteY = MathFunctions.EaseOutExpo (crtT, 30, -30, crtDuration);
 			float newWhiteX = MathFunctions.EaseOutExpo (crtT, UIController.screenWidth, -UIController.screenWidth, crtDuration);
-			((Component)crt.GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newBlackY);
-			((Component)crt.GetChild (1)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newBlackY);
+			crt.GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newBlackY);
+			crt.GetChild (1).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newBlackY);
 			if (crtT >= crtDuration*0.75f) {
-				((Component)crt.GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, UIController.screenHeight/2);
-				((Component)crt.GetChild (1)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, UIController.screenHeight/2);
+				crt.GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, UIController.screenHeight/2);
+				crt.GetChild (1).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, UIController.screenHeight/2);
 			}
-			((Component)crt.GetChild (0).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (newWhiteX, newWhiteY);
-			((Component)crt.GetChild (1).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (newWhiteX, newWhiteY);
+			crt.GetChild (0).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (newWhiteX, newWhiteY);
+			crt.GetChild (1).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (newWhiteX, newWhiteY);
 		
 			crtT += Time.deltaTime;
 			if (crtT >= crtDuration) {
@@ -233,8 +233,8 @@ public class Planet : MonoBehaviour {
 				CopyRotation cr = GameController.gameController.planetOnePuzzle.GetComponent<CopyRotation> ();
 				cr.target = GameController.landedProbeHold;
 				planetOneBillboard.enabled = false;
-				((Component)planetOneBillboard.transform.parent.parent.parent.GetChild (1)).gameObject.SetActive (false);
-				GameObject newObj = (GameObject)Instantiate (HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+				planetOneBillboard.transform.parent.parent.parent.GetChild (1).gameObject.SetActive (false);
+				GameObject newObj = Instantiate (HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
 				newObj.AddComponent<LaunchToOrbit> ();
 				newObj.name = "LaunchToOrbit";
 			}
@@ -244,8 +244,8 @@ public class Planet : MonoBehaviour {
 
 	void CrtOn(){
 		GameController.soundController.PlaySfx (GameController.soundController.sfxCrtOn);
-		((Component)crt.GetChild (0).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
-		((Component)crt.GetChild (1).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (0).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
+		crt.GetChild (1).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, 0);
 
 		crtT = 0f;
 		StartCoroutine ("CrtOnCor");
@@ -257,14 +257,14 @@ public class Planet : MonoBehaviour {
 	IEnumerator CrtOnCor(){
 		while (crtT < crtDuration) {
 			float newBlackY = MathFunctions.EaseOutExpo (crtT, UIController.screenHeight/2, -UIController.screenHeight/2, crtDuration);
-			((Component)crt.GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth , newBlackY);
-			((Component)crt.GetChild (1)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth , newBlackY);
+			crt.GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth , newBlackY);
+			crt.GetChild (1).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth , newBlackY);
 			float newWhiteY = MathFunctions.EaseOutExpo (crtT, 0, 30, crtDuration);
-			((Component)crt.GetChild (0).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newWhiteY);
-			((Component)crt.GetChild (1).GetChild (0)).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newWhiteY);
+			crt.GetChild (0).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newWhiteY);
+			crt.GetChild (1).GetChild (0).gameObject.GetComponent<RectTransform> ().sizeDelta = new Vector2 (UIController.screenWidth, newWhiteY);
 			crtT += Time.deltaTime;
 			if (crtT >= crtDuration) {
-				Destroy (((Component)crt).gameObject);
+				Destroy (crt.gameObject);
 			}
 			yield return null;
 		}
@@ -274,7 +274,7 @@ public class Planet : MonoBehaviour {
 		vsyncprevious = QualitySettings.vSyncCount;
 		QualitySettings.vSyncCount = 0;
 		Application.targetFrameRate = -1;
-		endingOneHold = (GameObject)Instantiate (HoldPrefabs.endingOne, GameController.gameController.endingHold);
+		endingOneHold = Instantiate (HoldPrefabs.endingOne, GameController.gameController.endingHold);
 		endingOneHold.SetActive (true);
 		RectTransform endingRT = endingOneHold.GetComponent<RectTransform> ();
 		endingRT.anchoredPosition = new Vector2 (0, 0);
