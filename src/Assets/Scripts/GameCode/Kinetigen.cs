@@ -176,7 +176,7 @@ public class Kinetigen : MonoBehaviour
 
   public void KinetigenHold()
   {
-    HoldResources.power += (float)5 * Time.deltaTime;
+    HoldResources.power += 5 * Time.deltaTime;
     GameController.holdResources.UpdatePower();
   }
 
