@@ -855,8 +855,7 @@ public class TimeTravel : MonoBehaviour
                 }
             }
 
-            string returnString = Mathf.Round(firstDigits).ToString() + newString;
-            return returnString;
+            return Mathf.Round(firstDigits).ToString() + newString;
         }
 
         else if (time == "backward")
@@ -917,8 +916,7 @@ public class TimeTravel : MonoBehaviour
 
             }
 
-            string returnString = newString + Mathf.Round(firstDigits).ToString();
-            return returnString;
+            return newString + Mathf.Round(firstDigits).ToString();
         }
 
         return string.Empty;

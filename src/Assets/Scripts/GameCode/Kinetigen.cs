@@ -66,8 +66,7 @@ public class Kinetigen : MonoBehaviour
 
   void Start()
   {
-    RectTransform rectRtransform = screenLeft.gameObject.GetComponent<RectTransform>();
-    screenSize = rectRtransform.rect.width;
+    screenSize = screenLeft.gameObject.GetComponent<RectTransform>().rect.width;
 
     blacknessLeft.sizeDelta = new Vector2(screenSize, blacknessLeft.sizeDelta.y);
     blacknessRight.sizeDelta = new Vector2(screenSize, blacknessRight.sizeDelta.y);

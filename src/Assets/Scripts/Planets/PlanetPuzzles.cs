@@ -555,9 +555,8 @@ public class PlanetPuzzles : MonoBehaviour{
 						GameController.timeTravel.planetLookerToggle.SelectPl();	
 
 						SoundController.noMusic = false;
-						int playSongIn = 2;
 						GameController.soundController.ChooseRandomSong();
-						GameController.soundController.Invoke("PlayNextSong", playSongIn);
+						GameController.soundController.Invoke("PlayNextSong", 2);
 					break;
 
 					case "mars":
@@ -576,9 +575,8 @@ public class PlanetPuzzles : MonoBehaviour{
 						GameController.timeTravel.planetLookerToggle.SelectPl();	
 
 						SoundController.noMusic = false;
-						int playSongIn1 = 2;
 						GameController.soundController.ChooseRandomSong();
-						GameController.soundController.Invoke("PlayNextSong", playSongIn1);
+						GameController.soundController.Invoke("PlayNextSong", 2);
 					break;
 
 					case "neptune":
@@ -594,9 +592,8 @@ public class PlanetPuzzles : MonoBehaviour{
 						GameController.timeTravel.planetLookerToggle.SelectPl();	
 
 						SoundController.noMusic = false;
-						int playSongIn2 = 2;
 						GameController.soundController.ChooseRandomSong();
-						GameController.soundController.Invoke("PlayNextSong", playSongIn2);
+						GameController.soundController.Invoke("PlayNextSong", 2);
 					break;
 
 					case "saturn":
