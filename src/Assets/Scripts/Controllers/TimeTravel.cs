@@ -666,18 +666,18 @@ public class TimeTravel : MonoBehaviour
                 pvsCamera = GameController.pvCameraAnchor.transform.Find("Shadow Camera").gameObject.GetComponent<Camera>();
                 pvCamera.transform.localPosition = new Vector3(pvCamera.transform.localPosition.x, 7, 0);
                 pvsCamera.transform.localPosition = new Vector3(pvsCamera.transform.localPosition.x, 7, 0);
-                Vector3 newNum = Vector3.zero;
+                Vector3 verticalPos = Vector3.zero;
 
                 if (UIController.deviceStr == "Phone")
                 {
-                    newNum = pvCamera.ScreenToWorldPoint(new Vector3(pvCamera.pixelWidth, ((UIController.screenHeight - GameController.uiController.kinetigenHeight) / 2) + GameController.uiController.kinetigenHeight, pvCamera.nearClipPlane));
-                    removeY = 7 - newNum.y;
+                    verticalPos = pvCamera.ScreenToWorldPoint(new Vector3(pvCamera.pixelWidth, ((UIController.screenHeight - GameController.uiController.kinetigenHeight) / 2) + GameController.uiController.kinetigenHeight, pvCamera.nearClipPlane));
+                    removeY = 7 - verticalPos.y;
                 }
 
                 else
                 {
-                    newNum = pvCamera.ScreenToWorldPoint(new Vector3(pvCamera.pixelWidth, UIController.screenHeight / 2, pvCamera.nearClipPlane));
-                    removeY = 7 - newNum.y;
+                    verticalPos = pvCamera.ScreenToWorldPoint(new Vector3(pvCamera.pixelWidth, UIController.screenHeight / 2, pvCamera.nearClipPlane));
+                    removeY = 7 - verticalPos.y;
                 }
                 
                 pvCamera.orthographic = false;
