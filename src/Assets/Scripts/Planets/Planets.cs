@@ -30,9 +30,9 @@ public class Planet : MonoBehaviour {
 					HoldResources.freefallProbetatoes--;
 					if (GameController.landedProbeHold.childCount == 0) {
 						WordOutputter.QueueMessage (GameController.woScript.m27, "text", 1.5f);
-						Transform newspaper = HoldResources.thingMakerList.Find ("ItemPotatoPlant");
-						if (newspaper != null) {
-							ItemData itemData = newspaper.GetComponent<ItemData> ();
+						Transform potatoPlantItem = HoldResources.thingMakerList.Find ("ItemPotatoPlant");
+						if (potatoPlantItem != null) {
+							ItemData itemData = potatoPlantItem.GetComponent<ItemData> ();
 							itemData.conditionsMet = true;
 							itemData.UpdateInfo ();
 						}
@@ -86,15 +86,15 @@ public class Planet : MonoBehaviour {
 						dir += - (physObj.rb.velocity * Random.Range (0.9f, 1.3f));
 						GameController.physicsController.PlaceParticle (spawner, dir, "gravity", Random.Range (20f, 40f));
 					}
-					bool isInHold = true;
+					bool noTowerInHold = true;
 					foreach (Transform obj in GameController.landedProbeHold) {
 						PhysicsObject otherPO = obj.GetComponent<PhysicsObject> ();
 						if (otherPO.type == "tatertower") {
-							isInHold = false;
+							noTowerInHold = false;
 						}
 
 					}
-					if (isInHold) {
+					if (noTowerInHold) {
 						WordOutputter.QueueMessage (GameController.woScript.m29_1, "text", 1.5f);
 					}
 					GameController.soundController.PlaySfx (GameController.soundController.sfxTaterTowerImpact);
