@@ -2320,7 +2320,7 @@ public class LoadSaveFile : MonoBehaviour
         GameController.holdResearch.researchRevealed = data.researchRevealed;
         GameController.holdResearch.researchComplete = data.researchComplete;
 
-        GameObject pv = null;
+        GameObject researchItem = null;
 
         foreach (string researched in data.researchRevealed)
         {
@@ -2329,207 +2329,207 @@ public class LoadSaveFile : MonoBehaviour
             {
                 case "Kinetigen01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen01>();
-                    pv.name = "Kinetigen01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen01>();
+                    researchItem.name = "Kinetigen01";
 
                     break;
 
                 case "Kinetigen02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen02>();
-                    pv.name = "Kinetigen02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen02>();
+                    researchItem.name = "Kinetigen02";
 
                     break;
 
                 case "Kinetigen03":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen03>();
-                    pv.name = "Kinetigen03";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen03>();
+                    researchItem.name = "Kinetigen03";
 
                     break;
                 case "Kinetigen04":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen04>();
-                    pv.name = "Kinetigen04";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen04>();
+                    researchItem.name = "Kinetigen04";
 
                     break;
 
                 case "KinetigenSolar01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<KinetigenSolar01>();
-                    pv.name = "KinetigenSolar01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<KinetigenSolar01>();
+                    researchItem.name = "KinetigenSolar01";
 
                     break;
 
                 case "KinetigenSolar02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<KinetigenSolar02>();
-                    pv.name = "KinetigenSolar02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<KinetigenSolar02>();
+                    researchItem.name = "KinetigenSolar02";
 
                     break;
 
                 case "PowerBattery01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery01>();
-                    pv.name = "PowerBattery01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery01>();
+                    researchItem.name = "PowerBattery01";
 
                     break;
 
                 case "PowerBattery02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery02>();
-                    pv.name = "PowerBattery02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery02>();
+                    researchItem.name = "PowerBattery02";
 
                     break;
 
                 case "PowerBattery03":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery03>();
-                    pv.name = "PowerBattery03";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery03>();
+                    researchItem.name = "PowerBattery03";
 
                     break;
 
                 case "Solar01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Solar01>();
-                    pv.name = "Solar01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Solar01>();
+                    researchItem.name = "Solar01";
 
                     break;
 
                 case "Solar02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Solar02>();
-                    pv.name = "Solar02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Solar02>();
+                    researchItem.name = "Solar02";
 
                     break;
 
                 case "Solar03":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Solar03>();
-                    pv.name = "Solar03";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Solar03>();
+                    researchItem.name = "Solar03";
 
                     break;
 
                 case "SolarAmbience":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SolarAmbience>();
-                    pv.name = "SolarAmbience";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SolarAmbience>();
+                    researchItem.name = "SolarAmbience";
 
                     break;
 
                 case "Potato01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Potato01>();
-                    pv.name = "Potato01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Potato01>();
+                    researchItem.name = "Potato01";
 
                     break;
 
                 case "Potato02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Potato02>();
-                    pv.name = "Potato02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Potato02>();
+                    researchItem.name = "Potato02";
 
                     break;
                 case "Probetato01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Probetato01>();
-                    pv.name = "Probetato01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Probetato01>();
+                    researchItem.name = "Probetato01";
 
                     break;
 
                 case "Probetato02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Probetato02>();
-                    pv.name = "Probetato02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Probetato02>();
+                    researchItem.name = "Probetato02";
 
                     break;
 
                 case "Spudnik01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Spudnik01>();
-                    pv.name = "Spudnik01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Spudnik01>();
+                    researchItem.name = "Spudnik01";
 
                     break;
 
                 case "Spudnik02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Spudnik02>();
-                    pv.name = "Spudnik02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Spudnik02>();
+                    researchItem.name = "Spudnik02";
 
                     break;
 
                 case "PotatoPlant01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PotatoPlant01>();
-                    pv.name = "PotatoPlant01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PotatoPlant01>();
+                    researchItem.name = "PotatoPlant01";
 
                     break;
 
                 case "PotatoPlant02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PotatoPlant02>();
-                    pv.name = "PotatoPlant02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PotatoPlant02>();
+                    researchItem.name = "PotatoPlant02";
 
                     break;
 
                 case "TaterTower01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<TaterTower01>();
-                    pv.name = "TaterTower01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<TaterTower01>();
+                    researchItem.name = "TaterTower01";
 
                     break;
 
                 case "TaterTower02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<TaterTower02>();
-                    pv.name = "TaterTower02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<TaterTower02>();
+                    researchItem.name = "TaterTower02";
 
                     break;
 
                 case "SpudGun01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SpudGun01>();
-                    pv.name = "SpudGun01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SpudGun01>();
+                    researchItem.name = "SpudGun01";
 
                     break;
 
                 case "SpudGun02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SpudGun02>();
-                    pv.name = "SpudGun02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SpudGun02>();
+                    researchItem.name = "SpudGun02";
 
                     break;
 
                 case "PotatoLauncher01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PotatoLauncher01>();
-                    pv.name = "PotatoLauncher01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PotatoLauncher01>();
+                    researchItem.name = "PotatoLauncher01";
 
                     break;
 
@@ -2537,68 +2537,68 @@ public class LoadSaveFile : MonoBehaviour
 
                 case "PotatoLauncher02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PotatoLauncher02>();
-                    pv.name = "PotatoLauncher02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PotatoLauncher02>();
+                    researchItem.name = "PotatoLauncher02";
 
                     break;
 
                 case "IrishPride":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<IrishPride>();
-                    pv.name = "IrishPride";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<IrishPride>();
+                    researchItem.name = "IrishPride";
 
                     break;
 
                 case "ProbetatoFoil":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ProbetatoFoil>();
-                    pv.name = "ProbetatoFoil";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ProbetatoFoil>();
+                    researchItem.name = "ProbetatoFoil";
 
                     break;
 
 
                 case "PodModule":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PodModule>();
-                    pv.name = "PodModule";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PodModule>();
+                    researchItem.name = "PodModule";
 
                     break;
 
 
                 case "ReturnToEarth":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ReturnToEarth>();
-                    pv.name = "ReturnToEarth";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ReturnToEarth>();
+                    researchItem.name = "ReturnToEarth";
 
                     break;
 
 
                 case "SystemPeeker":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SystemPeeker>();
-                    pv.name = "SystemPeeker";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SystemPeeker>();
+                    researchItem.name = "SystemPeeker";
 
                     break;
 
                 case "PlanetBooster":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetBooster>();
-                    pv.name = "PlanetBooster";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetBooster>();
+                    researchItem.name = "PlanetBooster";
 
                     break;
 
                 case "ApproachEventHorizon":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ApproachEventHorizon>();
-                    pv.name = "ApproachEventHorizon";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ApproachEventHorizon>();
+                    researchItem.name = "ApproachEventHorizon";
 
                     break;
             }
@@ -2831,7 +2831,7 @@ public class LoadSaveFile : MonoBehaviour
         GameController.holdResearch.researchRevealed = data.researchRevealed;
         GameController.holdResearch.researchComplete = data.researchComplete;
 
-        GameObject pv = null;
+        GameObject researchItem = null;
 
         foreach (string researched in data.researchRevealed)
         {
@@ -2841,37 +2841,37 @@ public class LoadSaveFile : MonoBehaviour
                 //Kins
                 case "Kinetigen05":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen05>();
-                    pv.name = "Kinetigen05";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen05>();
+                    researchItem.name = "Kinetigen05";
 
                     break;
                 case "Kinetigen06":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen06>();
-                    pv.name = "Kinetigen06";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen06>();
+                    researchItem.name = "Kinetigen06";
 
                     break;
                 case "Kinetigen07":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen07>();
-                    pv.name = "Kinetigen07";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen07>();
+                    researchItem.name = "Kinetigen07";
 
                     break;
                 case "Kinetigen08":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Kinetigen08>();
-                    pv.name = "Kinetigen08";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Kinetigen08>();
+                    researchItem.name = "Kinetigen08";
 
                     break;
                 case "KinetigenSolar03":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<KinetigenSolar03>();
-                    pv.name = "KinetigenSolar03";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<KinetigenSolar03>();
+                    researchItem.name = "KinetigenSolar03";
 
                     break;
 
@@ -2879,25 +2879,25 @@ public class LoadSaveFile : MonoBehaviour
                 //Batts
                 case "PowerBattery01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery01>();
-                    pv.name = "PowerBattery01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery01>();
+                    researchItem.name = "PowerBattery01";
 
                     break;
 
                 case "PowerBattery02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery02>();
-                    pv.name = "PowerBattery02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery02>();
+                    researchItem.name = "PowerBattery02";
 
                     break;
 
                 case "PowerBattery03":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PowerBattery03>();
-                    pv.name = "PowerBattery03";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PowerBattery03>();
+                    researchItem.name = "PowerBattery03";
 
                     break;
 
@@ -2905,23 +2905,23 @@ public class LoadSaveFile : MonoBehaviour
                 //Solars
                 case "SolarAmbience":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SolarAmbience>();
-                    pv.name = "SolarAmbience";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SolarAmbience>();
+                    researchItem.name = "SolarAmbience";
 
                     break;
                 case "SuperSolar01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SuperSolar01>();
-                    pv.name = "SuperSolar01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SuperSolar01>();
+                    researchItem.name = "SuperSolar01";
 
                     break;
                 case "SuperSolar02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<SuperSolar02>();
-                    pv.name = "SuperSolar02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<SuperSolar02>();
+                    researchItem.name = "SuperSolar02";
 
                     break;
 
@@ -2929,86 +2929,86 @@ public class LoadSaveFile : MonoBehaviour
                 //Potatoes
                 case "ProperPotato01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ProperPotato01>();
-                    pv.name = "ProperPotato01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ProperPotato01>();
+                    researchItem.name = "ProperPotato01";
 
                     break;
                 case "ProperPotato02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ProperPotato02>();
-                    pv.name = "ProperPotato02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ProperPotato02>();
+                    researchItem.name = "ProperPotato02";
 
                     break;
                 case "PlanetMasher01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetMasher01>();
-                    pv.name = "PlanetMasher01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetMasher01>();
+                    researchItem.name = "PlanetMasher01";
 
                     break;
                 case "PlanetMasher02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetMasher02>();
-                    pv.name = "PlanetMasher02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetMasher02>();
+                    researchItem.name = "PlanetMasher02";
 
                     break;
                 case "Spudalite01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Spudalite01>();
-                    pv.name = "Spudalite01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Spudalite01>();
+                    researchItem.name = "Spudalite01";
 
                     break;
                 case "Spudalite02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Spudalite02>();
-                    pv.name = "Spudalite02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Spudalite02>();
+                    researchItem.name = "Spudalite02";
 
                     break;
                 case "Potatank01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Potatank01>();
-                    pv.name = "Potatank01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Potatank01>();
+                    researchItem.name = "Potatank01";
 
                     break;
                 case "Potatank02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<Potatank02>();
-                    pv.name = "Potatank02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<Potatank02>();
+                    researchItem.name = "Potatank02";
 
                     break;
                 case "PlanetMasher201":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetMasher201>();
-                    pv.name = "PlanetMasher201";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetMasher201>();
+                    researchItem.name = "PlanetMasher201";
 
                     break;
                 case "PlanetMasher202":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetMasher202>();
-                    pv.name = "PlanetMasher202";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetMasher202>();
+                    researchItem.name = "PlanetMasher202";
 
                     break;
                 case "TallTater01":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<TallTater01>();
-                    pv.name = "TallTater01";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<TallTater01>();
+                    researchItem.name = "TallTater01";
 
                     break;
                 case "TallTater02":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<TallTater02>();
-                    pv.name = "TallTater02";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<TallTater02>();
+                    researchItem.name = "TallTater02";
 
                     break;
 
@@ -3017,105 +3017,105 @@ public class LoadSaveFile : MonoBehaviour
                 //Planet 2
                 case "ReturnToEarthAgain":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ReturnToEarthAgain>();
-                    pv.name = "ReturnToEarthAgain";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ReturnToEarthAgain>();
+                    researchItem.name = "ReturnToEarthAgain";
 
                     break;
 
                 case "LaunchToOrbit":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<LaunchToOrbit>();
-                    pv.name = "LaunchToOrbit";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<LaunchToOrbit>();
+                    researchItem.name = "LaunchToOrbit";
 
                     break;
 
                 case "PlanetScanner":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<PlanetScanner>();
-                    pv.name = "PlanetScanner";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<PlanetScanner>();
+                    researchItem.name = "PlanetScanner";
 
                     break;
 
                 case "JumpToPlanetTwo":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<JumpToPlanetTwo>();
-                    pv.name = "JumpToPlanetTwo";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<JumpToPlanetTwo>();
+                    researchItem.name = "JumpToPlanetTwo";
 
                     break;
 
                 case "ScanPlanetTwo":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ScanPlanetTwo>();
-                    pv.name = "ScanPlanetTwo";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ScanPlanetTwo>();
+                    researchItem.name = "ScanPlanetTwo";
 
                     break;
 
                 case "JumpToPlanetThree":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<JumpToPlanetThree>();
-                    pv.name = "JumpToPlanetThree";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<JumpToPlanetThree>();
+                    researchItem.name = "JumpToPlanetThree";
 
                     break;
 
                 case "ScanPlanetThree":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ScanPlanetThree>();
-                    pv.name = "ScanPlanetThree";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ScanPlanetThree>();
+                    researchItem.name = "ScanPlanetThree";
 
                     break;
 
                 case "JumpToPlanetFour":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<JumpToPlanetFour>();
-                    pv.name = "JumpToPlanetFour";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<JumpToPlanetFour>();
+                    researchItem.name = "JumpToPlanetFour";
 
                     break;
 
                 case "ScanPlanetFour":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ScanPlanetFour>();
-                    pv.name = "ScanPlanetFour";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ScanPlanetFour>();
+                    researchItem.name = "ScanPlanetFour";
 
                     break;
 
                 case "EnterPlanetFour":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<EnterPlanetFour>();
-                    pv.name = "EnterPlanetFour";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<EnterPlanetFour>();
+                    researchItem.name = "EnterPlanetFour";
 
                     break;
 
                 case "ScanPlanetFourAgain":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<ScanPlanetFourAgain>();
-                    pv.name = "ScanPlanetFourAgain";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<ScanPlanetFourAgain>();
+                    researchItem.name = "ScanPlanetFourAgain";
 
                     break;
 
                 case "EscapePlanetFour":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<EscapePlanetFour>();
-                    pv.name = "EscapePlanetFour";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<EscapePlanetFour>();
+                    researchItem.name = "EscapePlanetFour";
 
                     break;
 
                 case "RealityJumper":
 
-                    pv = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
-                    pv.AddComponent<RealityJumper>();
-                    pv.name = "RealityJumper";
+                    researchItem = Instantiate(HoldPrefabs.uiResearch, HoldResearch.ideaList, false);
+                    researchItem.AddComponent<RealityJumper>();
+                    researchItem.name = "RealityJumper";
 
                     break;
 
