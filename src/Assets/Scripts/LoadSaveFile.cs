@@ -1403,7 +1403,7 @@ public class LoadSaveFile : MonoBehaviour
         int debrisCount = 0;
         int weaponCount = 0;
 
-        int landedRUN = 0;
+        int physObjIndex = 0;
 
         foreach (string type in data.physObjType)
         {
@@ -1417,7 +1417,7 @@ public class LoadSaveFile : MonoBehaviour
 
                 case "hopperpod":
                     
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject hopperPodGO = GameObject.Instantiate(HoldPrefabs.hopperPod, orbittingProbeHold);
@@ -1452,8 +1452,8 @@ public class LoadSaveFile : MonoBehaviour
 
                         PhysicsController.hopperPod.landed = true;
                         PhysicsController.hopperPod.rb.isKinematic = true;
-                        hopperPodGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        hopperPodGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        hopperPodGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        hopperPodGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         PhysicsController.hopperPod.gravSource = correctPlanetPv;
 
                         GameObject shadow = PhysicsController.hopperPod.gameObject.transform.GetChild(0).gameObject;
@@ -1544,7 +1544,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "probetato":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject probetatoGO = GameObject.Instantiate(HoldPrefabs.probetato, orbittingProbeHold);
@@ -1555,7 +1555,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject probetatoGO = GameObject.Instantiate(HoldPrefabs.probetato, landedProberHold);
                         Collider probetatoGOCollider = probetatoGO.GetComponent<Collider>();
@@ -1563,8 +1563,8 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject sPO = probetatoGO.GetComponent<PhysicsObject>();
                         sPO.landed = true;
                         sPO.rb.isKinematic = true;
-                        probetatoGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        probetatoGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        probetatoGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        probetatoGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -1575,7 +1575,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "potatoplant":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject potatoplantGO = GameObject.Instantiate(HoldPrefabs.potatoPlant, orbittingProbeHold);
@@ -1586,7 +1586,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject potatoplantGO = GameObject.Instantiate(HoldPrefabs.potatoPlant, landedProberHold);
                         Collider potatoplantGOCollider = potatoplantGO.GetComponent<Collider>();
@@ -1594,8 +1594,8 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject sPO = potatoplantGO.GetComponent<PhysicsObject>();
                         sPO.landed = true;
                         sPO.rb.isKinematic = true;
-                        potatoplantGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        potatoplantGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        potatoplantGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        potatoplantGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -1605,7 +1605,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "tatertower":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject tatertowerGO = GameObject.Instantiate(HoldPrefabs.taterTower, orbittingProbeHold);
@@ -1616,7 +1616,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject tatertowerGO = GameObject.Instantiate(HoldPrefabs.taterTower, landedProberHold);
                         Collider tatertowerGOCollider = tatertowerGO.GetComponent<Collider>();
@@ -1624,9 +1624,9 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject sPO = tatertowerGO.GetComponent<PhysicsObject>();
                         sPO.landed = true;
                         sPO.rb.isKinematic = true;
-                        tatertowerGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        tatertowerGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
-                        tatertowerGO.transform.localScale = new Vector3(tatertowerGO.transform.localScale.x, tatertowerGO.transform.localScale.y, data.physObjScaleZ[landedRUN]);
+                        tatertowerGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        tatertowerGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
+                        tatertowerGO.transform.localScale = new Vector3(tatertowerGO.transform.localScale.x, tatertowerGO.transform.localScale.y, data.physObjScaleZ[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -1636,7 +1636,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "planetbooster":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject boosterGO = GameObject.Instantiate(HoldPrefabs.planetBooster, orbittingProbeHold);
@@ -1647,7 +1647,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject boosterGO = GameObject.Instantiate(HoldPrefabs.planetBooster, landedProberHold);
                         Collider boosterGOCollider = boosterGO.GetComponent<Collider>();
@@ -1655,8 +1655,8 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject sPO = boosterGO.GetComponent<PhysicsObject>();
                         sPO.landed = true;
                         sPO.rb.isKinematic = true;
-                        boosterGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        boosterGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        boosterGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        boosterGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
 
                         GameController.gameController.thePlanetBooster = boosterGO;
@@ -1748,7 +1748,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "planetmasher":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, orbittingProbeHold);
                         PhysicsObject sPO = planetMasherGO.GetComponent<PhysicsObject>();
@@ -1758,7 +1758,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher, landedProberHold);
                         Collider planetMasherGOCollider = planetMasherGO.GetComponent<Collider>();
@@ -1770,12 +1770,12 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetThree")
                         {
-                            if (data.physObjParentType[landedRUN] == "moonsmall" || data.physObjParentType[landedRUN] == "moonmedium" || data.physObjParentType[landedRUN] == "moonlarge")
+                            if (data.physObjParentType[physObjIndex] == "moonsmall" || data.physObjParentType[physObjIndex] == "moonmedium" || data.physObjParentType[physObjIndex] == "moonlarge")
                             {
                                 foreach (Transform moons in GameController.gameController.planetThreeOrbitingProbeHold)
                                 {
                                     PhysicsObject moonsPO = moons.gameObject.GetComponent<PhysicsObject>();
-                                    if (moonsPO.type == data.physObjParentType[landedRUN] && moons.gameObject.name == data.physObjParentName[landedRUN])
+                                    if (moonsPO.type == data.physObjParentType[physObjIndex] && moons.gameObject.name == data.physObjParentName[physObjIndex])
                                     {
                                         sPO.gameObject.transform.SetParent(moons.GetChild(1));
                                     }
@@ -1783,7 +1783,7 @@ public class LoadSaveFile : MonoBehaviour
 
                             }
 
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -1829,7 +1829,7 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetTwo")
                         {
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -1855,8 +1855,8 @@ public class LoadSaveFile : MonoBehaviour
 
                         }
 
-                        planetMasherGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        planetMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        planetMasherGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        planetMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
 
                     }
 
@@ -1866,7 +1866,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "potatank":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         GameObject potatankGO = GameObject.Instantiate(HoldPrefabs.potatank, orbittingProbeHold);
                         PhysicsObject sPO = potatankGO.GetComponent<PhysicsObject>();
@@ -1876,7 +1876,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject potatankGO = GameObject.Instantiate(HoldPrefabs.potatank, landedProberHold);
                         Collider potatankGOCollider = potatankGO.GetComponent<Collider>();
@@ -1887,12 +1887,12 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetThree")
                         {
-                            if (data.physObjParentType[landedRUN] == "moonsmall" || data.physObjParentType[landedRUN] == "moonmedium" || data.physObjParentType[landedRUN] == "moonlarge")
+                            if (data.physObjParentType[physObjIndex] == "moonsmall" || data.physObjParentType[physObjIndex] == "moonmedium" || data.physObjParentType[physObjIndex] == "moonlarge")
                             {
                                 foreach (Transform moons in GameController.gameController.planetThreeOrbitingProbeHold)
                                 {
                                     PhysicsObject moonsPO = moons.gameObject.GetComponent<PhysicsObject>();
-                                    if (moonsPO.type == data.physObjParentType[landedRUN] && moons.gameObject.name == data.physObjParentName[landedRUN])
+                                    if (moonsPO.type == data.physObjParentType[physObjIndex] && moons.gameObject.name == data.physObjParentName[physObjIndex])
                                     {
                                         sPO.gameObject.transform.SetParent(moons.GetChild(1));
                                     }
@@ -1900,7 +1900,7 @@ public class LoadSaveFile : MonoBehaviour
 
                             }
 
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -1946,7 +1946,7 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetTwo")
                         {
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -1974,8 +1974,8 @@ public class LoadSaveFile : MonoBehaviour
 
 
 
-                        potatankGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        potatankGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        potatankGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        potatankGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -1987,7 +1987,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "tallpotato":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject tallPotatoGO = GameObject.Instantiate(HoldPrefabs.tallPotato, orbittingProbeHold);
@@ -1998,7 +1998,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject tallPotatoGO = GameObject.Instantiate(HoldPrefabs.tallPotato, landedProberHold);
                         Collider tallPotatoGOCollider = tallPotatoGO.GetComponent<Collider>();
@@ -2009,12 +2009,12 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetThree")
                         {
-                            if (data.physObjParentType[landedRUN] == "moonsmall" || data.physObjParentType[landedRUN] == "moonmedium" || data.physObjParentType[landedRUN] == "moonlarge")
+                            if (data.physObjParentType[physObjIndex] == "moonsmall" || data.physObjParentType[physObjIndex] == "moonmedium" || data.physObjParentType[physObjIndex] == "moonlarge")
                             {
                                 foreach (Transform moons in GameController.gameController.planetThreeOrbitingProbeHold)
                                 {
                                     PhysicsObject moonsPO = moons.gameObject.GetComponent<PhysicsObject>();
-                                    if (moonsPO.type == data.physObjParentType[landedRUN] && moons.gameObject.name == data.physObjParentName[landedRUN])
+                                    if (moonsPO.type == data.physObjParentType[physObjIndex] && moons.gameObject.name == data.physObjParentName[physObjIndex])
                                     {
                                         sPO.gameObject.transform.SetParent(moons.GetChild(1));
                                     }
@@ -2022,7 +2022,7 @@ public class LoadSaveFile : MonoBehaviour
 
                             }
 
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -2068,7 +2068,7 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetTwo")
                         {
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -2096,9 +2096,9 @@ public class LoadSaveFile : MonoBehaviour
 
 
 
-                        tallPotatoGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        tallPotatoGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
-                        tallPotatoGO.transform.localScale = new Vector3(tallPotatoGO.transform.localScale.x, tallPotatoGO.transform.localScale.y, data.physObjScaleZ[landedRUN]);
+                        tallPotatoGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        tallPotatoGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
+                        tallPotatoGO.transform.localScale = new Vector3(tallPotatoGO.transform.localScale.x, tallPotatoGO.transform.localScale.y, data.physObjScaleZ[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -2108,7 +2108,7 @@ public class LoadSaveFile : MonoBehaviour
                 case "planetmasher2":
 
 
-                    if (data.physObjLanded[landedRUN] == false)
+                    if (data.physObjLanded[physObjIndex] == false)
                     {
                         //Pass the transform first off as a parent.
                         GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher2, orbittingProbeHold);
@@ -2119,7 +2119,7 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsController.physObjects.Add(sPO);
 
                     }
-                    else if (data.physObjLanded[landedRUN] == true)
+                    else if (data.physObjLanded[physObjIndex] == true)
                     {
                         GameObject planetMasherGO = GameObject.Instantiate(HoldPrefabs.planetMasher2, landedProberHold);
                         Collider planetMasherGOCollider = planetMasherGO.GetComponent<Collider>();
@@ -2130,12 +2130,12 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetThree")
                         {
-                            if (data.physObjParentType[landedRUN] == "moonsmall" || data.physObjParentType[landedRUN] == "moonmedium" || data.physObjParentType[landedRUN] == "moonlarge")
+                            if (data.physObjParentType[physObjIndex] == "moonsmall" || data.physObjParentType[physObjIndex] == "moonmedium" || data.physObjParentType[physObjIndex] == "moonlarge")
                             {
                                 foreach (Transform moons in GameController.gameController.planetThreeOrbitingProbeHold)
                                 {
                                     PhysicsObject moonsPO = moons.gameObject.GetComponent<PhysicsObject>();
-                                    if (moonsPO.type == data.physObjParentType[landedRUN] && moons.gameObject.name == data.physObjParentName[landedRUN])
+                                    if (moonsPO.type == data.physObjParentType[physObjIndex] && moons.gameObject.name == data.physObjParentName[physObjIndex])
                                     {
                                         sPO.gameObject.transform.SetParent(moons.GetChild(1));
                                     }
@@ -2143,7 +2143,7 @@ public class LoadSaveFile : MonoBehaviour
 
                             }
 
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -2188,7 +2188,7 @@ public class LoadSaveFile : MonoBehaviour
 
                         if (data.currentPlanet == "planetTwo")
                         {
-                            switch (data.physObjPuzzlePart[landedRUN])
+                            switch (data.physObjPuzzlePart[physObjIndex])
                             {
                                 case " ":
                                     break;
@@ -2215,8 +2215,8 @@ public class LoadSaveFile : MonoBehaviour
                         }
 
 
-                        planetMasherGO.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        planetMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        planetMasherGO.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        planetMasherGO.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                         sPO.gravSource = correctPlanetPv;
                     }
 
@@ -2263,10 +2263,10 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject altHopper = GameController.gameController.planetFourPuzzle.transform.Find("AlternateHopper").GetComponent<PhysicsObject>();
                         PhysicsController.physObjects.Add(altHopper);
 
-                        altHopper.gameObject.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        altHopper.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        altHopper.gameObject.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        altHopper.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
 
-                        altHopper.rb.velocity = new Vector3(data.physObjVelX[landedRUN], data.physObjVelY[landedRUN], data.physObjVelZ[landedRUN]);
+                        altHopper.rb.velocity = new Vector3(data.physObjVelX[physObjIndex], data.physObjVelY[physObjIndex], data.physObjVelZ[physObjIndex]);
 
                     }
 
@@ -2279,10 +2279,10 @@ public class LoadSaveFile : MonoBehaviour
                         PhysicsObject hopperDebrisPO = GameController.gameController.planetFourPuzzle.transform.Find("HopperDebris").GetChild(debrisCount).gameObject.GetComponent<PhysicsObject>();
                         PhysicsController.physObjects.Add(hopperDebrisPO);
 
-                        hopperDebrisPO.gameObject.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                        hopperDebrisPO.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                        hopperDebrisPO.gameObject.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                        hopperDebrisPO.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
 
-                        hopperDebrisPO.rb.velocity = new Vector3(data.physObjVelX[landedRUN], data.physObjVelY[landedRUN], data.physObjVelZ[landedRUN]);
+                        hopperDebrisPO.rb.velocity = new Vector3(data.physObjVelX[physObjIndex], data.physObjVelY[physObjIndex], data.physObjVelZ[physObjIndex]);
 
                         debrisCount++;
                     }
@@ -2295,18 +2295,18 @@ public class LoadSaveFile : MonoBehaviour
 
             if (physO != null)
             {
-                physO.gameObject.transform.localPosition = new Vector3(data.physObjPosX[landedRUN], data.physObjPosY[landedRUN], data.physObjPosZ[landedRUN]);
-                physO.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[landedRUN], data.physObjRotationY[landedRUN], data.physObjRotationZ[landedRUN], data.physObjRotationW[landedRUN]);
+                physO.gameObject.transform.localPosition = new Vector3(data.physObjPosX[physObjIndex], data.physObjPosY[physObjIndex], data.physObjPosZ[physObjIndex]);
+                physO.gameObject.transform.localRotation = new Quaternion(data.physObjRotationX[physObjIndex], data.physObjRotationY[physObjIndex], data.physObjRotationZ[physObjIndex], data.physObjRotationW[physObjIndex]);
                 physO.rb = physO.gameObject.GetComponent<Rigidbody>();
-                physO.rb.velocity = new Vector3(data.physObjVelX[landedRUN], data.physObjVelY[landedRUN], data.physObjVelZ[landedRUN]);
+                physO.rb.velocity = new Vector3(data.physObjVelX[physObjIndex], data.physObjVelY[physObjIndex], data.physObjVelZ[physObjIndex]);
 
-                physO.pseudoVelocity = new Vector3(data.physObjVelX[landedRUN], data.physObjVelY[landedRUN], data.physObjVelZ[landedRUN]);
+                physO.pseudoVelocity = new Vector3(data.physObjVelX[physObjIndex], data.physObjVelY[physObjIndex], data.physObjVelZ[physObjIndex]);
 
                 physO.isDead = false;
                 
             }
 
-            landedRUN += 1;
+            physObjIndex += 1;
         }
 
 
